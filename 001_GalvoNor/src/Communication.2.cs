@@ -23,6 +23,11 @@ namespace GalvoNor
         [Browsable(true)]  [Description("SDC-C")] SDC_C,
         [Browsable(true)]  [Description("SDC-M")] SDC_M,
         [Browsable(true)]  [Description("SDC-F")] SDC_F, 
+        [Browsable(false)] [Description("INOVANCE")] INOVANCE,
+        [Browsable(false)] [Description("TAIDA_SAKOA")] TAIDA_SAKOA,
+        [Browsable(false)] [Description("HCFA_WN")] HCFA_WN,
+        [Browsable(false)] [Description("TAIDA_PANASONIC")] TAIDA_PANASONIC,
+        [Browsable(false)] [Description("ELMO")] ELMO,
     }
     
     /// <summary>

@@ -5,7 +5,6 @@ using System.Globalization;
 using System.Windows.Forms;
 
 using GalvoNor;
-using RENVIZACommon;
 
 namespace GalvoNor
 {
@@ -110,7 +109,7 @@ namespace GalvoNor
         #endregion
 
         #region Send to DSP
-        public static bool PCtoDSP(int group, int command, ref byte[] write_data, int offset, int count, out string errMsg)
+        public static bool PCtoDSP(int group, int command, ref byte[] write_data, int offset, int count, ref string errMsg)
         {
             bool ret;
             errMsg = string.Empty;
@@ -134,11 +133,11 @@ namespace GalvoNor
         /// <summary>
         /// Send data to DSP.
         /// </summary>
-        public static bool PCtoDSP(int group, int command, ref byte[] write_data, int offset, int count, out string errMsg, bool isAdapterEnabled)
+        public static bool PCtoDSP(int group, int command, ref byte[] write_data, int offset, int count, ref string errMsg, bool isAdapterEnabled)
         {
             // With the adapter off, a fresh "SDA" handler is built on every call. The shared
             // handler is left untouched.
-            if (isAdapterEnabled) return PCtoDSP(group, command, ref write_data, offset, count, out errMsg);
+            if (isAdapterEnabled) return PCtoDSP(group, command, ref write_data, offset, count, ref errMsg);
             bool ret;
             ICommunication apiOnlyComm = CommunicationManager.CreateNewCommunication("SDA", dataType);
             if (GlobalVariable.CurrentCommunicationDevice == Device.RS232)
@@ -242,7 +241,7 @@ namespace GalvoNor
                 buf[4] = (byte)('0');
                 buf[5] = (byte)('4');
             }
-            if (PCtoDSP(grp, num, ref buf, 0, buf_len, out errMsg, isAdapterOn))
+            if (PCtoDSP(grp, num, ref buf, 0, buf_len, ref errMsg, isAdapterOn))
             {
                 return true;
             }
@@ -251,7 +250,7 @@ namespace GalvoNor
         #endregion
 
         #region Receive form DSP
-        public static bool DSPtoPC(int group, int command, ref byte[] saveBuf, int offset, int count, out string errMsg)
+        public static bool DSPtoPC(int group, int command, ref byte[] saveBuf, int offset, int count, ref string errMsg)
         {
             errMsg = string.Empty;
             if (communication == null || servoType != communication.ServoType) communication = createNewComminucation();
@@ -277,9 +276,9 @@ namespace GalvoNor
         /// <summary>
         /// Receive from DSP.
         /// </summary>
-        public static bool DSPtoPC(int group, int command, ref byte[] saveBuf, int offset, int count, out string errMsg, bool isAdapterEnabled)
+        public static bool DSPtoPC(int group, int command, ref byte[] saveBuf, int offset, int count, ref string errMsg, bool isAdapterEnabled)
         {
-            if (isAdapterEnabled) return DSPtoPC(group, command, ref saveBuf, offset, count, out errMsg);
+            if (isAdapterEnabled) return DSPtoPC(group, command, ref saveBuf, offset, count, ref errMsg);
             errMsg = string.Empty;
             ICommunication apiOnlyComm = CommunicationManager.CreateNewCommunication("SDA", dataType);
             apiOnlyComm.DataType = dataType;
@@ -331,8 +330,9 @@ namespace GalvoNor
         }
         public static string ReadParameter(int grp, int num, int word, int length, bool isHex, bool isAdapterOn, out string errMsg)
         {
+            errMsg = string.Empty;
             byte[] buf = new byte[length];
-            if (DSPtoPC(grp, num, ref buf, 0, buf.Length, out errMsg, isAdapterOn))
+            if (DSPtoPC(grp, num, ref buf, 0, buf.Length, ref errMsg, isAdapterOn))
             {
                 int wordLength, offset, i;
                 if (word == 2)

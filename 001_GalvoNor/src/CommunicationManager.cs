@@ -1,5 +1,4 @@
 using System;
-using com.telvovo.TRCUSB;
 
 namespace GalvoNor
 {

@@ -159,19 +159,24 @@ namespace GalvoNor
         /// 若 API 讀取設定檔之方法成功時該函式會分析傳入的值 (即檔案路徑、區段名稱、項目值等資訊) 將該內容存入該函式最後一個參數中；
         /// 若 API 讀取設定檔之方法失敗則傳回零 (0)。
         /// </returns>
-        [DllImport("Kernel32", SetLastError = false, CharSet = CharSet.Unicode, EntryPoint = "GetPrivateProfileString")]
-        [return : MarshalAs(UnmanagedType.Bool)]
-        private static extern Boolean GetPrivateProfileString(String lpApplicationName, String lpKeyName, String lpDefault, StringBuilder lpReturnedString, Int32 nSize, String lpFileName);
+        private static Boolean GetPrivateProfileString(String lpApplicationName, String lpKeyName, String lpDefault, StringBuilder lpReturnedString, Int32 nSize, String lpFileName)
+        {
+            return IniFile.GetString(lpApplicationName, lpKeyName, lpDefault, lpReturnedString, nSize, lpFileName);
+        }
 
         /// <param name="lpAppName">下令檢索的區段名稱。</param>
         /// <param name="lpszReturnBuffer">傳回緩衝。</param>
         /// <param name="nSize">傳回緩衝的大小。</param>
         /// <param name="lpFileName">檔案的完整路徑。 </param>
-        [DllImport("kernel32.dll", SetLastError = false, EntryPoint = "GetPrivateProfileSection")]
-        private static extern Int32 GetPrivateProfileSection(String lpAppName, Byte[] lpszReturnBuffer, Int32 nSize, String lpFileName);
+        private static Int32 GetPrivateProfileSection(String lpAppName, Byte[] lpszReturnBuffer, Int32 nSize, String lpFileName)
+        {
+            return IniFile.ToAnsiBuffer(IniFile.GetSection(lpFileName, lpAppName), lpszReturnBuffer);
+        }
 
-        [DllImport("kernel32.dll", SetLastError = false, EntryPoint = "GetPrivateProfileSectionNames")]
-        private static extern Int32 GetPrivateProfileSectionNames(Byte[] lpszReturnBuffer, Int32 nSize, String lpFileName);
+        private static Int32 GetPrivateProfileSectionNames(Byte[] lpszReturnBuffer, Int32 nSize, String lpFileName)
+        {
+            return IniFile.ToAnsiBuffer(IniFile.GetSectionNames(lpFileName), lpszReturnBuffer);
+        }
         #endregion
 
         #region - 宣告設定檔公用方法 -
@@ -1047,7 +1052,7 @@ namespace GalvoNor
             Int32 num = GetParNum(addr);
             // The whole length of `buf` is requested, so the caller sizes the buffer to the
             // expected reply.
-            return Communication.DSPtoPC( grp, num, ref buf, 0, buf.Length, out msg, isAdapterOn);
+            return Communication.DSPtoPC( grp, num, ref buf, 0, buf.Length, ref msg, isAdapterOn);
         }
 
         /// <summary>
@@ -1072,12 +1077,13 @@ namespace GalvoNor
         /// <returns>是否取得成功。</returns>
         public static Boolean SetParVal(String parName, ref Byte[] buf, out String msg, Boolean isAdapterOn)
         {
+            msg = String.Empty;
             String addr = GetParAddress(parName);
             Int32 grp = GetParGroup(addr);
             Int32 num = GetParNum(addr);
             // The whole buffer is sent. An unknown parameter name reaches this call as group 0,
             // number 0.
-            return Communication.PCtoDSP(grp, num, ref buf, 0, buf.Length, out msg, isAdapterOn);
+            return Communication.PCtoDSP(grp, num, ref buf, 0, buf.Length, ref msg, isAdapterOn);
         }
         #endregion
 

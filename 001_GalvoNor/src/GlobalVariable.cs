@@ -68,12 +68,14 @@ namespace GalvoNor
 		public static event EventHandler ShiftKeyDownChanged;
 		
 		
-		[DllImport("Kernel32", CharSet = CharSet.Unicode)]
-		public static extern bool GetPrivateProfileString([MarshalAs(UnmanagedType.LPWStr)]string lpApplicationName,
-			[MarshalAs(UnmanagedType.LPWStr)]string lpKeyName, 
-			[MarshalAs(UnmanagedType.LPWStr)]string lpDefault, 
-			[MarshalAs(UnmanagedType.LPWStr)]StringBuilder lpReturnedString, 
-			int nSize, [MarshalAs(UnmanagedType.LPWStr)]string lpFileName);
+		public static bool GetPrivateProfileString(string lpApplicationName,
+			string lpKeyName, 
+			string lpDefault, 
+			StringBuilder lpReturnedString, 
+			int nSize, string lpFileName)
+		{
+			return IniFile.GetString(lpApplicationName, lpKeyName, lpDefault, lpReturnedString, nSize, lpFileName);
+		}
 		
 		public static IAsyncResult AsyncResult = null;
 		public static bool IsStopTickEvent = false;

@@ -2,10 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Text;
 using com.telvovo;
-using com.telvovo.TRCUSB;
 using System.IO.Ports;
-using com.telvovo.util;
-using SevDataBuildWpf;
 using com.telvovo.LRAP;
 using com.telvovo.LRAP.USB;
 

@@ -1,5 +1,4 @@
 using System;
-using com.telvovo.TRCUSB;
 
 namespace GalvoNor
 {
@@ -25,7 +24,7 @@ namespace GalvoNor
                 driver = null;
             }
 
-            // LRAP support is checked first, so a type that also matches SD or SDB still gets the
+            // LRAP support is checked first, so a type that also matches SDA or SDB still gets the
             // LRAP driver.
             if(GlobalVariable.IsLRAPUSBSupport(servoType) ){
                 if (driver == null)
@@ -33,7 +32,7 @@ namespace GalvoNor
                     driver = new LRAP_USB();
                 }
             }
-            else if (servoType == ServoTypes.SD || servoType == ServoTypes.SDB)
+            else if (servoType == ServoTypes.SDA || servoType == ServoTypes.SDB)
             {
                 if (driver == null)
                 {

@@ -3,9 +3,6 @@ using System.Linq;
 using System.Windows.Forms;
 using System.IO;
 using System.Reflection;
-using EUClass;
-using Communication;
-using GalvoNor_PameForm_SDP2;
 
 namespace GalvoNor
 {

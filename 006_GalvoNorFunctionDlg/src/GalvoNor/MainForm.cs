@@ -1,0 +1,352 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Linq;
+using System.Text;
+using System.Windows.Forms;
+
+namespace GalvoNor
+{
+    /// <summary>
+    /// The main window: the link to the drive (RS232 with Modbus ASCII or RTU, or USB), the
+    /// model, going online, the function windows as MDI children opened from the menu and the
+    /// tree, language, font size, help and the debug console.
+    /// </summary>
+    public partial class MainForm : Form
+    {
+        public delegate byte[] StartCommunicationDelegate();
+        public delegate void EndCommunicationDelegate(byte[] data);
+
+        class AsyncCommunication
+        {
+            public Form Owner;
+            public StartCommunicationDelegate Start;
+            public EndCommunicationDelegate End;
+        }
+
+        class FunctionEntry
+        {
+            public string Name;
+            public string Group;
+            public ToolStripMenuItem MenuItem;
+            public Func<Form> Create;
+        }
+
+        readonly List<AsyncCommunication> asyncCommunications = new List<AsyncCommunication>();
+        readonly List<FunctionEntry> functions = new List<FunctionEntry>();
+        int asyncIndex;
+        bool continuingCommunicationFlag;
+        bool online;
+
+        public MainForm()
+        {
+            InitializeComponent();
+            GlobalVariable.MainForm = this;
+            cbDevice.Items.AddRange(Enum.GetNames(typeof(Communication.Device)));
+            cbDevice.SelectedItem = GlobalVariable.CurrentCommunicationDevice.ToString();
+            cbMode.Items.AddRange(Enum.GetNames(typeof(Communication.ModbusMode)));
+            cbMode.SelectedItem = GlobalVariable.CurrentModbusMode.ToString();
+            cbPort.Items.AddRange(System.IO.Ports.SerialPort.GetPortNames());
+            cbPort.Text = GlobalVariable.RS232.PortName;
+            cbStation.Text = GlobalVariable.CurrentStation.ToString();
+            cbModel.Items.AddRange(GlobalVariable.GetServoTypeDescs());
+            cbModel.SelectedItem = GlobalVariable.GetServoTypeDesc(GlobalVariable.ServoType);
+            Font = GlobalVariable.CurrentFont;
+            LanguageMenuItem_Click(GlobalVariable.CurrentLanguage == "en-US" ? menuEnUS : menuZhTW, EventArgs.Empty);
+        }
+
+        /// <summary>
+        /// Set while a function window runs a communication of its own; polling pauses, and every
+        /// open function window is told.
+        /// </summary>
+        public bool ContinuingCommunicationFlag
+        {
+            get { return continuingCommunicationFlag; }
+            set
+            {
+                continuingCommunicationFlag = value;
+                foreach (IFunctionForm form in MdiChildren.OfType<IFunctionForm>())
+                {
+                    if (value)
+                        form.ContinuingCommunicationFlagIsSet();
+                    else
+                        form.ContinuingCommunicationFlagIsCleared();
+                }
+            }
+        }
+
+        /// <summary>
+        /// Polls start on a worker thread and hands its result to end on this thread, until owner closes.
+        /// </summary>
+        public void AddAsyncCommunication(Form owner, StartCommunicationDelegate start, EndCommunicationDelegate end)
+        {
+            asyncCommunications.Add(new AsyncCommunication { Owner = owner, Start = start, End = end });
+        }
+
+        void timerAsync_Tick(object sender, EventArgs e)
+        {
+            asyncCommunications.RemoveAll(a => a.Owner.IsDisposed);
+            if (GlobalVariable.IsStopTickEvent || ContinuingCommunicationFlag || asyncCommunications.Count == 0)
+                return;
+            if (GlobalVariable.AsyncResult != null && !GlobalVariable.AsyncResult.IsCompleted)
+                return;
+            AsyncCommunication item = asyncCommunications[asyncIndex++ % asyncCommunications.Count];
+            GlobalVariable.AsyncResult = item.Start.BeginInvoke(result =>
+            {
+                byte[] data = item.Start.EndInvoke(result);
+                BeginInvoke(new MethodInvoker(() =>
+                {
+                    if (!item.Owner.IsDisposed)
+                        item.End(data);
+                }));
+            }, null);
+        }
+
+        /// <summary>
+        /// Adds a function window to the menu and, under the group's node, to the tree; the
+        /// model's configuration file says whether it is offered.
+        /// </summary>
+        void AddFunction(string name, string group, string text, Func<Form> create)
+        {
+            ToolStripMenuItem item = new ToolStripMenuItem(text) { Name = "menu" + name };
+            FunctionEntry entry = new FunctionEntry { Name = name, Group = group, MenuItem = item, Create = create };
+            item.Click += (s, e) => OpenFunction(entry);
+            menuFunction.DropDownItems.Add(item);
+            functions.Add(entry);
+        }
+
+        void UpdateFunctions()
+        {
+            foreach (FunctionEntry entry in functions)
+            {
+                GlobalVariable.SetFunctionEnable(GlobalVariable.ServoType, entry.Name, entry.Group, entry.MenuItem.Text,
+                    treeFunction, entry.MenuItem, 0, GlobalVariable.IsFunctionSupport(GlobalVariable.ServoType, entry.Name));
+            }
+            treeFunction.ExpandAll();
+        }
+
+        void OpenFunction(FunctionEntry entry)
+        {
+            Form form = MdiChildren.FirstOrDefault(f => f.Name == entry.Name || f.GetType().Name == entry.Name);
+            if (form == null)
+            {
+                form = entry.Create();
+                form.MdiParent = this;
+                form.Show();
+                if (form is IFunctionForm)
+                    ((IFunctionForm)form).OnlineModeChanged(online);
+            }
+            form.Activate();
+        }
+
+        void treeFunction_NodeMouseDoubleClick(object sender, TreeNodeMouseClickEventArgs e)
+        {
+            ToolStripItem item = e.Node.Tag as ToolStripItem;
+            if (item != null)
+                item.PerformClick();
+        }
+
+        void btnOnline_Click(object sender, EventArgs e)
+        {
+            if (online)
+                GoOffline();
+            else
+                GoOnline();
+        }
+
+        void GoOnline()
+        {
+            int station;
+            if (!int.TryParse(cbStation.Text, out station) || station < 0 || station > 255)
+            {
+                ShowMessage(GlobalVariable.MessageString[62]);
+                return;
+            }
+            GlobalVariable.CurrentStation = station;
+            GlobalVariable.CurrentCommunicationDevice = (Communication.Device)Enum.Parse(typeof(Communication.Device), cbDevice.Text);
+            GlobalVariable.CurrentModbusMode = (Communication.ModbusMode)Enum.Parse(typeof(Communication.ModbusMode), cbMode.Text);
+            if (GlobalVariable.CurrentCommunicationDevice == Communication.Device.RS232)
+            {
+                if (string.IsNullOrEmpty(cbPort.Text))
+                {
+                    ShowMessage(GlobalVariable.MessageString[1]);
+                    return;
+                }
+                try
+                {
+                    GlobalVariable.RS232.PortName = cbPort.Text;
+                    GlobalVariable.RS232.Open();
+                }
+                catch (Exception)
+                {
+                    ShowMessage(GlobalVariable.MessageString[2]);
+                    return;
+                }
+            }
+            else
+            {
+                GlobalVariable.USB = UsbDriverManager.CreateNewUsbDriver(GlobalVariable.ServoType);
+                GlobalVariable.USB.Station = station;
+                GlobalVariable.USB.Open();
+                if (!GlobalVariable.USB.IsOpen)
+                {
+                    ShowMessage(GlobalVariable.MessageString[64]);
+                    return;
+                }
+            }
+
+            // The drive tells its model at 0x0071, read without the address mapping.
+            byte[] data = new byte[4];
+            string errMsg = string.Empty;
+            if (!Communication.DSPtoPC(0x00, 0x71, ref data, 0, data.Length, ref errMsg, false))
+            {
+                CloseLink();
+                ShowMessage(string.IsNullOrEmpty(errMsg) ? GlobalVariable.MessageString[70] : errMsg);
+                return;
+            }
+            GlobalVariable.UpdateServoType(Encoding.ASCII.GetString(data));
+            Communication.ServoType = GlobalVariable.ServoType.ToString();
+            SetOnline(true);
+        }
+
+        void GoOffline()
+        {
+            CloseLink();
+            SetOnline(false);
+        }
+
+        void CloseLink()
+        {
+            if (GlobalVariable.RS232.IsOpen)
+                GlobalVariable.RS232.Close();
+            if (GlobalVariable.USB != null && GlobalVariable.USB.IsOpen)
+                GlobalVariable.USB.Close();
+        }
+
+        void SetOnline(bool value)
+        {
+            online = value;
+            btnOnline.Checked = value;
+            foreach (ToolStripItem item in new ToolStripItem[] { cbDevice, cbPort, cbMode, cbStation, cbModel })
+                item.Enabled = !value;
+            cbModel.SelectedItem = GlobalVariable.GetServoTypeDesc(GlobalVariable.ServoType);
+            lblStatus.Text = string.Format("{0}  {1}", value ? btnOnline.Text : string.Empty, GlobalVariable.ServoType);
+            UpdateFunctions();
+            ApplyLanguage();
+            foreach (IFunctionForm form in MdiChildren.OfType<IFunctionForm>())
+                form.OnlineModeChanged(value);
+        }
+
+        void cbModel_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            if (online || cbModel.SelectedItem == null)
+                return;
+            string name = GlobalVariable.GetServoTypeName(cbModel.SelectedItem.ToString());
+            GlobalVariable.ServoType = (ServoTypes)Enum.Parse(typeof(ServoTypes), name);
+            lblStatus.Text = GlobalVariable.ServoType.ToString();
+            UpdateFunctions();
+            ApplyLanguage();
+        }
+
+        void cbDevice_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            bool serial = cbDevice.Text == Communication.Device.RS232.ToString();
+            cbPort.Visible = serial;
+            cbMode.Visible = serial;
+            lblPort.Visible = serial;
+        }
+
+        void LanguageMenuItem_Click(object sender, EventArgs e)
+        {
+            menuZhTW.Checked = sender == menuZhTW;
+            menuEnUS.Checked = sender == menuEnUS;
+            GlobalVariable.CurrentLanguage = menuEnUS.Checked ? "en-US" : "zh-TW";
+            Communication.CurrentLanguage = GlobalVariable.CurrentLanguage;
+            ApplyLanguage();
+        }
+
+        /// <summary>
+        /// Captions come from the model's language file, section MainForm, keyed by name; a
+        /// caption the file lacks stays as it is.
+        /// </summary>
+        void ApplyLanguage()
+        {
+            string filePath = PublicMethod.GetLanguageFilePath();
+            Text = ReadCaption(filePath, Name, Text);
+            foreach (ToolStripItem item in AllItems(menuStrip1.Items).Concat(AllItems(toolStrip1.Items)))
+                item.Text = ReadCaption(filePath, item.Name, item.Text);
+            foreach (TreeNode node in treeFunction.Nodes)
+                node.Text = ReadCaption(filePath, node.Name, node.Text);
+            foreach (FunctionEntry entry in functions)
+            {
+                TreeNode node = GlobalVariable.GetTreeNodeByName(treeFunction, "node" + entry.Name);
+                if (node != null)
+                    node.Text = entry.MenuItem.Text;
+            }
+            foreach (IFunctionForm form in MdiChildren.OfType<IFunctionForm>())
+                form.LanguageChanged(filePath);
+        }
+
+        static string ReadCaption(string filePath, string key, string text)
+        {
+            StringBuilder value = new StringBuilder(256);
+            GlobalVariable.GetPrivateProfileString("MainForm", key, text, value, value.Capacity, filePath);
+            return value.ToString();
+        }
+
+        static IEnumerable<ToolStripItem> AllItems(ToolStripItemCollection items)
+        {
+            foreach (ToolStripItem item in items)
+            {
+                yield return item;
+                ToolStripDropDownItem dropDown = item as ToolStripDropDownItem;
+                if (dropDown != null)
+                    foreach (ToolStripItem child in AllItems(dropDown.DropDownItems))
+                        yield return child;
+            }
+        }
+
+        void FontMenuItem_Click(object sender, EventArgs e)
+        {
+            menuSmallFont.Checked = sender == menuSmallFont;
+            menuRegularFont.Checked = sender == menuRegularFont;
+            menuBigFont.Checked = sender == menuBigFont;
+            GlobalVariable.CurrentFont = menuSmallFont.Checked ? GlobalVariable.SmallFont
+                : menuBigFont.Checked ? GlobalVariable.BigFont : GlobalVariable.RegularFont;
+            Font = GlobalVariable.CurrentFont;
+            menuStrip1.Font = Font;
+            toolStrip1.Font = Font;
+            if (MdiChildren.Length > 0)
+                ShowMessage(GlobalVariable.MessageString[0]);
+        }
+
+        void menuShowHelp_Click(object sender, EventArgs e)
+        {
+            GlobalVariable.ShowHelp(this);
+        }
+
+        void menuDebugConsole_Click(object sender, EventArgs e)
+        {
+            CommunicationUtility.SetDebugMode(menuDebugConsole.Checked);
+            if (menuDebugConsole.Checked)
+                CommunicationUtility.ShowConsole();
+            else
+                CommunicationUtility.HideConsole();
+        }
+
+        void menuDebugLog_Click(object sender, EventArgs e)
+        {
+            CommunicationUtility.SetLogMode(menuDebugLog.Checked);
+        }
+
+        void MainForm_FormClosed(object sender, FormClosedEventArgs e)
+        {
+            CloseLink();
+        }
+
+        void ShowMessage(string text)
+        {
+            MessageBox.Show(this, text, GlobalVariable.MessageBoxTitle, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+        }
+    }
+}
