@@ -1,6 +1,7 @@
 #!/bin/bash
-# Builds the program, the stand-ins and the tests, and runs every test under a virtual display.
+# Builds the program, the stand-ins and the tests, and runs every test under a virtual display,
+# with the serial-line stand-in loaded so that Mono's SerialPort opens the drive's serial line.
 set -euo pipefail
 cd "$(dirname "$0")"
-
-xvfb-run -a dotnet test tests/GalvoNor.Tests
+dotnet build tests/GalvoNor.Tests -v quiet -nologo
+LD_PRELOAD=$PWD/bin/libserial-line.so xvfb-run -a dotnet test tests/GalvoNor.Tests --no-build

@@ -124,7 +124,7 @@ namespace GalvoNor
             {
                 #region Find All USB Devices
                 // Find the number of Si ParameterlessUsbDriver devices connected
-                if (GetUsbDevicesNum(out nDevices) != SI_SUCCESS)
+                if (GetUsbDevicesNum(out nDevices) != SI_SUCCESS || nDevices == 0)
                     throw new ApplicationException(GlobalVariable.MessageString[64]);
                 #endregion
 
@@ -411,13 +411,12 @@ namespace GalvoNor
 
                 if (!formatErr)
                     break;
-                // Without auto retry a size mismatch ends the loop. The return value is then true;
-                // a matching reply returns false.
+                // Without auto retry a size mismatch ends the loop and reports failure.
                 if (!autoReTransaction)
                     break;
             }
 
-            return formatErr;
+            return !formatErr;
         }
 
   

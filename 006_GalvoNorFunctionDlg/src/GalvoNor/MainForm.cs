@@ -47,7 +47,8 @@ namespace GalvoNor
             cbMode.Items.AddRange(Enum.GetNames(typeof(Communication.ModbusMode)));
             cbMode.SelectedItem = GlobalVariable.CurrentModbusMode.ToString();
             cbPort.Items.AddRange(System.IO.Ports.SerialPort.GetPortNames());
-            cbPort.Text = GlobalVariable.RS232.PortName;
+            // GALVONOR_SERIAL_PORT names a serial line to offer first, such as the stand-in drive's.
+            cbPort.Text = Environment.GetEnvironmentVariable("GALVONOR_SERIAL_PORT") ?? GlobalVariable.RS232.PortName;
             cbStation.Text = GlobalVariable.CurrentStation.ToString();
             cbModel.Items.AddRange(GlobalVariable.GetServoTypeDescs());
             cbModel.SelectedItem = GlobalVariable.GetServoTypeDesc(GlobalVariable.ServoType);
@@ -187,7 +188,15 @@ namespace GalvoNor
             {
                 GlobalVariable.USB = UsbDriverManager.CreateNewUsbDriver(GlobalVariable.ServoType);
                 GlobalVariable.USB.Station = station;
-                GlobalVariable.USB.Open();
+                try
+                {
+                    GlobalVariable.USB.Open();
+                }
+                catch (ApplicationException ex)
+                {
+                    ShowMessage(ex.Message);
+                    return;
+                }
                 if (!GlobalVariable.USB.IsOpen)
                 {
                     ShowMessage(GlobalVariable.MessageString[64]);
