@@ -21,5 +21,19 @@ namespace GalvoNor.Tests
                 Assert.True(Dialogs.Get<ToolStripComboBox>(form, "cbModel").Enabled);
             }
         }
+
+        [Fact]
+        public void LanguageMenuSwitchesCaptionsFromTheModelsLanguageFile()
+        {
+            using (MainForm form = new MainForm())
+            {
+                ToolStripMenuItem link = Dialogs.Get<ToolStripMenuItem>(form, "menuLink");
+                Dialogs.Get<ToolStripMenuItem>(form, "menuEnUS").PerformClick();
+                Assert.Equal("&Connection", link.Text);
+                Assert.Equal(@"Language\Language." + GlobalVariable.ServoType + ".en-US.ini", GlobalVariable.LanguageFilePath);
+                Dialogs.Get<ToolStripMenuItem>(form, "menuZhTW").PerformClick();
+                Assert.Equal("連線(&C)", link.Text);
+            }
+        }
     }
 }

@@ -239,7 +239,6 @@ namespace GalvoNor
             foreach (ToolStripItem item in new ToolStripItem[] { cbDevice, cbPort, cbMode, cbStation, cbModel })
                 item.Enabled = !value;
             cbModel.SelectedItem = GlobalVariable.GetServoTypeDesc(GlobalVariable.ServoType);
-            lblStatus.Text = string.Format("{0}  {1}", value ? btnOnline.Text : string.Empty, GlobalVariable.ServoType);
             UpdateFunctions();
             ApplyLanguage();
             foreach (IFunctionForm form in MdiChildren.OfType<IFunctionForm>())
@@ -252,7 +251,6 @@ namespace GalvoNor
                 return;
             string name = GlobalVariable.GetServoTypeName(cbModel.SelectedItem.ToString());
             GlobalVariable.ServoType = (ServoTypes)Enum.Parse(typeof(ServoTypes), name);
-            lblStatus.Text = GlobalVariable.ServoType.ToString();
             UpdateFunctions();
             ApplyLanguage();
         }
@@ -292,6 +290,7 @@ namespace GalvoNor
                 if (node != null)
                     node.Text = entry.MenuItem.Text;
             }
+            lblStatus.Text = string.Format("{0}  {1}", online ? btnOnline.Text : string.Empty, GlobalVariable.ServoType);
             foreach (IFunctionForm form in MdiChildren.OfType<IFunctionForm>())
                 form.LanguageChanged(filePath);
         }
