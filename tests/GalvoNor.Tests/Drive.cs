@@ -80,6 +80,8 @@ namespace GalvoNor.Tests
             if (!process.HasExited)
                 process.Kill();
             process.WaitForExit();
+            if (Directory.Exists(Lines))
+                Directory.Delete(Lines, true);
         }
     }
 }
