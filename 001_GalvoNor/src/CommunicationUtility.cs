@@ -97,6 +97,16 @@ namespace GalvoNor
         public static readonly String EXT_CONFIG_FILE = ".ini";
 
         /// <summary>
+        /// 參數位址翻譯檔(JSON)的檔名前綴，後接伺服驅動器型號。
+        /// </summary>
+        public static readonly String PAR_TRANS_FILE_PREFIX = "ParameterTranslation_";
+
+        /// <summary>
+        /// 參數位址翻譯檔的副檔名。
+        /// </summary>
+        public static readonly String EXT_JSON_FILE = ".json";
+
+        /// <summary>
         /// 設定檔「區段(Section)」的「區段符號」。
         /// </summary>
         public static readonly String MARK_CONFIG_SECTION_LEFT = "[";

@@ -598,14 +598,14 @@ namespace GalvoNor.FunctionDlg
                             // The workbook needs one sheet per group plus a header sheet placed
                             // right after them; fewer sheets means parameters are missing (code
                             // 9).
-                            if (num5 < (this.NormalParaGroNum_m[(int)GlobalVariable.ServoType] + 1))
+                            if (num5 < (NormalParaGroNum_m[(int)GlobalVariable.ServoType] + 1))
                             {
                                 listOpenMsgCode.Add(9);
                                 errorMessage = strParameterLack + Environment.NewLine + Environment.NewLine + strReadFailed;
                                 return false;
                             }
                             parameterValues = new object[1];
-                            parameterValues[0] = this.NormalParaGroNum_m[(int)GlobalVariable.ServoType] + 1;
+                            parameterValues[0] = NormalParaGroNum_m[(int)GlobalVariable.ServoType] + 1;
                             parameters = parameterValues;
                             obj6 = obj5.GetType().InvokeMember("Item", BindingFlags.GetProperty, null, obj5, parameters);
                             obj8 = obj6.GetType().InvokeMember("Cells", BindingFlags.GetProperty, null, obj6, null);
@@ -678,7 +678,7 @@ namespace GalvoNor.FunctionDlg
                             Marshal.ReleaseComObject(obj8);
                             obj8 = null;
                             bool flag4 = false;
-                            for (int normalParameterGroupIndex = 0; normalParameterGroupIndex < this.NormalParaGroNum_m[(int)GlobalVariable.ServoType]; normalParameterGroupIndex++)
+                            for (int normalParameterGroupIndex = 0; normalParameterGroupIndex < NormalParaGroNum_m[(int)GlobalVariable.ServoType]; normalParameterGroupIndex++)
                             {
                                 parameters = new object[1];
                                 parameters[0] = normalParameterGroupIndex + 1;

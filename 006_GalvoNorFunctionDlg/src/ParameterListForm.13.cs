@@ -387,16 +387,16 @@ namespace GalvoNor.FunctionDlg
                 string msg = "";
                 if (Communication.DSPtoPC(0, 0x71, ref data, 0, 4, ref msg, false))
                 {
-                    // The model code comes back as four ASCII characters; an unknown code is
-                    // treated as EMDHS1.
+                    // The model code comes back as four ASCII characters; other codes map as
+                    // GlobalVariable.GetServoType maps them.
                     string temp = Encoding.ASCII.GetString(data);
                     switch (temp)
                     {
                         case "0007":   // MDH3
-                            GlobalVariable.ServoType = ServoTypes.EMDH3;
+                            GlobalVariable.ServoType = ServoTypes.SDP_A;
                             break;
                         case "0000":  // MDHB1
-                            GlobalVariable.ServoType = ServoTypes.EMDHS1;
+                            GlobalVariable.ServoType = ServoTypes.SDH;
                             break;
                         case "0001":  // MDHS1
                             // For these two codes ServoType is left unchanged and only a warning
@@ -409,16 +409,16 @@ namespace GalvoNor.FunctionDlg
                                                           MessageBoxButtons.OK, MessageBoxIcon.Warning);
                             break;
                         case "0003":   // MDHS1
-                            GlobalVariable.ServoType = ServoTypes.EMDHS1;  
+                            GlobalVariable.ServoType = ServoTypes.SDH;  
                             break;
                         case "0004":   // MDHS1-SP
-                            GlobalVariable.ServoType = ServoTypes.EMDHS1_SP;
+                            GlobalVariable.ServoType = ServoTypes.SDE;
                             break;
                         case "0005":   // MDHC1-SP
-                            GlobalVariable.ServoType = ServoTypes.EMDHC1_SP;
+                            GlobalVariable.ServoType = ServoTypes.SDP_E;
                             break;
                         default: 
-                            GlobalVariable.ServoType = ServoTypes.EMDHS1; 
+                            GlobalVariable.ServoType = GlobalVariable.GetServoType(temp); 
                             break;
                     }
                 }
@@ -841,7 +841,7 @@ namespace GalvoNor.FunctionDlg
                         }
                         // This branch and the one below do the same range check as the final else;
                         // only the conditions that lead to them differ.
-                        if (Parameter.Group == 2 && Parameter.Number == 23 && (GlobalVariable.ServoType == ServoTypes.EMDHS1|| GlobalVariable.ServoType == ServoTypes.EMDHS1_SP || GlobalVariable.ServoType == ServoTypes.EMDHC1_SP || GlobalVariable.ServoType == ServoTypes.EMDH3))
+                        if (Parameter.Group == 2 && Parameter.Number == 23 && (GlobalVariable.ServoType == ServoTypes.SDH|| GlobalVariable.ServoType == ServoTypes.SDE || GlobalVariable.ServoType == ServoTypes.SDP_E || GlobalVariable.ServoType == ServoTypes.SDP_A))
                         {
                             Text = Text.ToUpperInvariant();
                             // The limits are read from the padded character arrays; with a 4-digit
@@ -855,7 +855,7 @@ namespace GalvoNor.FunctionDlg
                                 return false;
                             }
                         }                       
-                        else if (Parameter.Group == 2 && Parameter.Number == 49 && GlobalVariable.ServoType == ServoTypes.EMDHS1_SP)
+                        else if (Parameter.Group == 2 && Parameter.Number == 49 && GlobalVariable.ServoType == ServoTypes.SDE)
                         {
                             Text = Text.ToUpperInvariant();
                             if (uint.Parse(Text, NumberStyles.HexNumber) >= uint.Parse(new string(chMinValues), NumberStyles.HexNumber) && uint.Parse(Text, NumberStyles.HexNumber) <= uint.Parse(new string(chMaxValues), NumberStyles.HexNumber))

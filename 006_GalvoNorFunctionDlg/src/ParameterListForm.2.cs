@@ -9,12 +9,9 @@ using System.Runtime.InteropServices;
 using System.Text;
 using System.Windows.Forms;
 using System.Xml.Linq;
-using EUControl;
 using JsoNET;
 using SDAControl;
-using BELRIVIO;
 using GalvoNor.Properties;
-using LRAPCommunicator;
 
 namespace GalvoNor.FunctionDlg
 {
@@ -26,11 +23,11 @@ namespace GalvoNor.FunctionDlg
             PrintDocument = new PrintDocument();
             NormalParameterGroupNumber = 9;				//must same as number of tab button //just show the tabs plus 1
             // The per-servo-type arrays are indexed by (int)GlobalVariable.ServoType, so every
-            // array needs one entry per servo type, seven here.
-            NormalParaGroNum_m = new int[] { 4, 4, 6, 6, 6, 6, 7 };
-            OtherRelatedParaGroNum = new int[] { 9, 9, 12, 9, 12, 9, 9 };
-            HideParaGroNum1_Matrix = new int[] { 1, 1, 1, 1, 1, 1, 1 };
-            HideParaGroNum2_Matrix = new int[] { 3, 3, 1, 1, 1, 1, 1 };
+            // array needs one entry per servo type: seven here, SDP_A's for the rest.
+            NormalParaGroNum_m = PerServoType(4, 4, 6, 6, 6, 6, 7);
+            OtherRelatedParaGroNum = PerServoType(9, 9, 12, 9, 12, 9, 9);
+            HideParaGroNum1_Matrix = PerServoType(1, 1, 1, 1, 1, 1, 1);
+            HideParaGroNum2_Matrix = PerServoType(3, 3, 1, 1, 1, 1, 1);
             // This is the normal groups plus one, plus three, plus one, which gives 14 with the
             // initial 9.
             TotalParameterGroupNumber = NormalParameterGroupNumber + 1 + 3 + 1;
@@ -257,9 +254,11 @@ namespace GalvoNor.FunctionDlg
             }
             if (string.IsNullOrEmpty(matchKey))
             {
-                // With no match, the first entry is used. An empty table leaves the key null, and
-                // the lookup on the next line throws.
+                // With no match, the first entry is used. An empty table (no old configuration)
+                // gives no path, which the callers skip.
                 matchKey = table.Keys.Cast<string>().Select((key) => { return key; }).FirstOrDefault();
+                if (matchKey == null)
+                    return string.Empty;
             }
             string strVer = string.Format("{0}_{1}", matchKey, table[matchKey]);
             return Path.Combine(banditDir, strVer, currCfgName);
@@ -426,7 +425,7 @@ namespace GalvoNor.FunctionDlg
             // fallback when the parameter moved to another group.
             if (string.IsNullOrEmpty(section))
             {
-                itemNew = CommunicationUtility.GetConfigurationItemName(cfgDst, val);
+                itemNew = CommunicationUtility.GetConfigurationItemName(cfgDst, null, val);
             }
             else
             {
@@ -746,6 +745,7 @@ namespace GalvoNor.FunctionDlg
                 TotalParameterGroupNumber = 0;
 
                 List<int> ParameterNumbers_list = new List<int>();
+                List<string> groupSymbols = new List<string>();
                 // This is a missing-file case: if the file is absent, every array keeps its
                 // previous contents.
                 string[] str = File.ReadAllLines(filePath);
@@ -790,6 +790,7 @@ namespace GalvoNor.FunctionDlg
                             attributeFlags = new List<bool>();
                             attributeFlags2 = new List<bool>();
                             wordUnit = new List<string>();
+                            groupSymbols.Add(str[i].Trim().Trim('[', ']'));
                             ++NormalParameterGroupNumber;
                             ++TotalParameterGroupNumber;
                             ParameterNumbers_list.Add(0);
@@ -1043,6 +1044,7 @@ namespace GalvoNor.FunctionDlg
                 this.parameterAttributeFlags = attributeFlags_list.ToArray();
                 this.parameterAttributeFlags2 = attributeFlags2_list.ToArray();
                 this.ParameterNumbers = ParameterNumbers_list.ToArray();
+                this.ParameterGroupSymbols = groupSymbols.ToArray();
 
                 addresses_list = null;
                 initialValues_list = null;

@@ -7,7 +7,6 @@ using System.Collections;
 using System.Drawing.Printing;
 using System.Drawing;
 using CustomPopManager;
-using GalvoNor.FunctionForm.DSP;
 
 namespace GalvoNor.FunctionDlg
 {
@@ -17,7 +16,7 @@ namespace GalvoNor.FunctionDlg
         /// <summary>
         /// Reads 4 bytes from the drive (address 0, index 113) and maps their ASCII text to
         /// GlobalVariable.ServoType. If the read fails, ServoType keeps its previous value. Any
-        /// code not listed falls back to SVP1_F.
+        /// other code maps as GlobalVariable.GetServoType maps it.
         /// </summary>
         private void ServoSeriesChanged_OtherForm1()
         {
@@ -26,13 +25,13 @@ namespace GalvoNor.FunctionDlg
             if (Communication.DSPtoPC(0, 113, ref data, 0, 4, ref txt, false))
             {
                 // The 4 bytes are compared as a 4-character ASCII string, so the case labels must
-                // stay exactly four characters, e.g. "0005" selects SVP2_M.
+                // stay exactly four characters, e.g. "0005" selects SDP_E.
                 string o_partnum = System.Text.Encoding.ASCII.GetString(data);
 
                 switch (o_partnum)
                 {
                     case "0000":
-                        GlobalVariable.ServoType = ServoTypes.SVP1_F;
+                        GlobalVariable.ServoType = ServoTypes.SDH;
                         break;
                     // Codes "0001" and "0002" leave ServoType unchanged and only show a warning
                     // that includes the current type, so the form continues with whatever type was
@@ -46,22 +45,22 @@ namespace GalvoNor.FunctionDlg
                             GlobalVariable.MessageBoxTitle, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                         break;
                     case "0003":
-                        GlobalVariable.ServoType = ServoTypes.SVP1_F;
+                        GlobalVariable.ServoType = ServoTypes.SDH;
                         break;
                     case "0004":
-                        GlobalVariable.ServoType = ServoTypes.SVT1_M;
+                        GlobalVariable.ServoType = ServoTypes.SDE;
                         break;
                     case "0005":
-                        GlobalVariable.ServoType = ServoTypes.SVP2_M;
+                        GlobalVariable.ServoType = ServoTypes.SDP_E;
                         break;
                     case "0006":
-                        GlobalVariable.ServoType = ServoTypes.SVP2_L;
+                        GlobalVariable.ServoType = ServoTypes.SDE_P;
                         break;
                     case "0007":
-                        GlobalVariable.ServoType = ServoTypes.SVP2_F;
+                        GlobalVariable.ServoType = ServoTypes.SDP_A;
                         break;
                     default:
-                        GlobalVariable.ServoType = ServoTypes.SVP1_F;
+                        GlobalVariable.ServoType = GlobalVariable.GetServoType(o_partnum);
                         break;
                 }
             }
@@ -74,7 +73,7 @@ namespace GalvoNor.FunctionDlg
             // item is indexed by the ServoTypes value, so it must have a slot for every enum value
             // used here. The order of names in each array is the group index shown in cbGroup, and
             // it must match the group order used by ParameterNumbers and the tables below.
-            item[(int)ServoTypes.SVP1_M] = new string[13]{
+            item[(int)ServoTypes.SDA] = new string[13]{
                 "PA:基本設定參數",
                 "PB:增益/濾波器參數",
                 "PC:擴充設定參數",
@@ -89,7 +88,7 @@ namespace GalvoNor.FunctionDlg
                 "監控相關參數",
                 "其它參數"};
 
-            item[(int)ServoTypes.SVP1_L] = new string[13]{
+            item[(int)ServoTypes.SDB] = new string[13]{
                 "PA:基本設定參數",
                 "PB:增益/濾波器參數",
                 "PC:擴充設定參數",
@@ -104,9 +103,9 @@ namespace GalvoNor.FunctionDlg
                 "監控相關參數",
                 "其它參數"};
 
-            // SVP1_F, SVP2_M and SVP2_F add three trailing groups (resonance suppression, full
+            // SDH, SDP_E and SDP_A add three trailing groups (resonance suppression, full
             // closed loop, gantry) that the 15-entry models do not list.
-            item[(int)ServoTypes.SVP1_F] = new string[18]{
+            item[(int)ServoTypes.SDH] = new string[18]{
                  "PA:基本設定參數",
                 "PB:增益/濾波器參數",
                 "PC:擴充設定參數",
@@ -127,7 +126,7 @@ namespace GalvoNor.FunctionDlg
                 "龍門同動參數"
              };
 
-            item[(int)ServoTypes.SVT1_M] = new string[15] {
+            item[(int)ServoTypes.SDE] = new string[15] {
                 "PA:基本設定參數",
                 "PB:增益/濾波器參數",
                 "PC:擴充設定參數",
@@ -144,7 +143,7 @@ namespace GalvoNor.FunctionDlg
                 "監控相關參數",
                 "其它參數"};
 
-            item[(int)ServoTypes.SVP2_M] = new string[18]{
+            item[(int)ServoTypes.SDP_E] = new string[18]{
                 "PA:基本設定參數",
                 "PB:增益/濾波器參數",
                 "PC:擴充設定參數",
@@ -164,7 +163,7 @@ namespace GalvoNor.FunctionDlg
                 "全閉環參數",
                 "龍門同動參數"};
 
-            item[(int)ServoTypes.SVP2_L] = new string[15] {
+            item[(int)ServoTypes.SDE_P] = new string[15] {
                 "PA:基本設定參數",
                 "PB:增益/濾波器參數",
                 "PC:擴充設定參數",
@@ -181,10 +180,10 @@ namespace GalvoNor.FunctionDlg
                 "監控相關參數",
                 "其它參數"};
 
-            // SVP2_F is the only list with the extra "PL" group at index 6, so every later group
+            // SDP_A is the only list with the extra "PL" group at index 6, so every later group
             // sits one index higher than on other models, e.g. speed mode is 7 here and 6 on
-            // SVP1_F.
-            item[(int)ServoTypes.SVP2_F] = new string[19] {
+            // SDH.
+            item[(int)ServoTypes.SDP_A] = new string[19] {
                 "PA:基本設定參數",
                 "PB:增益/濾波器參數",
                 "PC:擴充設定參數",
@@ -205,6 +204,12 @@ namespace GalvoNor.FunctionDlg
                 "全閉環參數",
                 "龍門同動參數"};
 
+            for (int i = 0; i < item.Length; i++)
+            {
+                if (item[i] == null)
+                    item[i] = item[(int)ServoTypes.SDP_A];
+            }
+
             cbGroup.Items.Clear();
 
             // cbGroup is filled from the detected type's list, and basicParameterGroupNumber
@@ -212,18 +217,18 @@ namespace GalvoNor.FunctionDlg
             cbGroup.Items.AddRange(item[(int)GlobalVariable.ServoType]);
 
             // basicParameterGroupNumber is taken from the detected type even when the override
-            // below switches the displayed list to SVP2_F, so the two can differ in length.
+            // below switches the displayed list to SDP_A, so the two can differ in length.
             basicParameterGroupNumber = item[(int)GlobalVariable.ServoType].Length;
 
-            // A line motor (gloLineMotorNumber == 1) forces the SVP2_F group list whatever model
+            // A line motor (gloLineMotorNumber == 1) forces the SDP_A group list whatever model
             // was detected. The same condition later sets TotalParameterGroupNumber to 9, and the
             // two must be kept in step.
-            if (GlobalVariable.gloLineMotorNumber == 1 || GlobalVariable.ServoType == ServoTypes.SVP2_F)
+            if (GlobalVariable.gloLineMotorNumber == 1 || GlobalVariable.ServoType == ServoTypes.SDP_A)
             {
                 cbGroup.Items.Clear();
-                cbGroup.Items.AddRange(item[(int)ServoTypes.SVP2_F]);
+                cbGroup.Items.AddRange(item[(int)ServoTypes.SDP_A]);
             }
-
+            cbGroup.SelectedIndex = 0;
         }
         //******************************//
 
@@ -238,8 +243,12 @@ namespace GalvoNor.FunctionDlg
                 ServoSeriesChanged_OtherForm1();
             }
             InitializeComponent();
+            ServoSeriesChanged_OtherForm += servoSeriesChangedHandler = ParameterListForm_ServoSeriesChanged;
 
             Add_cbGroup_Item();
+            HideParaGroNames_Matrix = new string[item.Length, 4];
+            for (int i = 0; i < HideParaGroNames_Matrix.Length; i++)
+                HideParaGroNames_Matrix[i / 4, i % 4] = HideParameterGroupNames[i % 4];
 
             // The old configurations and the parameter table come from the configuration file. On
             // older firmware, settings are taken from the file isOldFirmware returns instead.
@@ -266,13 +275,16 @@ namespace GalvoNor.FunctionDlg
                 normalParameterSum += ParameterNumbers[i];
             }
 
-            if (GlobalVariable.gloLineMotorNumber == 1 || GlobalVariable.ServoType == ServoTypes.SVP2_F)
+            if (GlobalVariable.gloLineMotorNumber == 1 || GlobalVariable.ServoType == ServoTypes.SDP_A)
             {
                 // Overriding the group count here must come before the allocation loops, which
                 // size one array per group up to TotalParameterGroupNumber.
                 TotalParameterGroupNumber = 9;
             }
 
+            parameterChangedFlags = new BitArray[TotalParameterGroupNumber];
+            settingValues = new string[TotalParameterGroupNumber][];
+            tempSettingValues = new string[TotalParameterGroupNumber][];
             // 以下為參數更改的旗標
             for (int i = 0; i < TotalParameterGroupNumber; i++)
             {

@@ -5,17 +5,10 @@ using System.Drawing.Drawing2D;
 using System.Drawing.Printing;
 using System.Windows.Forms;
 using System.Resources;
-using Communication;
 using EUClass;
-using SDAClass.Parameter;
-using SHEUComm = SHEUCommInterface.SHEUComm;
-using SHEUsbComm = SHEUCommInterface.SHEUsbComm;
 using SDAControl;
-using SDAPlotForm;
 using CustomPopManager;
 using GalvoNor.FunctionDlg;
-using LPCom = LRAPCommunicator.Communicator; // for RTC time. 
-using LPUsb = LRAPUsbCommunicator;
 
 namespace GalvoNor.FunctionDlg
 {

@@ -6,7 +6,6 @@ using System.Text;
 using System.Windows.Forms;
 using CustomPopManager;
 using SDAControl;
-using GalvoNor.FunctionDlg.dialogResourceForm;
 using Microsoft.Win32;
 
 
@@ -591,7 +590,7 @@ namespace GalvoNor.FunctionDlg
             PrintDocument.PrintPage -= PrintDocument_PrintPage;
             PrintDocument.EndPrint -= PrintDocument_EndPrint;
 
-            if (communicationType != CommunicationType.NoCommunication)
+            if (communicationType != CommunicationType.None)
             {
                 // EndInvoke waits for a parameter transfer still running so it ends before the
                 // timer stops and the flag is cleared.

@@ -10,7 +10,6 @@ using System.Windows.Forms;
 using GalvoNor.Dialog;
 using GalvoNor.PameForm;
 using SDAControl;
-using SDAPlotForm;
 using GalvoNor.Properties;
 
 
@@ -792,7 +791,7 @@ namespace GalvoNor.FunctionDlg
                 settingValueTextBox.Focus();
                 // A decimal value is selected whole so that typing replaces it. For a hex value
                 // the caret goes to the end instead.
-                if (settingValueTextBox.ParameterType == NumericalType.Decimal)
+                if (settingValueTextBox.ParameterType == NumericalType.Decimalism)
                 {
                     settingValueTextBox.SelectionStart = 0;
                     settingValueTextBox.SelectionLength = settingValueTextBox.TextLength;

@@ -175,7 +175,7 @@ namespace GalvoNor.FunctionDlg
                         data[5] = (byte)'4';
                     }
 
-                    if (Communication.PCtoDSP(readWriteFlag, index, ref data, 0, ptr_length, ref errMsg))
+                    if (Communication.PCtoDSP(readWriteFlag, index, ref data, 0, ptr_length, ref errMsg, false))
                     {
                         this.parameterChangedFlags[p.Group][p.Number] = false;
                         ExcelTable.ExcelTableItem.ExcelTableSubItem item = excelTable1.Items[rowIndex].SubItems[5];
@@ -403,7 +403,7 @@ namespace GalvoNor.FunctionDlg
                 data[4] = (byte)'0';
                 data[5] = (byte)'4';
             }
-            if (Communication.PCtoDSP(readWriteFlag, index, ref data, 0, ptr_length, ref errMsg))
+            if (Communication.PCtoDSP(readWriteFlag, index, ref data, 0, ptr_length, ref errMsg, false))
             {
                 return true;
             }
@@ -600,7 +600,7 @@ namespace GalvoNor.FunctionDlg
                                         if (currColumn && IsParameterRead(new ParameterListForm.Parameter(k, i)))
                                         {
                                             string s2 = this.settingValues[k][i];
-                                            string s3 = this.InitialValues[k][i];
+                                            string s3 = this.driveValues[k][i];
 
                                             // The last argument tells Compare whether the values
                                             // are hex text, based on the range suffix.

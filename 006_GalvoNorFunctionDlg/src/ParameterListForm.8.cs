@@ -4,10 +4,7 @@ using System.Drawing;
 using System.IO;
 using System.Text;
 using System.Windows.Forms;
-using SDAClass;
 using SDAControl;
-using SDAPlotForm;
-using EUControl;
 using CustomPopManager;
 
 namespace GalvoNor.FunctionDlg
@@ -347,14 +344,11 @@ namespace GalvoNor.FunctionDlg
                             + InitialValues[groupIndex][number] + ")" + Environment.NewLine);
                     }
                 }
-                if (GlobalVariable.ServoType == ServoTypes.SDH_Communication_LS232
-                    || GlobalVariable.ServoType == ServoTypes.SDH_Communication_LS1
-                    || GlobalVariable.ServoType == ServoTypes.SDH_Communication_LS485
-                    || GlobalVariable.ServoType == ServoTypes.SDH_EtherCAT)
+                else
                 {
                     strVal = strVal.ToUpper();
-                    // These drive types accept either 4 or 8 hex digits after "0X", so the length
-                    // is 6 or 10.
+                    // The other drive types accept either 4 or 8 hex digits after "0X", so the
+                    // length is 6 or 10.
                     if ((strVal.Length != 6 && strVal.Length != 10) || strVal[0] != '0' || strVal[1] != 'X')
                     {
                         //开启参数档案错误，参数值并非为16进制格式

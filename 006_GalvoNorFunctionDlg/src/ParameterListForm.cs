@@ -6,19 +6,9 @@ using System.Drawing.Printing;
 using System.Threading;
 using System.Windows.Forms;
 using CustomPopManager;
-using POP;
-using SDAClass;
 using SDAControl;
-using BelreTro.SDKBus;
 using GalvoNor;
-using GalvoNor.Common;
-using GalvoNor.FileProcess;
 using GalvoNor.Properties;
-using GalvoNor.ServoDriver;
-using CSDEU.Communication;
-using CSDHCOM;
-using CSDUtility;
-using CSDATA;
 
 namespace GalvoNor.FunctionDlg
 {
@@ -90,10 +80,10 @@ namespace GalvoNor.FunctionDlg
         const int HideParameterGroupNumber_2 = 3;
        
         
-        Dictionary<string, string> oldcfgs;
+        Dictionary<string, string> oldcfgs = new Dictionary<string, string>();
         Dictionary<string, string> oldpars;
         Dictionary<string, string> newpars;
-        PublicMethod publicMethod;
+        PublicMethod publicMethod = new PublicMethod();
         FunctionForm.ServoSeriesChangedEventHandler servoSeriesChangedHandler;
         /// <summary>
         /// Static, so the count is shared by all instances and is not reset when a new form opens.
@@ -105,7 +95,7 @@ namespace GalvoNor.FunctionDlg
         /// </summary>
         private static PrintDocument PrintDocument;
 
-        private string[][] item;
+        private string[][] item = new string[Enum.GetValues(typeof(ServoTypes)).Length][];
         private string _pa43;
         private static int NormalParameterGroupNumber = 22;
         /// <summary>
@@ -200,7 +190,7 @@ namespace GalvoNor.FunctionDlg
         /// <summary>
         /// 当前打开的参数文件路径
         /// </summary>
-        private string parameterFileName;
+        private string parameterFileName = "";
         
         private string titleName;
 
@@ -265,7 +255,7 @@ namespace GalvoNor.FunctionDlg
         /// <summary>
         /// 用来列出参数打印或者预览的参数
         /// </summary>
-        private List<Parameter> printParameters;
+        private List<Parameter> printParameters = new List<Parameter>();
         /// <summary>
         /// 预览或者打印参数，打印类型(全部参数&上次打印的参数)
         /// </summary>

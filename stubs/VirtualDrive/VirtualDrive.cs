@@ -8,7 +8,7 @@
 //                  [status len] and the ASCII reply
 //   --lrap PATH    the LRAP USB line: the packets of stubs/LRAPUsb
 // Other options: --model CODE (model code at 0x0071, 4 hex digits, default 0000), --station N
-// (at 0x0231, default 1), --preset FILE (lines "0xADDR=VALUE", hex; '#' starts a comment),
+// (at 0x0231, default 1; the series at 0x0251 follows the model), --preset FILE (lines "0xADDR=VALUE", hex; '#' starts a comment),
 // --log FILE (default: standard output). Every frame in and out is logged.
 // Command registers it acts on at once, as a drive would: none yet.
 using System;
@@ -35,6 +35,10 @@ namespace VirtualDrive
             string value;
             registers[0x0071] = ushort.Parse(options.TryGetValue("--model", out value) ? value : "0000", NumberStyles.HexNumber);
             registers[0x0231] = ushort.Parse(options.TryGetValue("--station", out value) ? value : "1");
+            // The drive's series at 0x0251: its 1-based number in the program's series list
+            // (Properties.Settings ServoSeries), one series of the model.
+            ushort[] series = { 1, 46, 47, 1, 4, 48, 49, 50, 51, 52, 53, 54, 55, 56 };
+            registers[0x0251] = registers[0x0071] < series.Length ? series[registers[0x0071]] : (ushort)1;
             if (options.TryGetValue("--preset", out value))
                 foreach (string line in File.ReadAllLines(value).Select(l => l.Split('#')[0].Trim()).Where(l => l.Contains("=")))
                     registers[ParseNumber(line.Split('=')[0])] = (ushort)ParseNumber(line.Split('=')[1]);

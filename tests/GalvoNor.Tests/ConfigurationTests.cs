@@ -19,7 +19,7 @@ namespace GalvoNor.Tests
         {
             GlobalVariable.ServoType = ServoTypes.SDE;
             string path = CommunicationUtility.GetConfigurationFilePath();
-            Assert.Equal(new[] { "PA", "PB", "PC", "PD", "PE", "PF", "Others" }, CommunicationUtility.GetConfigurationSectionNames(path).Take(7));
+            Assert.Equal(new[] { "PA", "PB", "PC", "PD", "PE", "PF", "PN", "PO", "Others" }, CommunicationUtility.GetConfigurationSectionNames(path).Take(9));
             Assert.Equal(new[] { "PA", "PB", "PC", "PD", "PE", "PF" }, CommunicationUtility.GetConfigurationItemValues(path, "ParameterList", "GrpWrtOdr"));
             // The addresses the code uses directly: PF82 runs a PR path, PA06 is PR mode's gear.
             Assert.Equal("0x08A2", CommunicationUtility.GetParAddress("PF82"));

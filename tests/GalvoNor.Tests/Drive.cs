@@ -18,14 +18,19 @@ namespace GalvoNor.Tests
         public readonly string Lines = Path.Combine(Path.GetTempPath(), "drive-" + Guid.NewGuid().ToString("N"));
 
         public Drive()
+            : this("000A")
+        {
+        }
+
+        internal Drive(string model)
         {
             string bin = AppDomain.CurrentDomain.BaseDirectory;
             while (!File.Exists(Path.Combine(bin, "GalvoNor.csproj")))
                 bin = Path.GetDirectoryName(bin.TrimEnd('/'));
             Directory.CreateDirectory(Lines);
             process = Process.Start(new ProcessStartInfo("mono", string.Format(
-                "\"{0}\" --serial {1}/serial --trc {1}/trc --si {1}/si --lrap {1}/lrap --model 000A --log {1}/drive.log",
-                Path.Combine(bin, "bin", "VirtualDrive.exe"), Lines)) { UseShellExecute = false });
+                "\"{0}\" --serial {1}/serial --trc {1}/trc --si {1}/si --lrap {1}/lrap --model {2} --log {1}/drive.log",
+                Path.Combine(bin, "bin", "VirtualDrive.exe"), Lines, model)) { UseShellExecute = false });
             for (int i = 0; i < 100 && !File.Exists(Path.Combine(Lines, "lrap")); i++)
                 Thread.Sleep(50);
             Environment.SetEnvironmentVariable("TRC_USB_LINE", Path.Combine(Lines, "trc"));

@@ -42,6 +42,8 @@ namespace GalvoNor
         {
             InitializeComponent();
             GlobalVariable.MainForm = this;
+            Properties.Settings.Default.Online = false;
+            AddFunction("ParameterListForm", "Parameter", "參數列表", () => new FunctionDlg.ParameterListForm());
             cbDevice.Items.AddRange(Enum.GetNames(typeof(Communication.Device)));
             cbDevice.SelectedItem = GlobalVariable.CurrentCommunicationDevice.ToString();
             cbMode.Items.AddRange(Enum.GetNames(typeof(Communication.ModbusMode)));
@@ -135,7 +137,12 @@ namespace GalvoNor
                 form.MdiParent = this;
                 form.Show();
                 if (form is IFunctionForm)
+                {
+                    // Captions follow the language file once the window has loaded in its
+                    // designer language.
+                    ((IFunctionForm)form).LanguageChanged(PublicMethod.GetLanguageFilePath());
                     ((IFunctionForm)form).OnlineModeChanged(online);
+                }
             }
             form.Activate();
         }
@@ -235,6 +242,7 @@ namespace GalvoNor
         void SetOnline(bool value)
         {
             online = value;
+            Properties.Settings.Default.Online = value;
             btnOnline.Checked = value;
             foreach (ToolStripItem item in new ToolStripItem[] { cbDevice, cbPort, cbMode, cbStation, cbModel })
                 item.Enabled = !value;
@@ -269,6 +277,7 @@ namespace GalvoNor
             menuEnUS.Checked = sender == menuEnUS;
             GlobalVariable.CurrentLanguage = menuEnUS.Checked ? "en-US" : "zh-TW";
             Communication.CurrentLanguage = GlobalVariable.CurrentLanguage;
+            Properties.Settings.Default.CurrentLanguage = GlobalVariable.CurrentLanguage;
             ApplyLanguage();
         }
 
@@ -322,6 +331,7 @@ namespace GalvoNor
             GlobalVariable.CurrentFont = menuSmallFont.Checked ? GlobalVariable.SmallFont
                 : menuBigFont.Checked ? GlobalVariable.BigFont : GlobalVariable.RegularFont;
             Font = GlobalVariable.CurrentFont;
+            Properties.Settings.Default.CurrentFont = menuSmallFont.Checked ? "Small" : menuBigFont.Checked ? "Big" : "Regular";
             menuStrip1.Font = Font;
             toolStrip1.Font = Font;
             if (MdiChildren.Length > 0)

@@ -1,6 +1,8 @@
 using System;
 using System.Windows.Forms;
 
+[assembly: System.Runtime.CompilerServices.InternalsVisibleTo("GalvoNor.Tests")]
+
 namespace GalvoNor
 {
     static class Program
