@@ -1,89 +1,121 @@
+using System;
+using System.Collections.Generic;
+using System.Collections.Specialized;
+using System.IO;
+using System.Linq;
+
 namespace GalvoNor.Properties
 {
     /// <summary>
-    /// The program's user settings (designer-style): font size and language of the windows, the
-    /// drive series, the online state and the parameter-file dialogs' last folder and filter.
+    /// The program's user settings: font size and language of the windows, the drive series, the
+    /// online state and the parameter-file dialogs' last folder and filter. Save() keeps them in
+    /// GalvoNor/settings.ini in the user's application-data folder, read at first use.
     /// ServoSeries lists the series a drive reports by its 1-based number at register 0x0251.
     /// </summary>
-    internal sealed partial class Settings : global::System.Configuration.ApplicationSettingsBase
+    internal sealed class Settings
     {
-        private static Settings defaultInstance = ((Settings)(global::System.Configuration.ApplicationSettingsBase.Synchronized(new Settings())));
+        private static readonly string FilePath = Path.Combine(
+            Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "GalvoNor", "settings.ini");
+        private static Settings defaultInstance;
+
+        private readonly Dictionary<string, string> values = new Dictionary<string, string>
+        {
+            { "CurrentFont", "Regular" }, { "CurrentLanguage", "zh-TW" }, { "CurrentServoSeries", "SDH-010A2" },
+            { "Online", "False" }, { "OpenParameterFileDirectory", "" }, { "OpenParameterFileTypeIndex", "1" },
+            { "SaveParameterFileDirectory", "" }, { "SaveParameterFileTypeIndex", "1" }
+        };
+
+        private readonly StringCollection servoSeries = new StringCollection
+        {
+            "SDH-010A2", "SDH-020A2", "SDH-040A2", "SDE-005A2", "SDE-010A2", "SDE-020A2",
+            "SDE-040A2", "SDE-050A2", "SDP-005A2", "SDP-010A2", "SDP-020A2", "SDP-040A2",
+            "SDP-050A2", "SDH-075A2", "SDH-050A2", "SDH-100A2", "SDH-100A2-T", "SDH-085A2-T",
+            "SDE-085A2-T", "SDE-075A2", "SDE-100A2", "SDP-075A2", "SDP-100A2", "SDH-150A2",
+            "SDH-200A2", "SDH-350A2", "SDH-150A2-T", "SDH-200A2-T", "SDH-300A2-T", "SDH-130A2-T",
+            "SDE-130A2-T", "SDH-180A2-T", "SDE-180A2-T", "SDE-150A2", "SDE-200A2", "SDE-350A2",
+            "SDE-300A2", "SDP-150A2", "SDP-200A2", "SDP-350A2", "SDP-300A2", "SDH-500A2",
+            "SDH-700A2", "SDP-500A2", "SDP-700A2", "SDA", "SDB", "SDP_E", "SDE_P", "SDP_A", "SDC_A",
+            "SDC_E", "SDP_E2", "SDC_C", "SDC_M", "SDC_F"
+        };
 
         public static Settings Default
         {
-            get { return defaultInstance; }
+            get
+            {
+                if (defaultInstance == null)
+                {
+                    defaultInstance = new Settings();
+                    if (File.Exists(FilePath))
+                    {
+                        foreach (string line in File.ReadAllLines(FilePath).Where(l => l.Contains("=")))
+                        {
+                            string key = line.Substring(0, line.IndexOf('='));
+                            if (defaultInstance.values.ContainsKey(key))
+                                defaultInstance.values[key] = line.Substring(key.Length + 1);
+                        }
+                    }
+                }
+                return defaultInstance;
+            }
         }
 
-        [global::System.Configuration.UserScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("Regular")]
+        public void Save()
+        {
+            Directory.CreateDirectory(Path.GetDirectoryName(FilePath));
+            File.WriteAllLines(FilePath, values.Select(v => v.Key + "=" + v.Value));
+        }
+
+        public StringCollection ServoSeries
+        {
+            get { return servoSeries; }
+        }
+
         public string CurrentFont
         {
-            get { return ((string)(this["CurrentFont"])); }
-            set { this["CurrentFont"] = value; }
+            get { return values["CurrentFont"]; }
+            set { values["CurrentFont"] = value; }
         }
 
-        [global::System.Configuration.UserScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("zh-TW")]
         public string CurrentLanguage
         {
-            get { return ((string)(this["CurrentLanguage"])); }
-            set { this["CurrentLanguage"] = value; }
+            get { return values["CurrentLanguage"]; }
+            set { values["CurrentLanguage"] = value; }
         }
 
-        [global::System.Configuration.UserScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("SDH-010A2")]
         public string CurrentServoSeries
         {
-            get { return ((string)(this["CurrentServoSeries"])); }
-            set { this["CurrentServoSeries"] = value; }
+            get { return values["CurrentServoSeries"]; }
+            set { values["CurrentServoSeries"] = value; }
         }
 
-        [global::System.Configuration.UserScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("<?xml version=\"1.0\" encoding=\"utf-16\"?>\r\n<ArrayOfString xmlns:xsi=\"http://www.w3.org/2001/XMLSchema-instance\" xmlns:xsd=\"http://www.w3.org/2001/XMLSchema\">\r\n  <string>SDH-010A2</string>\r\n  <string>SDH-020A2</string>\r\n  <string>SDH-040A2</string>\r\n  <string>SDE-005A2</string>\r\n  <string>SDE-010A2</string>\r\n  <string>SDE-020A2</string>\r\n  <string>SDE-040A2</string>\r\n  <string>SDE-050A2</string>\r\n  <string>SDP-005A2</string>\r\n  <string>SDP-010A2</string>\r\n  <string>SDP-020A2</string>\r\n  <string>SDP-040A2</string>\r\n  <string>SDP-050A2</string>\r\n  <string>SDH-075A2</string>\r\n  <string>SDH-050A2</string>\r\n  <string>SDH-100A2</string>\r\n  <string>SDH-100A2-T</string>\r\n  <string>SDH-085A2-T</string>\r\n  <string>SDE-085A2-T</string>\r\n  <string>SDE-075A2</string>\r\n  <string>SDE-100A2</string>\r\n  <string>SDP-075A2</string>\r\n  <string>SDP-100A2</string>\r\n  <string>SDH-150A2</string>\r\n  <string>SDH-200A2</string>\r\n  <string>SDH-350A2</string>\r\n  <string>SDH-150A2-T</string>\r\n  <string>SDH-200A2-T</string>\r\n  <string>SDH-300A2-T</string>\r\n  <string>SDH-130A2-T</string>\r\n  <string>SDE-130A2-T</string>\r\n  <string>SDH-180A2-T</string>\r\n  <string>SDE-180A2-T</string>\r\n  <string>SDE-150A2</string>\r\n  <string>SDE-200A2</string>\r\n  <string>SDE-350A2</string>\r\n  <string>SDE-300A2</string>\r\n  <string>SDP-150A2</string>\r\n  <string>SDP-200A2</string>\r\n  <string>SDP-350A2</string>\r\n  <string>SDP-300A2</string>\r\n  <string>SDH-500A2</string>\r\n  <string>SDH-700A2</string>\r\n  <string>SDP-500A2</string>\r\n  <string>SDP-700A2</string>\r\n  <string>SDA</string>\r\n  <string>SDB</string>\r\n  <string>SDP_E</string>\r\n  <string>SDE_P</string>\r\n  <string>SDP_A</string>\r\n  <string>SDC_A</string>\r\n  <string>SDC_E</string>\r\n  <string>SDP_E2</string>\r\n  <string>SDC_C</string>\r\n  <string>SDC_M</string>\r\n  <string>SDC_F</string>\r\n</ArrayOfString>")]
-        public global::System.Collections.Specialized.StringCollection ServoSeries
-        {
-            get { return ((global::System.Collections.Specialized.StringCollection)(this["ServoSeries"])); }
-            set { this["ServoSeries"] = value; }
-        }
-
-        [global::System.Configuration.UserScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("False")]
         public bool Online
         {
-            get { return ((bool)(this["Online"])); }
-            set { this["Online"] = value; }
+            get { return bool.Parse(values["Online"]); }
+            set { values["Online"] = value.ToString(); }
         }
 
-        [global::System.Configuration.UserScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("")]
         public string OpenParameterFileDirectory
         {
-            get { return ((string)(this["OpenParameterFileDirectory"])); }
-            set { this["OpenParameterFileDirectory"] = value; }
+            get { return values["OpenParameterFileDirectory"]; }
+            set { values["OpenParameterFileDirectory"] = value; }
         }
 
-        [global::System.Configuration.UserScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("1")]
         public int OpenParameterFileTypeIndex
         {
-            get { return ((int)(this["OpenParameterFileTypeIndex"])); }
-            set { this["OpenParameterFileTypeIndex"] = value; }
+            get { return int.Parse(values["OpenParameterFileTypeIndex"]); }
+            set { values["OpenParameterFileTypeIndex"] = value.ToString(); }
         }
 
-        [global::System.Configuration.UserScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("")]
         public string SaveParameterFileDirectory
         {
-            get { return ((string)(this["SaveParameterFileDirectory"])); }
-            set { this["SaveParameterFileDirectory"] = value; }
+            get { return values["SaveParameterFileDirectory"]; }
+            set { values["SaveParameterFileDirectory"] = value; }
         }
 
-        [global::System.Configuration.UserScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("1")]
         public int SaveParameterFileTypeIndex
         {
-            get { return ((int)(this["SaveParameterFileTypeIndex"])); }
-            set { this["SaveParameterFileTypeIndex"] = value; }
+            get { return int.Parse(values["SaveParameterFileTypeIndex"]); }
+            set { values["SaveParameterFileTypeIndex"] = value.ToString(); }
         }
     }
 }
