@@ -49,6 +49,9 @@ namespace GalvoNor
         [Browsable(false)] [Description("Type_D")] Type_D,
         [Browsable(false)] [Description("Type_E")] Type_E,
         [Browsable(false)] [Description("Type_SDP2")] Type_SDP2,
+        [Browsable(false)] [Description("JetForSDP2")] JetForSDP2,
+        [Browsable(false)] [Description("JetForRTEX")] JetForRTEX,
+        [Browsable(false)] [Description("EthercatServo")] EthercatServo,
     }
     
     /// <summary>

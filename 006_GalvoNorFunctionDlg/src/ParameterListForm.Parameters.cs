@@ -95,7 +95,7 @@ namespace GalvoNor.FunctionDlg
         /// Shows the values now in memory: from a file or a new set (tempSettingValues, fromFile
         /// true) or as read from the drive (settingValues). Nothing is marked changed afterwards.
         /// </summary>
-        private void UpdateParameterContent(bool fromFile)
+        protected void UpdateParameterContent(bool fromFile)
         {
             HideSettingValueTextBox();
             for (int i = 0; i < settingValues.Length; i++)

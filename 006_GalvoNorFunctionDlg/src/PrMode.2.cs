@@ -5,7 +5,6 @@ using System.Drawing;
 using System.Text;
 using System.Windows.Forms;
 
-using GalvoNor.Communication;
 
 namespace GalvoNor.FunctionDlg
 {
@@ -113,7 +112,7 @@ namespace GalvoNor.FunctionDlg
             // rely on.
             for (int i = 1; i < 63; ++i)
             {
-                btn_PR[i] = new MyButton();
+                btn_PR[i] = new WinformLx.UserControls.MyButton();
                 panel4.Controls.Add(btn_PR[i]);
                 btn_PR[i].Location = new Point(2, -1 + btn_PR01.Height * i);
                 btn_PR[i].Name = "btn_PR01";
@@ -604,10 +603,9 @@ namespace GalvoNor.FunctionDlg
             // takes the entry index from it, so this has to run before btn_typemode.Text is
             // replaced below.
             curPRi_btnText = btn_typemode.Text;
-            // The PR number is read as the two characters at offset 28 of the sender's ToString()
-            // text. That text starts with the control's type name and only then the caption, so
-            // renaming the button class or changing the caption prefix moves these digits.
-            string index = sender.ToString().Substring(28, 2);
+            // The PR number is read from the caption "[PR#nn] T:...", so changing the caption
+            // prefix moves these digits.
+            string index = ((Control)sender).Text.Substring(4, 2);
 
             string strTextTW = "  TYPE路徑型式";
             string strTextCN = "  TYPE路径型式";
@@ -632,6 +630,9 @@ namespace GalvoNor.FunctionDlg
             if (curPRi_btnText != "PR#" + index + strSendText)
             {
                 btn_typemode.Text = "PR#" + index + strSendText;
+                // From now on the caption names the entry shown, so a later caption change (a
+                // language switch) keeps this entry's data in its own slot.
+                curPRi_btnText = btn_typemode.Text;
                 short ind_temp = short.Parse(index);
                 if (ind_temp > 48)
                 {

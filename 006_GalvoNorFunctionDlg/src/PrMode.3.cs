@@ -2,10 +2,7 @@ using System;
 using System.Drawing;
 using System.Text;
 using System.Windows.Forms;
-using DSP_Communicate;
-using GalvoNor.Common;
 using System.IO.Ports;
-using GlobalVar = GalvoNor.Function.GlobalVariable;
 namespace GalvoNor.FunctionDlg
 {
     partial class PrMode : FunctionForm

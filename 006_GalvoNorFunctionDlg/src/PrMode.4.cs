@@ -4,12 +4,6 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 
-using Communication;
-using Communication.Motion;
-using EU.EUControl;
-using EU.Utility;
-using GalvoNor.Common;
-using TestRun;
 
 namespace GalvoNor.FunctionDlg
 {

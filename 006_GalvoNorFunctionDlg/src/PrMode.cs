@@ -122,7 +122,7 @@ namespace GalvoNor.FunctionDlg
         private OpenFileDialog openFileDialog;
         private SaveFileDialog saveFileDialog;
         private ImageList imageList1;
-        private MyButton btn_PR01;
+        private WinformLx.UserControls.MyButton btn_PR01;
         private TabControl tab_MainPanel;
         private TabPage tab_SpeedTimeSet;
         private Panel panel_48pen;

@@ -44,6 +44,7 @@ namespace GalvoNor
             GlobalVariable.MainForm = this;
             Properties.Settings.Default.Online = false;
             AddFunction("ParameterListForm", "Parameter", "參數列表", () => new FunctionDlg.ParameterListForm());
+            AddFunction("PrMode", "Parameter", "PR模式", () => new FunctionDlg.PrMode());
             cbDevice.Items.AddRange(Enum.GetNames(typeof(Communication.Device)));
             cbDevice.SelectedItem = GlobalVariable.CurrentCommunicationDevice.ToString();
             cbMode.Items.AddRange(Enum.GetNames(typeof(Communication.ModbusMode)));
