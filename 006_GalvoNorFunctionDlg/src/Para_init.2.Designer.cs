@@ -216,7 +216,7 @@ namespace GalvoNor.FunctionDlg
             // 
             // lab6_11
             // 
-            this.lab6_11.Image = ((System.Drawing.Image)(resources.GetObject("lab6_11.Image")));
+            this.lab6_11.Image = new System.Drawing.Bitmap(98, 79);
             this.lab6_11.Location = new System.Drawing.Point(214, 10);
             this.lab6_11.Name = "lab6_11";
             this.lab6_11.Size = new System.Drawing.Size(98, 79);
@@ -318,7 +318,7 @@ namespace GalvoNor.FunctionDlg
             // tbNewParameterFile
             // 
             this.tbNewParameterFile.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
-            this.tbNewParameterFile.Image = ((System.Drawing.Image)(resources.GetObject("tbNewParameterFile.Image")));
+            this.tbNewParameterFile.Image = new System.Drawing.Bitmap(16, 16);
             this.tbNewParameterFile.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.tbNewParameterFile.Name = "tbNewParameterFile";
             this.tbNewParameterFile.Size = new System.Drawing.Size(23, 22);
@@ -328,7 +328,7 @@ namespace GalvoNor.FunctionDlg
             // tbOpenParameterFile
             // 
             this.tbOpenParameterFile.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
-            this.tbOpenParameterFile.Image = ((System.Drawing.Image)(resources.GetObject("tbOpenParameterFile.Image")));
+            this.tbOpenParameterFile.Image = new System.Drawing.Bitmap(16, 16);
             this.tbOpenParameterFile.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.tbOpenParameterFile.Name = "tbOpenParameterFile";
             this.tbOpenParameterFile.Size = new System.Drawing.Size(23, 22);
@@ -338,7 +338,7 @@ namespace GalvoNor.FunctionDlg
             // tbSaveParameterFile
             // 
             this.tbSaveParameterFile.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
-            this.tbSaveParameterFile.Image = ((System.Drawing.Image)(resources.GetObject("tbSaveParameterFile.Image")));
+            this.tbSaveParameterFile.Image = new System.Drawing.Bitmap(16, 16);
             this.tbSaveParameterFile.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.tbSaveParameterFile.Name = "tbSaveParameterFile";
             this.tbSaveParameterFile.Size = new System.Drawing.Size(23, 22);
@@ -348,7 +348,7 @@ namespace GalvoNor.FunctionDlg
             // tbReadAllParameter
             // 
             this.tbReadAllParameter.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
-            this.tbReadAllParameter.Image = ((System.Drawing.Image)(resources.GetObject("tbReadAllParameter.Image")));
+            this.tbReadAllParameter.Image = new System.Drawing.Bitmap(16, 16);
             this.tbReadAllParameter.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.tbReadAllParameter.Name = "tbReadAllParameter";
             this.tbReadAllParameter.Size = new System.Drawing.Size(23, 22);
@@ -358,7 +358,7 @@ namespace GalvoNor.FunctionDlg
             // tbWriteParameters
             // 
             this.tbWriteParameters.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
-            this.tbWriteParameters.Image = ((System.Drawing.Image)(resources.GetObject("tbWriteParameters.Image")));
+            this.tbWriteParameters.Image = new System.Drawing.Bitmap(16, 16);
             this.tbWriteParameters.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.tbWriteParameters.Name = "tbWriteParameters";
             this.tbWriteParameters.Size = new System.Drawing.Size(23, 22);

@@ -1,18 +1,7 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
-using GalvoNor.SharedClass;
-using GalvoNor.Configuration;
-using PopManager;
-using ExternalComponent;
-using GalvoNor.Class;
-using GalvoNor.Class.Library;
-using GalvoNor.PauseForm;
-using SD_Notch;
-using GalvoNor.DeviceError;
-using SD_Oscilloscope;
 using System.Text;
-using GalvoNor.Class.Library.ServoParameter;
 
 
 namespace GalvoNor.FunctionDlg

@@ -3,9 +3,7 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using SDAControl;
 using GalvoNor.FunctionDlg;
-using LRAPCommunicator;
 
-using LRAPCommunicatorUtility;
 
 
 
@@ -79,16 +77,15 @@ namespace GalvoNor.FunctionDlg
                             // than that index.
                             int temp_inx = cmbctrl.SelectedIndex;
                             cmbctrl.Items.Clear();
-                            // Rows are indexed by ServoType minus 2, so a ServoType below 2 or
-                            // past the table's rows throws.
-                            cmbctrl.Items.AddRange(Matrix_I[(int)GlobalVariable.ServoType - 2]);
+                            // Rows are indexed by the control mode's DI/DO row.
+                            cmbctrl.Items.AddRange(Matrix_I[DIDORow()]);
                             cmbctrl.SelectedIndex = temp_inx;
                         }
                         else
                         {
                             int temp_inx = cmbctrl.SelectedIndex;
                             cmbctrl.Items.Clear();
-                            cmbctrl.Items.AddRange(Matrix_O[(int)GlobalVariable.ServoType - 2]);
+                            cmbctrl.Items.AddRange(Matrix_O[DIDORow()]);
                             cmbctrl.SelectedIndex = temp_inx;
                         }
                     }

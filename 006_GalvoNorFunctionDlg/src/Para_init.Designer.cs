@@ -473,7 +473,7 @@ namespace GalvoNor.FunctionDlg
             // 
             // lab4_11
             // 
-            this.lab4_11.Image = ((System.Drawing.Image)(resources.GetObject("lab4_11.Image")));
+            this.lab4_11.Image = new System.Drawing.Bitmap(278, 178);
             this.lab4_11.Location = new System.Drawing.Point(23, 115);
             this.lab4_11.Name = "lab4_11";
             this.lab4_11.Size = new System.Drawing.Size(278, 178);
@@ -572,7 +572,7 @@ namespace GalvoNor.FunctionDlg
             // 
             // lab4_1
             // 
-            this.lab4_1.Image = ((System.Drawing.Image)(resources.GetObject("lab4_1.Image")));
+            this.lab4_1.Image = new System.Drawing.Bitmap(98, 79);
             this.lab4_1.Location = new System.Drawing.Point(214, 10);
             this.lab4_1.Name = "lab4_1";
             this.lab4_1.Size = new System.Drawing.Size(98, 79);
@@ -766,7 +766,7 @@ namespace GalvoNor.FunctionDlg
             // 
             // lab5_10
             // 
-            this.lab5_10.Image = ((System.Drawing.Image)(resources.GetObject("lab5_10.Image")));
+            this.lab5_10.Image = new System.Drawing.Bitmap(278, 178);
             this.lab5_10.Location = new System.Drawing.Point(23, 115);
             this.lab5_10.Name = "lab5_10";
             this.lab5_10.Size = new System.Drawing.Size(278, 178);
@@ -875,7 +875,7 @@ namespace GalvoNor.FunctionDlg
             // 
             // lab5_1
             // 
-            this.lab5_1.Image = ((System.Drawing.Image)(resources.GetObject("lab5_1.Image")));
+            this.lab5_1.Image = new System.Drawing.Bitmap(98, 79);
             this.lab5_1.Location = new System.Drawing.Point(214, 10);
             this.lab5_1.Name = "lab5_1";
             this.lab5_1.Size = new System.Drawing.Size(98, 79);
@@ -1079,7 +1079,8 @@ namespace GalvoNor.FunctionDlg
             // 
             // imageList1
             // 
-            this.imageList1.ImageStream = ((System.Windows.Forms.ImageListStreamer)(resources.GetObject("imageList1.ImageStream")));
+            this.imageList1.ImageSize = new System.Drawing.Size(216, 76);
+            this.imageList1.Images.AddRange(new System.Drawing.Image[] { new System.Drawing.Bitmap(216, 76), new System.Drawing.Bitmap(216, 76), new System.Drawing.Bitmap(216, 76), new System.Drawing.Bitmap(216, 76), new System.Drawing.Bitmap(216, 76), new System.Drawing.Bitmap(216, 76) });
             this.imageList1.TransparentColor = System.Drawing.Color.Transparent;
             this.imageList1.Images.SetKeyName(0, "PA13_2.png");
             this.imageList1.Images.SetKeyName(1, "PA13_4.png");
@@ -1224,7 +1225,7 @@ namespace GalvoNor.FunctionDlg
             // 
             // lab6_12
             // 
-            this.lab6_12.Image = ((System.Drawing.Image)(resources.GetObject("lab6_12.Image")));
+            this.lab6_12.Image = new System.Drawing.Bitmap(274, 93);
             this.lab6_12.Location = new System.Drawing.Point(20, 180);
             this.lab6_12.Name = "lab6_12";
             this.lab6_12.Size = new System.Drawing.Size(274, 93);

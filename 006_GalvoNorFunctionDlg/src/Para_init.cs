@@ -1,19 +1,7 @@
 using System;
 using System.Windows.Forms;
 using System.Drawing;
-using TorriTo;
-using LRAPDriver;
 using GalvoNor.FunctionDlg;
-using GalvoNor.SDADlg;
-using PopStatusbar;
-using PopManager;
-using BelmeVan;
-using GalvoNor.Customize;
-using EU_Control;
-using Customize;
-using LRAPPC;
-using NormalProcess;
-using Communication;
 
  
 namespace GalvoNor.FunctionDlg

@@ -212,7 +212,7 @@ namespace GalvoNor.Tests
             Assert.Equal("00000141", Read(0x08, 0x60));
         }
 
-        static void WaitForTransfer(object handler)
+        internal static void WaitForTransfer(object handler)
         {
             FieldInfo type = ParameterList.Type.GetField("communicationType", All);
             System.Diagnostics.Stopwatch watch = System.Diagnostics.Stopwatch.StartNew();

@@ -45,6 +45,7 @@ namespace GalvoNor
             Properties.Settings.Default.Online = false;
             AddFunction("ParameterListForm", "Parameter", "參數列表", () => new FunctionDlg.ParameterListForm());
             AddFunction("PrMode", "Parameter", "PR模式", () => new FunctionDlg.PrMode());
+            AddFunction("Para_init", "Wizard", "參數初始化精靈", () => new FunctionDlg.Para_init());
             cbDevice.Items.AddRange(Enum.GetNames(typeof(Communication.Device)));
             cbDevice.SelectedItem = GlobalVariable.CurrentCommunicationDevice.ToString();
             cbMode.Items.AddRange(Enum.GetNames(typeof(Communication.ModbusMode)));
