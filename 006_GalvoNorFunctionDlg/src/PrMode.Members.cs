@@ -372,26 +372,16 @@ namespace GalvoNor.FunctionDlg
 
         private void tbOpenParameterFile_Click(object sender, EventArgs e)
         {
-            if (openFileDialog.ShowDialog(this) != DialogResult.OK)
-                return;
-            string message;
-            if (servoParameterHandler.OpenParameterSet(openFileDialog.FileName, out message))
+            if (servoParameterHandler.OpenParameterSet(this, openFileDialog))
             {
                 parameterFileName = Path.GetFileNameWithoutExtension(openFileDialog.FileName);
                 LoadParameterSet();
             }
-            else if (!string.IsNullOrEmpty(message))
-                MessageBox.Show(this, message, GlobalVariable.MessageBoxTitle, MessageBoxButtons.OK, MessageBoxIcon.Warning);
         }
 
         private void tbSaveParameterFile_Click(object sender, EventArgs e)
         {
-            if (saveFileDialog.ShowDialog(this) != DialogResult.OK)
-                return;
-            StoreParameterSet();
-            string message;
-            if (!servoParameterHandler.SaveParameterSet(saveFileDialog.FileName, out message) && !string.IsNullOrEmpty(message))
-                MessageBox.Show(this, message, GlobalVariable.MessageBoxTitle, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+            servoParameterHandler.SaveParameterSet(this, saveFileDialog, StoreParameterSet);
         }
 
         private void tbReadAllParameter_Click(object sender, EventArgs e)

@@ -1,5 +1,6 @@
 using System;
 using System.Globalization;
+using System.Windows.Forms;
 
 namespace GalvoNor.FunctionDlg
 {
@@ -64,6 +65,33 @@ namespace GalvoNor.FunctionDlg
         public bool SaveParameterSet(string filename, out string errorMessage)
         {
             return SaveParameterFileNewFmt(filename, GetParameterValues(), out errorMessage);
+        }
+
+        /// <summary>
+        /// Asks for a parameter file and loads it; a failure is shown to the user.
+        /// </summary>
+        public bool OpenParameterSet(IWin32Window owner, FileDialog dialog)
+        {
+            if (dialog.ShowDialog(owner) != DialogResult.OK)
+                return false;
+            string message;
+            bool result = OpenParameterSet(dialog.FileName, out message);
+            if (!result && !string.IsNullOrEmpty(message))
+                MessageBox.Show(owner, message, GlobalVariable.MessageBoxTitle, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+            return result;
+        }
+
+        /// <summary>
+        /// Asks for a file name, takes the window's values (store) and saves the set.
+        /// </summary>
+        public void SaveParameterSet(IWin32Window owner, FileDialog dialog, Action store)
+        {
+            if (dialog.ShowDialog(owner) != DialogResult.OK)
+                return;
+            store();
+            string message;
+            if (!SaveParameterSet(dialog.FileName, out message) && !string.IsNullOrEmpty(message))
+                MessageBox.Show(owner, message, GlobalVariable.MessageBoxTitle, MessageBoxButtons.OK, MessageBoxIcon.Warning);
         }
 
         /// <summary>

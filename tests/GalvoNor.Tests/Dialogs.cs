@@ -25,9 +25,14 @@ namespace GalvoNor.Tests
                 box.DialogResult = answer;
             };
             timer.Start();
-            action();
-            timer.Stop();
-            timer.Dispose();
+            try
+            {
+                action();
+            }
+            finally
+            {
+                timer.Dispose();
+            }
             return text;
         }
 
@@ -46,9 +51,14 @@ namespace GalvoNor.Tests
                 answer(dialog);
             };
             timer.Start();
-            action();
-            timer.Stop();
-            timer.Dispose();
+            try
+            {
+                action();
+            }
+            finally
+            {
+                timer.Dispose();
+            }
         }
 
         public static T Get<T>(object owner, string field)

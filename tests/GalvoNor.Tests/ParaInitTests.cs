@@ -112,11 +112,11 @@ namespace GalvoNor.Tests
             window.Call("StoreParameterSet");
             string file = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".par");
             object[] args = { file, null };
-            Dialogs.CloseMessageBox(() => handler.GetType().GetMethod("SaveParameterSet").Invoke(handler, args));
+            Dialogs.CloseMessageBox(() => handler.GetType().GetMethod("SaveParameterSet", new[] { typeof(string), typeof(string).MakeByRefType() }).Invoke(handler, args));
             window.Click("tbNewParameterFile_Click");
             Assert.Equal("0", Get<TextBox>("tB4_1").Text);
             args = new object[] { file, null };
-            Assert.True((bool)handler.GetType().GetMethod("OpenParameterSet").Invoke(handler, args), (string)args[1]);
+            Assert.True((bool)handler.GetType().GetMethod("OpenParameterSet", new[] { typeof(string), typeof(string).MakeByRefType() }).Invoke(handler, args), (string)args[1]);
             window.Call("LoadParameterSet");
             Assert.Equal("1500", Get<TextBox>("tB4_1").Text);
             File.Delete(file);

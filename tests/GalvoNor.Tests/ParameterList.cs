@@ -17,48 +17,31 @@ namespace GalvoNor.Tests
     {
         const BindingFlags All = BindingFlags.Instance | BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic;
         public static readonly Type Type = typeof(MainForm).Assembly.GetType("GalvoNor.FunctionDlg.ParameterListForm");
-        public readonly MainForm Main = new MainForm();
-        public readonly Form Form;
+        readonly Window window = new Window("ParameterListForm");
 
-        public ParameterList()
+        public MainForm Main
         {
-            Main.Show();
-            Form = (Form)Activator.CreateInstance(Type);
-            Form.MdiParent = Main;
-            Form.Show();
-            ((IFunctionForm)Form).LanguageChanged(PublicMethod.GetLanguageFilePath());
-            ((IFunctionForm)Form).OnlineModeChanged(Properties.Settings.Default.Online);
-            Application.DoEvents();
+            get { return window.Main; }
+        }
+
+        public Form Form
+        {
+            get { return window.Form; }
         }
 
         public object Call(string name, params object[] args)
         {
-            MethodInfo method = Type.GetMethods(All).First(m => m.Name == name && m.GetParameters().Length == args.Length);
-            try
-            {
-                object result = method.Invoke(Form, args);
-                Application.DoEvents();
-                return result;
-            }
-            catch (TargetInvocationException e)
-            {
-                throw e.InnerException;
-            }
+            return window.Call(name, args);
         }
 
         public void Click(string handler)
         {
-            Call(handler, Form, EventArgs.Empty);
+            window.Click(handler);
         }
 
         public T Get<T>(string field)
         {
-            return (T)Type.GetField(field, All).GetValue(Form);
-        }
-
-        public void Set(string field, object value)
-        {
-            Type.GetField(field, All).SetValue(Form, value);
+            return window.Get<T>(field);
         }
 
         public string[][] Values
@@ -111,8 +94,7 @@ namespace GalvoNor.Tests
 
         public void Dispose()
         {
-            Form.Dispose();
-            Main.Dispose();
+            window.Dispose();
         }
     }
 }

@@ -17,8 +17,7 @@ namespace GalvoNor.Tests
     {
         const BindingFlags All = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic;
         static readonly Type Type = typeof(MainForm).Assembly.GetType("GalvoNor.FunctionDlg.PrMode");
-        readonly MainForm main = new MainForm();
-        readonly Form form;
+        readonly Window window;
 
         public PrModeTests(Drive drive)
         {
@@ -28,43 +27,37 @@ namespace GalvoNor.Tests
             GlobalVariable.ServoType = ServoTypes.SDP_E2;
             // The series the parameter list takes from the drive when it opens.
             Properties.Settings.Default.CurrentServoSeries = "SDP_E2";
-            main.Show();
-            form = (Form)Activator.CreateInstance(Type);
-            form.MdiParent = main;
-            form.Show();
-            ((IFunctionForm)form).LanguageChanged(PublicMethod.GetLanguageFilePath());
-            Application.DoEvents();
+            window = new Window("PrMode");
         }
 
         public void Dispose()
         {
-            form.Dispose();
-            main.Dispose();
+            window.Dispose();
+        }
+
+        MainForm main
+        {
+            get { return window.Main; }
+        }
+
+        Form form
+        {
+            get { return window.Form; }
         }
 
         object Call(string name, params object[] args)
         {
-            MethodInfo method = Type.GetMethods(All).First(m => m.Name == name && m.GetParameters().Length == args.Length);
-            try
-            {
-                object result = method.Invoke(form, args);
-                Application.DoEvents();
-                return result;
-            }
-            catch (TargetInvocationException e)
-            {
-                throw e.InnerException;
-            }
+            return window.Call(name, args);
         }
 
         void Click(string handler)
         {
-            Call(handler, form, EventArgs.Empty);
+            window.Click(handler);
         }
 
         T Get<T>(string field)
         {
-            return (T)Type.GetField(field, All).GetValue(form);
+            return window.Get<T>(field);
         }
 
         static void Write(int group, int command, string value)
@@ -195,11 +188,11 @@ namespace GalvoNor.Tests
             Call("StoreParameterSet");
             string message = null;
             object[] args = { file, message };
-            Dialogs.CloseMessageBox(() => handler.GetType().GetMethod("SaveParameterSet").Invoke(handler, args));
+            Dialogs.CloseMessageBox(() => handler.GetType().GetMethod("SaveParameterSet", new[] { typeof(string), typeof(string).MakeByRefType() }).Invoke(handler, args));
             Click("tbNewParameterFile_Click");
             Assert.Equal("0", Get<TextBox[]>("tb_speedwrite")[0].Text);
             args = new object[] { file, null };
-            Assert.True((bool)handler.GetType().GetMethod("OpenParameterSet").Invoke(handler, args), (string)args[1]);
+            Assert.True((bool)handler.GetType().GetMethod("OpenParameterSet", new[] { typeof(string), typeof(string).MakeByRefType() }).Invoke(handler, args), (string)args[1]);
             Call("LoadParameterSet");
             Assert.Equal("321", Get<TextBox[]>("tb_speedwrite")[0].Text);
             File.Delete(file);

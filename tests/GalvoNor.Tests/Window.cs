@@ -25,6 +25,7 @@ namespace GalvoNor.Tests
             Form.MdiParent = Main;
             Form.Show();
             ((IFunctionForm)Form).LanguageChanged(PublicMethod.GetLanguageFilePath());
+            ((IFunctionForm)Form).OnlineModeChanged(Properties.Settings.Default.Online);
             Application.DoEvents();
         }
 
