@@ -52,6 +52,9 @@ namespace GalvoNor
         [Browsable(false)] [Description("JetForSDP2")] JetForSDP2,
         [Browsable(false)] [Description("JetForRTEX")] JetForRTEX,
         [Browsable(false)] [Description("EthercatServo")] EthercatServo,
+        [Browsable(false)] [Description("SDE2")] SDE2,
+        [Browsable(false)] [Description("SDP2")] SDP2,
+        [Browsable(false)] [Description("SDP3")] SDP3,
     }
     
     /// <summary>

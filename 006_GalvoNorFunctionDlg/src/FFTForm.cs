@@ -8,7 +8,6 @@ using System.Windows.Forms;
 using CustomPopManager;
 using EUClass;
 using EUControl;
-using SDAClass;
 using SDAPlotForm;
 using Component = SDAPlotForm.Component;
 

@@ -5,7 +5,6 @@ using System.Globalization;
 using System.Text;
 using System.Windows.Forms;
 using CustomPopManager;
-using SDAClass;
 using SDAPlotForm;
 using SDAPlotForm.Component;
 using EUClass;
@@ -505,7 +504,7 @@ namespace GalvoNor.FunctionDlg
             // btnDecreaseSampling
             // 
             this.btnDecreaseSampling.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(80)))), ((int)(((byte)(60)))), ((int)(((byte)(100)))));
-            this.btnDecreaseSampling.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("btnDecreaseSampling.BackgroundImage")));
+            this.btnDecreaseSampling.BackgroundImage = new System.Drawing.Bitmap(16, 16);
             this.btnDecreaseSampling.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
             this.btnDecreaseSampling.Location = new System.Drawing.Point(73, 39);
             this.btnDecreaseSampling.Name = "btnDecreaseSampling";
@@ -518,7 +517,7 @@ namespace GalvoNor.FunctionDlg
             // btnIncreaseSampling
             // 
             this.btnIncreaseSampling.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(80)))), ((int)(((byte)(60)))), ((int)(((byte)(100)))));
-            this.btnIncreaseSampling.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("btnIncreaseSampling.BackgroundImage")));
+            this.btnIncreaseSampling.BackgroundImage = new System.Drawing.Bitmap(16, 16);
             this.btnIncreaseSampling.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
             this.btnIncreaseSampling.Location = new System.Drawing.Point(275, 39);
             this.btnIncreaseSampling.Name = "btnIncreaseSampling";
@@ -701,7 +700,7 @@ namespace GalvoNor.FunctionDlg
                 cbRetrieveItem3.Items.AddRange(DSPDefine.ChannelItems_SDE);
                 cbRetrieveItem4.Items.AddRange(DSPDefine.ChannelItems_SDE);
             }
-            else if (GlobalVariable.ServoType == ServoTypes.SDP2 || GlobalVariable.ServoType == ServoTypes.SDP3)
+            else
             {
                 cbRetrieveItem1.Items.AddRange(DSPDefine.ChannelRetrieveItems[1]);
                 cbRetrieveItem2.Items.AddRange(DSPDefine.ChannelRetrieveItems[1]);

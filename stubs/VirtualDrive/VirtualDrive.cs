@@ -10,7 +10,9 @@
 // Other options: --model CODE (model code at 0x0071, 4 hex digits, default 0000), --station N
 // (at 0x0231, default 1; the series at 0x0251 follows the model), --preset FILE (lines "0xADDR=VALUE", hex; '#' starts a comment),
 // --log FILE (default: standard output). Every frame in and out is logged.
-// Command registers it acts on at once, as a drive would: none yet.
+// Command registers it acts on at once, as a drive would: 0x0542 (FFT capture start, then
+// 0x0430 reports done) and 0x0553 (motor-response capture start, then 0x0252 reports done);
+// the capture blocks (0x0441+n, 0x04A1+n, 0x0260+n) read the capture memory below.
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -26,6 +28,10 @@ namespace VirtualDrive
     {
         static readonly Dictionary<int, ushort> registers = new Dictionary<int, ushort>();
         static TextWriter log = Console.Out;
+        // The capture memory (preset it to capture a waveform): FFT current sample i at
+        // CurrentSamples + i and speed at SpeedSamples + i (16 bit), the motor-response channel
+        // c sample i at ChannelSamples + 0x800·c + 2i (low word) and + 1 (high word).
+        const int CurrentSamples = 0x10000, SpeedSamples = 0x10400, ChannelSamples = 0x11000;
 
         static int Main(string[] args)
         {
@@ -83,9 +89,22 @@ namespace VirtualDrive
         {
             lock (registers)
             {
+                // Capture blocks read from the capture memory: FFT blocks of 28 samples, the
+                // motor-response blocks of 14 samples (two registers each) of the chosen channel.
+                int memory = address;
+                if (address >= 0x0441 && address < 0x0441 + 37)
+                    memory = CurrentSamples + 28 * (address - 0x0441);
+                else if (address >= 0x04A1 && address < 0x04A1 + 37)
+                    memory = SpeedSamples + 28 * (address - 0x04A1);
+                else if (address >= 0x0260 && address < 0x0260 + 74)
+                {
+                    ushort channel;
+                    registers.TryGetValue(0x0554, out channel);
+                    memory = ChannelSamples + 0x800 * (channel & 0xF) + 28 * (address - 0x0260);
+                }
                 ushort[] values = new ushort[count];
                 for (int i = 0; i < count; i++)
-                    registers.TryGetValue(address + i, out values[i]);
+                    registers.TryGetValue(memory + i, out values[i]);
                 return values;
             }
         }
@@ -96,6 +115,12 @@ namespace VirtualDrive
             {
                 for (int i = 0; i < values.Length; i++)
                     registers[address + i] = values[i];
+                // A capture completes at once: FFT's start (0x0542 = 5757) marks current and speed
+                // done at 0x0430, the motor-response start (0x0553 = 1) marks 0x0252.
+                if (address == 0x0542 && values[0] == 0x5757)
+                    registers[0x0430] = 0x0011;
+                if (address == 0x0553 && values[0] == 1)
+                    registers[0x0252] = 1;
             }
         }
 

@@ -22,14 +22,15 @@ namespace GalvoNor.Tests
         {
         }
 
-        internal Drive(string model)
+        internal Drive(string model, params string[] preset)
         {
             string bin = AppDomain.CurrentDomain.BaseDirectory;
             while (!File.Exists(Path.Combine(bin, "GalvoNor.csproj")))
                 bin = Path.GetDirectoryName(bin.TrimEnd('/'));
             Directory.CreateDirectory(Lines);
+            File.WriteAllLines(Path.Combine(Lines, "preset"), preset);
             process = Process.Start(new ProcessStartInfo("mono", string.Format(
-                "\"{0}\" --serial {1}/serial --trc {1}/trc --si {1}/si --lrap {1}/lrap --model {2} --log {1}/drive.log",
+                "\"{0}\" --serial {1}/serial --trc {1}/trc --si {1}/si --lrap {1}/lrap --model {2} --preset {1}/preset --log {1}/drive.log",
                 Path.Combine(bin, "bin", "VirtualDrive.exe"), Lines, model)) { UseShellExecute = false });
             for (int i = 0; i < 100 && !File.Exists(Path.Combine(Lines, "lrap")); i++)
                 Thread.Sleep(50);

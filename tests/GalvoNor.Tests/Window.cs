@@ -14,12 +14,16 @@ namespace GalvoNor.Tests
     {
         const BindingFlags All = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic;
         readonly Type type;
-        public readonly MainForm Main = new MainForm();
+        public readonly MainForm Main;
         public readonly Form Form;
 
         public Window(string typeName)
         {
             type = typeof(MainForm).Assembly.GetType("GalvoNor.FunctionDlg." + typeName);
+            // The window opens as it would after going online: MainForm starts offline.
+            bool online = Properties.Settings.Default.Online;
+            Main = new MainForm();
+            Properties.Settings.Default.Online = online;
             Main.Show();
             Form = (Form)Activator.CreateInstance(type);
             Form.MdiParent = Main;

@@ -46,6 +46,8 @@ namespace GalvoNor
             AddFunction("ParameterListForm", "Parameter", "參數列表", () => new FunctionDlg.ParameterListForm());
             AddFunction("PrMode", "Parameter", "PR模式", () => new FunctionDlg.PrMode());
             AddFunction("Para_init", "Wizard", "參數初始化精靈", () => new FunctionDlg.Para_init());
+            AddFunction("FFTForm", "Monitor", "FFT分析", () => new FunctionDlg.FFTForm());
+            AddFunction("MotorResponseSingleForm", "Monitor", "馬達響應圖", () => new FunctionDlg.MotorResponseSingleForm());
             cbDevice.Items.AddRange(Enum.GetNames(typeof(Communication.Device)));
             cbDevice.SelectedItem = GlobalVariable.CurrentCommunicationDevice.ToString();
             cbMode.Items.AddRange(Enum.GetNames(typeof(Communication.ModbusMode)));
