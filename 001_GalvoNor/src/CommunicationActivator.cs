@@ -45,13 +45,9 @@ namespace GalvoNor
                 return false;
             }
 
-            // A count of 8 becomes 14 so the data also carries the 6 characters that precede it in
-            // write_data. The 14-character form is the only multi-register form for which a reply
-            // size is set below.
-            if (count == 8)
-            {
-                count += 6;
-            }
+            byte[] data = FrameData(write_data, offset, count);
+            offset = 0;
+            count = data.Length;
 
 
             // Array.Resize replaces the caller's array through ref, so after this call write_data
@@ -90,13 +86,11 @@ namespace GalvoNor
 
             for (int i = 0; i < count; i++)
             {
-                packet[9 + i] = write_data[offset + i];
+                packet[9 + i] = data[offset + i];
             }
 
-            // The LRC is written right after the data, at 9 + write_data.Length. This lands at the
-            // CR LF slots only when write_data.Length equals count, which the resize above ensures
-            // for the count 4 case.
-            LRC(packet, 9 + write_data.Length);
+            // The LRC is written right after the data.
+            LRC(packet, 9 + count);
 
 
             // add CR/LF
@@ -108,7 +102,7 @@ namespace GalvoNor
             //수신 메시지 버퍼 사이즈 확인 (count는 RAM 데이터 크기를 의미하므로 메시지 사이즈는 4바이트로 고정됨)
             if (count == 4)
                 buf = new byte[packet.Length];                  // 10 00 00 03 72 00 00 00 00 2C 0012
-            else if (count == 14)
+            else
                 buf = new byte[17];                             // 10 01 30 04 90 00 00 00 00 00 00 00 00 00 00 ED 0012
 
             // null means no timeout has happened yet. false means the last timeout came with no
@@ -165,7 +159,7 @@ namespace GalvoNor
                             }
                         }
 
-                        if (count == 14)
+                        if (count > 4)
                         {
                             // The function 10 reply is 17 bytes: the first 13 must equal the
                             // request header. The LRC and CR LF are rebuilt from the echoed header
@@ -268,10 +262,9 @@ namespace GalvoNor
                 return false;
             }
 
-            if(count == 8)
-            {
-                count += 6;
-            }
+            byte[] data = FrameData(write_data, offset, count);
+            offset = 0;
+            count = data.Length;
 
             if (count == 4 && write_data.Length == 8)  //write_data.Length == 8이면 Sub_index까지 붙은 친구인데 count == 4는 Sub_index를 뺀 패킷 size를 보낼 경우 올바른 패킷을 만들 수 없으므로 뺌...
             {
@@ -302,7 +295,7 @@ namespace GalvoNor
                 // byte.Parse throws if a pair is not hexadecimal, and nothing in this method
                 // catches a FormatException.
                 packet[4 + j] = byte.Parse(
-                    Encoding.ASCII.GetString(write_data, offset + i, 2),
+                    Encoding.ASCII.GetString(data, offset + i, 2),
                     System.Globalization.NumberStyles.HexNumber);
                 i += 2; j++;
             }
@@ -315,7 +308,7 @@ namespace GalvoNor
             //수신 메시지 버퍼 사이즈 확인 (count는 RAM 데이터 크기를 의미하므로 메시지 사이즈는 4바이트로 고정됨)
             if (count == 4)
                 buf = new byte[packet.Length];      // SB + Station(1byte) + Type(0x06) + Group(1byte) + Cmd(1byte) + Data(4byte) + CRC(2byte)
-            else if (count == 14)
+            else
                 buf = new byte[8];                  // SB + Station (1byte) + Type (0x06) + Group (1byte) + Cmd (1byte) + CRC(2byte)
 
 
@@ -374,7 +367,7 @@ namespace GalvoNor
                             }
                         }
 
-                        if (count == 14)
+                        if (count > 4)
                         {                            
                             for (int i = 0; i < buf.Length; i++)
                             {
@@ -535,7 +528,7 @@ namespace GalvoNor
                 }
                 // The byte count is count/2, because two ASCII hex characters make one byte.
                 // Example: count 16 gives "08".
-                buf_string = ((count / 2).ToString("X2"));
+                buf_string = ((count / 2 & 0xFF).ToString("X2"));
                 for(int i=0; i<buf_string.Length; i++)
                 {
                     packet[j++] = (byte)buf_string[i];
@@ -749,7 +742,8 @@ namespace GalvoNor
                         lrc2 = revBuf[revBuf.Length - 3];
 
                         // Checks that the frame is well formed, that the station and function
-                        // match the request, and that the byte count equals 2 per register.
+                        // match the request, and that the byte count equals 2 per register (its low byte: a
+                        // one-byte field, and the error map reads up to 1000 registers at once).
                         if ((LRC(revBuf, revBuf.Length - 4))
                             && (byte.TryParse(Encoding.ASCII.GetString(revBuf, 5, 2), System.Globalization.NumberStyles.HexNumber, null, out lrcCmp2))
                             && (revBuf[0] == STX)
@@ -757,7 +751,7 @@ namespace GalvoNor
                             && (revBuf[2] == sendBuf[2])
                             && (revBuf[3] == sendBuf[3])
                             && (revBuf[4] == sendBuf[4])
-                            && (lrcCmp2 == dataSize * 2) 
+                            && (lrcCmp2 == (byte)(dataSize * 2)) 
                             && (revBuf[revBuf.Length - 4] == lrc1)
                             && (revBuf[revBuf.Length - 3] == lrc2)
                             && (revBuf[revBuf.Length - 2] == CR)
@@ -895,7 +889,7 @@ namespace GalvoNor
 
                         if ((revBuf[0] == sendBuf[0])
                             && (revBuf[1] == sendBuf[1])
-                            && (revBuf[2] ==  dataSize * 2)
+                            && (revBuf[2] == (byte)(dataSize * 2))
                             && (revBuf[revBuf.Length - 2] == crcLow)
                             && (revBuf[revBuf.Length - 1] == crcHigh))
                         {
@@ -1130,6 +1124,21 @@ namespace GalvoNor
                         return GlobalVariable.USB.Transaction(request, response, true);
                     }
             }
+        }
+
+        /// <summary>
+        /// The ASCII data of a serial write: the count characters of the values, after the
+        /// 6-character prefix ("000204") a caller may put in front of them, which the USB write
+        /// drops by the same rule. A write of more than one register (count over 4) is a
+        /// function-10 frame, so its register count and byte count go in front.
+        /// </summary>
+        static byte[] FrameData(byte[] write_data, int offset, int count)
+        {
+            int skip = (offset == 0 && write_data.Length > 8 && write_data.Length != count) ? 6 : 0;
+            string data = Encoding.ASCII.GetString(write_data, offset + skip, count);
+            if (count > 4)
+                data = (count / 4).ToString("X4") + (count / 2 & 0xFF).ToString("X2") + data;
+            return Encoding.ASCII.GetBytes(data);
         }
 
         #region Checksum calculation

@@ -1,12 +1,10 @@
 using System;
 using System.Windows.Forms;
-using BraviRo;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Text;
 using System.IO;
-using EltaNex;
 using GalvoNor;
 
 namespace GalvoNor.FunctionDlg
@@ -33,11 +31,11 @@ namespace GalvoNor.FunctionDlg
             dataGridView1.Columns[1].DefaultCellStyle.BackColor = Color.FromArgb(192, 255, 192);
 
             {
-                string err;
+                string err = "";
                 byte[] data = new byte[8];
                 // Register 0x0E08 returns PL05 as 8 ASCII hex characters with the halves swapped.
                 if (Communication.DSPtoPC(0x0E, 0x08,
-                                            ref data, 0, 8, out err, false))
+                                            ref data, 0, 8, ref err, false))
                 {
                     string value;
                     value = Encoding.ASCII.GetString(data).Substring(4, 4) + Encoding.ASCII.GetString(data).Substring(0, 4);
@@ -113,11 +111,11 @@ namespace GalvoNor.FunctionDlg
         private void sendTabelToFlashMenuItem_Click(object sender, EventArgs e)
         {
             textBox1.Focus();
-            string err;
+            string err = "";
             byte[] data = new byte[8];
             // PL05 is refreshed before converting, so the table is scaled with the drive's current
             // value rather than the one read when the form opened.
-            if (Communication.DSPtoPC(0x0E, 0x08, ref data, 0, 8, out err, false))
+            if (Communication.DSPtoPC(0x0E, 0x08, ref data, 0, 8, ref err, false))
             {
                 string value;
                 value = Encoding.ASCII.GetString(data).Substring(4, 4) + Encoding.ASCII.GetString(data).Substring(0, 4);
@@ -154,7 +152,7 @@ namespace GalvoNor.FunctionDlg
         /// </summary>
         private void Write2Driver()
         {
-            string err;
+            string err = "";
             byte[] data = new byte[24];
 
             for (int i = 0; i < 8; i++)
@@ -173,7 +171,7 @@ namespace GalvoNor.FunctionDlg
             {
                 data[i + 16] = (byte)def_Value[2][i];
             }
-            Communication.PCtoDSP(0x20, 0x00, ref data, 0, 24, out err, false);
+            Communication.PCtoDSP(0x20, 0x00, ref data, 0, 24, ref err, false);
 
             double pulsestroke = PL05 * 0.001;
             
@@ -196,7 +194,7 @@ namespace GalvoNor.FunctionDlg
                 }
                 // The length passed is the buffer minus the six-character prefix, so it counts
                 // only the 4-character entries.
-                Communication.PCtoDSP(0x20, 0x06, ref data, 0, values.Length-6, out err, false);
+                Communication.PCtoDSP(0x20, 0x06, ref data, 0, values.Length-6, ref err, false);
             }
             else
             {
@@ -234,7 +232,7 @@ namespace GalvoNor.FunctionDlg
                     int value1 = Convert.ToInt32(Convert.ToString(address, 16).Substring(0, 2), 16);
                     int value2 = Convert.ToInt32(Convert.ToString(address, 16).Substring(2, 2), 16);
 
-                    Communication.PCtoDSP(value1, value2, ref data, 0, values.Length - 6, out err, false);
+                    Communication.PCtoDSP(value1, value2, ref data, 0, values.Length - 6, ref err, false);
                 }
 
             }
@@ -258,13 +256,13 @@ namespace GalvoNor.FunctionDlg
             {
                 count = int.Parse(tB_testCount.Text.ToString());
             }
-            string err;
+            string err = "";
             byte[] data = new byte[count];
             // The address box is read as two hex byte pairs, so it needs at least 4 characters.
             int address1 = int.Parse(tB_testAddress.Text.ToString().Substring(0, 2), System.Globalization.NumberStyles.HexNumber);
             int address2 = int.Parse(tB_testAddress.Text.ToString().Substring(2, 2), System.Globalization.NumberStyles.HexNumber);
 
-            if (Communication.DSPtoPC(address1, address2, ref data, 0, count, out err, false))
+            if (Communication.DSPtoPC(address1, address2, ref data, 0, count, ref err, false))
             {
                 rB_testDATA.Text = Encoding.ASCII.GetString(data);
             };
@@ -278,9 +276,9 @@ namespace GalvoNor.FunctionDlg
         private void getTableFromFlashMenuItem_Click(object sender, EventArgs e)
         {
             textBox1.Focus();
-            string err;
+            string err = "";
             byte[] data = new byte[8];
-            if (Communication.DSPtoPC(0x0E, 0x08, ref data, 0, 8, out err, false))
+            if (Communication.DSPtoPC(0x0E, 0x08, ref data, 0, 8, ref err, false))
             {
                 string value;
                 // The 8 received characters are swapped in halves before being parsed as hex. For
@@ -295,7 +293,7 @@ namespace GalvoNor.FunctionDlg
             double startpoint = 0;
             double interval = 0;
             string str;
-            if (Communication.DSPtoPC(0x20, 0x00, ref data, 0, 24, out err, false))
+            if (Communication.DSPtoPC(0x20, 0x00, ref data, 0, 24, ref err, false))
             {
                 str = Encoding.ASCII.GetString(data);
 
@@ -340,7 +338,7 @@ namespace GalvoNor.FunctionDlg
             {
                 data = new byte[4 * totalPoint];
                 
-                if (Communication.DSPtoPC(0x20, 0x06, ref data, 0, 4 * totalPoint, out err,false))
+                if (Communication.DSPtoPC(0x20, 0x06, ref data, 0, 4 * totalPoint, ref err,false))
                 {
                     str = Encoding.ASCII.GetString(data);
                     for (int n = 0; n < totalPoint; n++)
@@ -376,7 +374,7 @@ namespace GalvoNor.FunctionDlg
                     int value1 = Convert.ToInt32(Convert.ToString(address, 16).Substring(0, 2), 16);
                     int value2 = Convert.ToInt32(Convert.ToString(address, 16).Substring(2, 2), 16);
 
-                    if (Communication.DSPtoPC(value1, value2, ref data, 0, data.Length, out err, false))
+                    if (Communication.DSPtoPC(value1, value2, ref data, 0, data.Length, ref err, false))
                     {
                         str = Encoding.ASCII.GetString(data);
                         for (int n = 0; n < loop; n++)
@@ -446,14 +444,14 @@ namespace GalvoNor.FunctionDlg
         private void button1_Click(object sender, EventArgs e)
         {
             ((MainForm)GlobalVariable.MainForm).ContinuingCommunicationFlag = true;
-            string err;
+            string err = "";
             byte[] data = new byte[4];
             string data1 = "5757";
             for (int i = 0; i < data1.Length;i++)
             {
             data[i] = (byte)(data1[i]);
             }
-            if(Communication.PCtoDSP(0x09,0x80,ref data,0,4,out err,false))
+            if(Communication.PCtoDSP(0x09,0x80,ref data,0,4,ref err,false))
             {
                 tB_interval.ForeColor = tB_tolpoints.ForeColor = Color.Black;
                 // This blocks the UI thread for a second after a successful command, before
@@ -468,9 +466,9 @@ namespace GalvoNor.FunctionDlg
 
         private void timer1_Tick(object sender, EventArgs e)
         {
-            string err;
+            string err = "";
             byte[] data = new byte[4];
-            if (Communication.DSPtoPC(9, 0x80, ref data, 0, 4, out err, false))
+            if (Communication.DSPtoPC(9, 0x80, ref data, 0, 4, ref err, false))
             {
                 // The comparison covers all 4 received bytes as ASCII, so any other reply,
                 // including a partial one, keeps the timer running.
@@ -494,7 +492,7 @@ namespace GalvoNor.FunctionDlg
             // The header is rebuilt from the current boxes and grid before the 24 bytes are sent
             // to 0x2000 on their own.
             Form2InterValue();
-            string err;
+            string err = "";
             byte[] data = new byte[24];
 
             for (int i = 0; i < 8; i++)
@@ -511,13 +509,13 @@ namespace GalvoNor.FunctionDlg
             {
                 data[i + 16] = (byte)def_Value[2][i];
             }
-            Communication.PCtoDSP(0x20, 0x00, ref data, 0, 24, out err, false);
+            Communication.PCtoDSP(0x20, 0x00, ref data, 0, 24, ref err, false);
 
         }
 
         private void button3_Click(object sender, EventArgs e)
         {            
-            string err;
+            string err = "";
             byte[] data = new byte[24];
 
             double pulsestroke = PL05 * 0.001;
@@ -535,7 +533,7 @@ namespace GalvoNor.FunctionDlg
             {
                 data[i] = (byte)values[i];
             }
-            Communication.PCtoDSP(0x20, 0x06, ref data, 0, values.Length - 6, out err, false);
+            Communication.PCtoDSP(0x20, 0x06, ref data, 0, values.Length - 6, ref err, false);
         }
 
         private void button4_Click(object sender, EventArgs e)

@@ -11,7 +11,8 @@
 // (at 0x0231, default 1; the series at 0x0251 follows the model), --preset FILE (lines "0xADDR=VALUE", hex; '#' starts a comment),
 // --log FILE (default: standard output). Every frame in and out is logged.
 // Command registers it acts on at once, as a drive would: 0x0542 (FFT capture start, then
-// 0x0430 reports done) and 0x0553 (motor-response capture start, then 0x0252 reports done);
+// 0x0430 reports done), 0x0553 (motor-response capture start, then 0x0252 reports done) and
+// 0x0980 (write ROM: 5757, then it reads 4F4B, "OK");
 // the capture blocks (0x0441+n, 0x04A1+n, 0x0260+n) read the capture memory below.
 using System;
 using System.Collections.Generic;
@@ -121,6 +122,9 @@ namespace VirtualDrive
                     registers[0x0430] = 0x0011;
                 if (address == 0x0553 && values[0] == 1)
                     registers[0x0252] = 1;
+                // Writing ROM (0x0980 = 5757) is done at once: the register then reads "OK".
+                if (address == 0x0980 && values[0] == 0x5757)
+                    registers[0x0980] = 0x4F4B;
             }
         }
 
@@ -276,7 +280,9 @@ namespace VirtualDrive
         {
             if (input.Count < 8)
                 return null;
-            int length = input[1] == 0x10 ? 9 + input[6] : 8;
+            // A function-10 frame's length follows its register count: the one-byte byte count
+            // cannot hold a long table (the error map writes up to 1000 registers at once).
+            int length = input[1] == 0x10 ? 9 + 2 * (input[4] << 8 | input[5]) : 8;
             if (input[1] != 0x03 && input[1] != 0x04 && input[1] != 0x06 && input[1] != 0x10)
             {
                 input.Clear();

@@ -48,6 +48,7 @@ namespace GalvoNor
             AddFunction("Para_init", "Wizard", "參數初始化精靈", () => new FunctionDlg.Para_init());
             AddFunction("FFTForm", "Monitor", "FFT分析", () => new FunctionDlg.FFTForm());
             AddFunction("MotorResponseSingleForm", "Monitor", "馬達響應圖", () => new FunctionDlg.MotorResponseSingleForm());
+            AddFunction("ErrorMapForm", "Tuning", "誤差補償表", () => new FunctionDlg.ErrorMapForm());
             cbDevice.Items.AddRange(Enum.GetNames(typeof(Communication.Device)));
             cbDevice.SelectedItem = GlobalVariable.CurrentCommunicationDevice.ToString();
             cbMode.Items.AddRange(Enum.GetNames(typeof(Communication.ModbusMode)));
