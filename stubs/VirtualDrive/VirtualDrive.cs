@@ -12,7 +12,8 @@
 // --log FILE (default: standard output). Every frame in and out is logged.
 // Command registers it acts on at once, as a drive would: 0x0542 (FFT capture start, then
 // 0x0430 reports done), 0x0553 (motor-response capture start, then 0x0252 reports done) and
-// 0x0980 (write ROM: 5757, then it reads 4F4B, "OK");
+// 0x0980 (write ROM: 5757, then it reads 4F4B, "OK"), 0x0901 (jog mode: 0003 servo on at
+// 0x0200, 0000 off);
 // the capture blocks (0x0441+n, 0x04A1+n, 0x0260+n) read the capture memory below.
 using System;
 using System.Collections.Generic;
@@ -125,6 +126,9 @@ namespace VirtualDrive
                 // Writing ROM (0x0980 = 5757) is done at once: the register then reads "OK".
                 if (address == 0x0980 && values[0] == 0x5757)
                     registers[0x0980] = 0x4F4B;
+                // Jog mode (0x0901) 0003 puts the servo on under the PC's control, 0000 off.
+                if (address == 0x0901)
+                    registers[0x0200] = (ushort)(values[0] == 3 ? 1 : 0);
             }
         }
 
