@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using SHChart;
 using GalvoNor;
 
 namespace UsbConnect_DD

@@ -49,6 +49,7 @@ namespace GalvoNor
             AddFunction("FFTForm", "Monitor", "FFT分析", () => new FunctionDlg.FFTForm());
             AddFunction("MotorResponseSingleForm", "Monitor", "馬達響應圖", () => new FunctionDlg.MotorResponseSingleForm());
             AddFunction("ErrorMapForm", "Tuning", "誤差補償表", () => new FunctionDlg.ErrorMapForm());
+            AddFunction("LinearMotor", "Wizard", "線性馬達精靈", CreateLinearMotorWindow);
             cbDevice.Items.AddRange(Enum.GetNames(typeof(Communication.Device)));
             cbDevice.SelectedItem = GlobalVariable.CurrentCommunicationDevice.ToString();
             cbMode.Items.AddRange(Enum.GetNames(typeof(Communication.ModbusMode)));
@@ -128,7 +129,8 @@ namespace GalvoNor
             foreach (FunctionEntry entry in functions)
             {
                 GlobalVariable.SetFunctionEnable(GlobalVariable.ServoType, entry.Name, entry.Group, entry.MenuItem.Text,
-                    treeFunction, entry.MenuItem, 0, GlobalVariable.IsFunctionSupport(GlobalVariable.ServoType, entry.Name));
+                    treeFunction, entry.MenuItem, 0, entry.Name == "LinearMotor" ? GlobalVariable.IsLinearMotorSupport(GlobalVariable.ServoType)
+                    : GlobalVariable.IsFunctionSupport(GlobalVariable.ServoType, entry.Name));
             }
             treeFunction.ExpandAll();
         }
@@ -307,6 +309,21 @@ namespace GalvoNor
             lblStatus.Text = string.Format("{0}  {1}", online ? btnOnline.Text : string.Empty, GlobalVariable.ServoType);
             foreach (IFunctionForm form in MdiChildren.OfType<IFunctionForm>())
                 form.LanguageChanged(filePath);
+            foreach (UsbConnect_DD.LinearMotor wizard in MdiChildren.SelectMany(f => f.Controls.OfType<UsbConnect_DD.LinearMotor>()))
+                wizard.Relocale();
+        }
+
+        /// <summary>
+        /// The linear-motor wizard, a user control, in a window of its own.
+        /// </summary>
+        Form CreateLinearMotorWindow()
+        {
+            UsbConnect_DD.LinearMotor wizard = new UsbConnect_DD.LinearMotor();
+            wizard.Relocale();
+            Form form = new Form { Name = "LinearMotor", Text = menuFunction.DropDownItems["menuLinearMotor"].Text, ClientSize = wizard.Size,
+                FormBorderStyle = FormBorderStyle.FixedSingle, MaximizeBox = false };
+            form.Controls.Add(wizard);
+            return form;
         }
 
         static string ReadCaption(string filePath, string key, string text)
