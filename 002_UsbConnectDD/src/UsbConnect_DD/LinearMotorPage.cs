@@ -24,7 +24,6 @@ namespace UsbConnect_DD
             pictureBox_Progress.SizeMode = PictureBoxSizeMode.Zoom;
             pictureBox_Progress.Image = Picture("線馬調整進度表_" + step, true);
             label_Title.AutoSize = true;
-            label_Title.BorderStyle = BorderStyle.FixedSingle;
             label_Title.Font = new Font("微軟正黑體", 21.75F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(136)));
             label_Title.Location = new Point(181, 32);
             label_Title.Text = title;

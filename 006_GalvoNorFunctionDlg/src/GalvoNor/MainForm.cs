@@ -320,8 +320,7 @@ namespace GalvoNor
         {
             UsbConnect_DD.LinearMotor wizard = new UsbConnect_DD.LinearMotor();
             wizard.Relocale();
-            Form form = new Form { Name = "LinearMotor", Text = menuFunction.DropDownItems["menuLinearMotor"].Text, ClientSize = wizard.Size,
-                FormBorderStyle = FormBorderStyle.FixedSingle, MaximizeBox = false };
+            Form form = new Form { Name = "LinearMotor", Text = menuFunction.DropDownItems["menuLinearMotor"].Text, ClientSize = wizard.Size };
             form.Controls.Add(wizard);
             return form;
         }
