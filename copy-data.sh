@@ -10,4 +10,6 @@ done
 for f in "$here"/001_GalvoNor/Communication/Configuration/*.ini; do
     [ -e "$f" ] && cp -L "$f" "$1/Communication\\Configuration\\$(basename "$f")"
 done
+# The motor wizard reads its help pages from ./Assets beside the executable.
+cp -r "$here/003_ObMotorWiz/Assets" "$1/"
 exit 0

@@ -283,7 +283,8 @@ namespace ObMotorWiz.Pane
             // 
             // imageList
             // 
-            this.imageList.ImageStream = ((System.Windows.Forms.ImageListStreamer)(resources.GetObject("imageList.ImageStream")));
+            this.imageList.ImageSize = new System.Drawing.Size(32, 32);
+            this.imageList.Images.AddRange(new System.Drawing.Image[] { new System.Drawing.Bitmap(32, 32), new System.Drawing.Bitmap(32, 32), new System.Drawing.Bitmap(32, 32), new System.Drawing.Bitmap(32, 32) });
             this.imageList.TransparentColor = System.Drawing.Color.Transparent;
             this.imageList.Images.SetKeyName(0, "ForwardOff");
             this.imageList.Images.SetKeyName(1, "ReverseOff");
