@@ -32,16 +32,16 @@ namespace GalvoNor.Tests
             try
             {
                 Assert.Null(Dialogs.CloseMessageBox(() => Dialogs.Get<ToolStripButton>(main, "btnOnline").PerformClick()));
+                Assert.Equal(ServoTypes.SDP_E2, GlobalVariable.ServoType);
+                Dialogs.Get<ToolStripMenuItem>(main, "menuFunction").DropDownItems["menuMotorWizard"].PerformClick();
+                Application.DoEvents();
+                wizard = main.MdiChildren.Single(f => f.Name == "MotorWizard");
             }
             catch
             {
                 Dispose();
                 throw;
             }
-            Assert.Equal(ServoTypes.SDP_E2, GlobalVariable.ServoType);
-            Dialogs.Get<ToolStripMenuItem>(main, "menuFunction").DropDownItems["menuMotorWizard"].PerformClick();
-            Application.DoEvents();
-            wizard = main.MdiChildren.Single(f => f.Name == "MotorWizard");
         }
 
         public void Dispose()

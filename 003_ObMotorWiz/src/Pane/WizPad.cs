@@ -30,6 +30,9 @@ namespace ObMotorWiz.Pane
             this.labHeader = new Label { Dock = DockStyle.Top, Height = 31, Font = new Font(Font.FontFamily, 12F, FontStyle.Bold), TextAlign = ContentAlignment.MiddleLeft };
             this.labTab = new Label { AutoSize = true, Location = new Point(1150, 8), Anchor = AnchorStyles.Top | AnchorStyles.Right, ForeColor = Color.SteelBlue };
 
+            // Sized before the controls are added, so that those anchored to the right keep their
+            // place when the page is docked.
+            this.Size = new Size(1290, 584);
             this.pnlBase.Controls.Add(this.web);
             this.pnlFooter.Controls.Add(this.labFooter);
             this.Controls.Add(this.pnlBase);
@@ -38,7 +41,6 @@ namespace ObMotorWiz.Pane
             this.Controls.Add(this.labTab);
             this.labTab.BringToFront();
             this.Dock = DockStyle.Fill;
-            this.Size = new Size(1290, 584);
         }
 
         public WizPad(string tab, string header)
