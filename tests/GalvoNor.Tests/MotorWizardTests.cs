@@ -19,18 +19,19 @@ namespace GalvoNor.Tests
         const BindingFlags All = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic;
         readonly Drive drive = new Drive("000A", "0x0E00=1", "0x0E02=2", "0x0E1E=B", "0x0E20=C", "0x0E22=D",
             "0x0E26=14", "0x0E28=15", "0x0E16=4", "0x0E18=5", "0x0344=0");
-        readonly MainForm main = new MainForm();
+        readonly MainForm main;
         readonly Form wizard;
 
         public MotorWizardTests()
         {
-            GlobalVariable.CurrentLanguage = "zh-TW";
-            main.Show();
-            Dialogs.Get<ToolStripComboBox>(main, "cbDevice").SelectedItem = "RS232";
-            Dialogs.Get<ToolStripComboBox>(main, "cbMode").SelectedItem = "ASCII";
-            Dialogs.Get<ToolStripComboBox>(main, "cbPort").Text = Path.Combine(drive.Lines, "serial");
             try
             {
+                GlobalVariable.CurrentLanguage = "zh-TW";
+                main = new MainForm();
+                main.Show();
+                Dialogs.Get<ToolStripComboBox>(main, "cbDevice").SelectedItem = "RS232";
+                Dialogs.Get<ToolStripComboBox>(main, "cbMode").SelectedItem = "ASCII";
+                Dialogs.Get<ToolStripComboBox>(main, "cbPort").Text = Path.Combine(drive.Lines, "serial");
                 Assert.Null(Dialogs.CloseMessageBox(() => Dialogs.Get<ToolStripButton>(main, "btnOnline").PerformClick()));
                 Assert.Equal(ServoTypes.SDP_E2, GlobalVariable.ServoType);
                 Dialogs.Get<ToolStripMenuItem>(main, "menuFunction").DropDownItems["menuMotorWizard"].PerformClick();
@@ -46,11 +47,18 @@ namespace GalvoNor.Tests
 
         public void Dispose()
         {
-            // Offline again, as the other tests begin.
-            if (Properties.Settings.Default.Online)
-                Dialogs.Get<ToolStripButton>(main, "btnOnline").PerformClick();
-            main.Dispose();
-            drive.Dispose();
+            try
+            {
+                // Offline again, as the other tests begin.
+                if (main != null && Properties.Settings.Default.Online)
+                    Dialogs.Get<ToolStripButton>(main, "btnOnline").PerformClick();
+                if (main != null)
+                    main.Dispose();
+            }
+            finally
+            {
+                drive.Dispose();
+            }
         }
 
         static object Field(object owner, string name)
