@@ -51,6 +51,7 @@ namespace GalvoNor
             AddFunction("ErrorMapForm", "Tuning", "誤差補償表", () => new FunctionDlg.ErrorMapForm());
             AddFunction("AutoGainTuningForm", "Tuning", "自動增益調整", () => new FunctionDlg.AutoGainTuningForm());
             AddFunction("LinearMotor", "Wizard", "線性馬達精靈", CreateLinearMotorWindow);
+            AddFunction("MotorWizard", "Wizard", "馬達設定精靈", () => new ObMotorWiz.MotorWizard());
             cbDevice.Items.AddRange(Enum.GetNames(typeof(Communication.Device)));
             cbDevice.SelectedItem = GlobalVariable.CurrentCommunicationDevice.ToString();
             cbMode.Items.AddRange(Enum.GetNames(typeof(Communication.ModbusMode)));
