@@ -1,7 +1,5 @@
 using System.Windows.Forms;
 
-using Kernel32 = BELRIVIO.Class.Kernel32;
-
 using GalvoNor;
 using BELRIVIO;
 

@@ -1,7 +1,6 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
-using System.Windows.Forms.DataVisualization.Charting;
 using System.Threading;
 using GalvoNor;
 
@@ -1326,7 +1325,8 @@ namespace BELRIVIO
             ReadEndFlg = false;
             // Thread.Abort raises ThreadAbortException inside the worker wherever it is, which may
             // be partway through a drive read.
-            thread.Abort();
+            if (thread != null)
+                thread.Abort();
         }
         public bool GetThreadState()
         {

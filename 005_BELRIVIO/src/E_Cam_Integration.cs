@@ -53,8 +53,7 @@ namespace BELRIVIO
             ECAMForm.EnableParam(online);
             ECamParamForm.EnableParam(online);
             CCAForm.EnableParam(online);
-            // The mode flag is stored in Enable, not Online.
-            PCStat.Enable = online;
+            PCStat.Online = online;
 
             errorMessage = "";
 

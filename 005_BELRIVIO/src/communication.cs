@@ -22,19 +22,13 @@ namespace BELRIVIO
             ECamIntegration = new E_Cam_Integration();
 
              GalvoNor.GlobalVariable.CurrentCommunicationDevice = GalvoNor.Communication.Device.USB;
-            // 기존에 USB객체 삭제
-            if (GalvoNor.GlobalVariable.USB != null)
-            {
-                GalvoNor.GlobalVariable.USB.Dispose();
-            }
-            // USB객체 초기화
+            // USB객체 초기화 (기존에 USB객체 삭제)
             //현재 서보타입에 따라서 USB드라이버만드는 함수
             GalvoNor.GlobalVariable.USB = UsbDriverManager.CreateNewUsbDriver(GalvoNor.GlobalVariable.ServoType);
 
 
             // 현재 통신 스테이션은 1번만
             GalvoNor.GlobalVariable.USB.Station = 1;
-                // An open failure is ignored, and the online state is still set to true below.
                 try
                 {
                     GalvoNor.GlobalVariable.USB.Open();
@@ -44,7 +38,7 @@ namespace BELRIVIO
                 }
 
             ECamIntegration.SetEnagleState(true);
-            ECamIntegration.SetOnlineState(true);
+            ECamIntegration.SetOnlineState(GalvoNor.GlobalVariable.USB.IsOpen);
 
         }
 
@@ -84,7 +78,7 @@ namespace BELRIVIO
             if (ECamIntegration.GetOnlineState() == false)
             {
                 errorMessage = Form1.LangCode.getLangData(419);
-                // This early return leaves IsStopTickEvent set to true.
+                GalvoNor.GlobalVariable.IsStopTickEvent = false;
                 return "";
             }
                 byte[] bytArray = new byte[8];

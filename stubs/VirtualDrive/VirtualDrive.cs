@@ -13,7 +13,9 @@
 // Command registers it acts on at once, as a drive would: 0x0542 (FFT capture start, then
 // 0x0430 reports done), 0x0553 (motor-response capture start, then 0x0252 reports done) and
 // 0x0980 (write ROM: 5757, then it reads 4F4B, "OK");
-// the capture blocks (0x0441+n, 0x04A1+n, 0x0260+n) read the capture memory below.
+// the capture blocks (0x0441+n, 0x04A1+n, 0x0260+n) read the capture memory below; the E-CAM
+// table's data register 0x05BA (PC94, 32 bit) reads or writes table entry [0x05B8] (PC93) and
+// steps that index.
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -33,6 +35,8 @@ namespace VirtualDrive
         // CurrentSamples + i and speed at SpeedSamples + i (16 bit), the motor-response channel
         // c sample i at ChannelSamples + 0x800·c + 2i (low word) and + 1 (high word).
         const int CurrentSamples = 0x10000, SpeedSamples = 0x10400, ChannelSamples = 0x11000;
+        // The E-CAM table: entry i at TableEntries + 2i (low word) and + 1 (high word).
+        const int TableEntries = 0x12000;
 
         static int Main(string[] args)
         {
@@ -103,6 +107,8 @@ namespace VirtualDrive
                     registers.TryGetValue(0x0554, out channel);
                     memory = ChannelSamples + 0x800 * (channel & 0xF) + 28 * (address - 0x0260);
                 }
+                else if (address == 0x05BA)
+                    memory = NextTableEntry();
                 ushort[] values = new ushort[count];
                 for (int i = 0; i < count; i++)
                     registers.TryGetValue(memory + i, out values[i]);
@@ -114,8 +120,9 @@ namespace VirtualDrive
         {
             lock (registers)
             {
+                int memory = address == 0x05BA ? NextTableEntry() : address;
                 for (int i = 0; i < values.Length; i++)
-                    registers[address + i] = values[i];
+                    registers[memory + i] = values[i];
                 // A capture completes at once: FFT's start (0x0542 = 5757) marks current and speed
                 // done at 0x0430, the motor-response start (0x0553 = 1) marks 0x0252.
                 if (address == 0x0542 && values[0] == 0x5757)
@@ -126,6 +133,14 @@ namespace VirtualDrive
                 if (address == 0x0980 && values[0] == 0x5757)
                     registers[0x0980] = 0x4F4B;
             }
+        }
+
+        static int NextTableEntry()
+        {
+            ushort index;
+            registers.TryGetValue(0x05B8, out index);
+            registers[0x05B8] = (ushort)(index + 1);
+            return TableEntries + 2 * index;
         }
 
         /// <summary>

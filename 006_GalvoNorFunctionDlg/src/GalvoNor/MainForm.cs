@@ -37,6 +37,7 @@ namespace GalvoNor
         int asyncIndex;
         bool continuingCommunicationFlag;
         bool online;
+        readonly BELRIVIO.E_Cam_Integration eCam = new BELRIVIO.E_Cam_Integration();
 
         public MainForm()
         {
@@ -49,6 +50,7 @@ namespace GalvoNor
             AddFunction("FFTForm", "Monitor", "FFT分析", () => new FunctionDlg.FFTForm());
             AddFunction("MotorResponseSingleForm", "Monitor", "馬達響應圖", () => new FunctionDlg.MotorResponseSingleForm());
             AddFunction("ErrorMapForm", "Tuning", "誤差補償表", () => new FunctionDlg.ErrorMapForm());
+            AddFunction("ECam", "Parameter", "E-CAM", OpenECam);
             cbDevice.Items.AddRange(Enum.GetNames(typeof(Communication.Device)));
             cbDevice.SelectedItem = GlobalVariable.CurrentCommunicationDevice.ToString();
             cbMode.Items.AddRange(Enum.GetNames(typeof(Communication.ModbusMode)));
@@ -150,6 +152,17 @@ namespace GalvoNor
                 }
             }
             form.Activate();
+        }
+
+        /// <summary>
+        /// The E-CAM tool's main window, opened as its host would: language, then online state.
+        /// </summary>
+        Form OpenECam()
+        {
+            string errorMessage;
+            eCam.SetlanguageCode(GlobalVariable.CurrentLanguage, out errorMessage);
+            eCam.SetCommunicationMode(online, out errorMessage);
+            return BELRIVIO.E_Cam_Integration.Form1Form;
         }
 
         void treeFunction_NodeMouseDoubleClick(object sender, TreeNodeMouseClickEventArgs e)
@@ -256,6 +269,9 @@ namespace GalvoNor
             ApplyLanguage();
             foreach (IFunctionForm form in MdiChildren.OfType<IFunctionForm>())
                 form.OnlineModeChanged(value);
+            string errorMessage;
+            if (MdiChildren.OfType<BELRIVIO.Form1>().Any())
+                eCam.SetCommunicationMode(value, out errorMessage);
         }
 
         void cbModel_SelectedIndexChanged(object sender, EventArgs e)
@@ -283,6 +299,9 @@ namespace GalvoNor
             GlobalVariable.CurrentLanguage = menuEnUS.Checked ? "en-US" : "zh-TW";
             Communication.CurrentLanguage = GlobalVariable.CurrentLanguage;
             Properties.Settings.Default.CurrentLanguage = GlobalVariable.CurrentLanguage;
+            string errorMessage;
+            if (MdiChildren.OfType<BELRIVIO.Form1>().Any())
+                eCam.SetlanguageCode(GlobalVariable.CurrentLanguage, out errorMessage);
             ApplyLanguage();
         }
 
