@@ -31,6 +31,12 @@ namespace BELRIVIO
                 textBox1, textBox2, textBox3, textBox6, textBox7, textBox8 };
             for (int i = 0; i < 10; i++)
                 dataGridView3.Rows.Add();
+            // Mono does not repaint row headers whose values change, as paging changes them.
+            button14.Click += delegate { dataGridView3.Invalidate(); };
+            button15.Click += delegate { dataGridView3.Invalidate(); };
+            // Nor does it raise CellParsing when an edit is committed: the edit's end stands in.
+            dataGridView3.CellEndEdit += (s, e) => dataGridView3_CellParsing(s, new DataGridViewCellParsingEventArgs(
+                e.RowIndex, e.ColumnIndex, dataGridView3[e.ColumnIndex, e.RowIndex].Value, typeof(string), dataGridView3.DefaultCellStyle));
             button1.Text = button5.Text = Form1.LangCode.getLangData(320);
             label24.Text = Form1.LangCode.getLangData(389);
             SetHeaderCell();

@@ -83,7 +83,7 @@ namespace BELRIVIO
             // 
             // Form1
             // 
-            this.ClientSize = new System.Drawing.Size(460, 60);
+            this.ClientSize = new System.Drawing.Size(560, 60);
             this.Controls.Add(this.toolStrip1);
             this.Name = "Form1";
             this.Text = "E-CAM";

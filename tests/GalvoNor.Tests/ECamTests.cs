@@ -259,8 +259,10 @@ namespace GalvoNor.Tests
             Assert.Equal("Table 100-199", Text("label24"));
             Assert.Equal("[120]", table.Rows[2].HeaderCell.Value);
             Assert.Equal("366", table[2, 2].Value);
-            table[4, 0].Value = "7";
-            typeof(CCA).GetMethod("dataGridView3_CellParsing", All).Invoke(cca, new object[] { table, new DataGridViewCellParsingEventArgs(0, 4, "7", typeof(string), table[4, 0].InheritedStyle) });
+            table.CurrentCell = table[4, 0];
+            table.BeginEdit(true);
+            table.EditingControl.Text = "7";
+            table.EndEdit();
             Assert.Equal(Color.Blue, table[4, 0].Style.ForeColor);
             Click("button14_Click");
             Assert.Equal("Table 000-099", Text("label24"));
