@@ -37,6 +37,7 @@ namespace GalvoNor
         int asyncIndex;
         bool continuingCommunicationFlag;
         bool online;
+        readonly BELRIVIO.E_Cam_Integration eCam = new BELRIVIO.E_Cam_Integration();
 
         public MainForm()
         {
@@ -52,6 +53,7 @@ namespace GalvoNor
             AddFunction("AutoGainTuningForm", "Tuning", "自動增益調整", () => new FunctionDlg.AutoGainTuningForm());
             AddFunction("LinearMotor", "Wizard", "線性馬達精靈", CreateLinearMotorWindow);
             AddFunction("MotorWizard", "Wizard", "馬達設定精靈", () => new ObMotorWiz.MotorWizard());
+            AddFunction("ECam", "Parameter", "E-CAM", OpenECam);
             cbDevice.Items.AddRange(Enum.GetNames(typeof(Communication.Device)));
             cbDevice.SelectedItem = GlobalVariable.CurrentCommunicationDevice.ToString();
             cbMode.Items.AddRange(Enum.GetNames(typeof(Communication.ModbusMode)));
@@ -154,6 +156,17 @@ namespace GalvoNor
                 }
             }
             form.Activate();
+        }
+
+        /// <summary>
+        /// The E-CAM tool's main window, opened as its host would: language, then online state.
+        /// </summary>
+        Form OpenECam()
+        {
+            string errorMessage;
+            eCam.SetlanguageCode(GlobalVariable.CurrentLanguage, out errorMessage);
+            eCam.SetCommunicationMode(online, out errorMessage);
+            return BELRIVIO.E_Cam_Integration.Form1Form;
         }
 
         void treeFunction_NodeMouseDoubleClick(object sender, TreeNodeMouseClickEventArgs e)
@@ -260,6 +273,9 @@ namespace GalvoNor
             ApplyLanguage();
             foreach (IFunctionForm form in MdiChildren.OfType<IFunctionForm>())
                 form.OnlineModeChanged(value);
+            string errorMessage;
+            if (MdiChildren.OfType<BELRIVIO.Form1>().Any())
+                eCam.SetCommunicationMode(value, out errorMessage);
         }
 
         void cbModel_SelectedIndexChanged(object sender, EventArgs e)
@@ -287,6 +303,9 @@ namespace GalvoNor
             GlobalVariable.CurrentLanguage = menuEnUS.Checked ? "en-US" : "zh-TW";
             Communication.CurrentLanguage = GlobalVariable.CurrentLanguage;
             Properties.Settings.Default.CurrentLanguage = GlobalVariable.CurrentLanguage;
+            string errorMessage;
+            if (MdiChildren.OfType<BELRIVIO.Form1>().Any())
+                eCam.SetlanguageCode(GlobalVariable.CurrentLanguage, out errorMessage);
             ApplyLanguage();
         }
 
