@@ -151,9 +151,10 @@ namespace Oscilloscope
             {
                 lock (this.syncRoot)
                 {
-                    // With zero points this returns 0 instead of dividing by zero.
+                    // With zero points this returns 0 instead of dividing by zero. The sum holds
+                    // the newest Capacity points at most.
                     return this.totalDataNumber == 0 ?
-                        0 : this.valueSum / this.totalDataNumber;
+                        0 : this.valueSum / Math.Min(this.totalDataNumber, Capacity);
                 }
             }
         }
@@ -517,6 +518,7 @@ namespace Oscilloscope
                 if (extraBuffer.Count >= Capacity)
                 {
                     double removedValue = this.extraBuffer.Last.Value;
+                    this.extraBuffer.RemoveLast();
                     this.valueSum -= removedValue;
                     //以下用來加速更新最大/最小值
                     if (this.maxValue == removedValue)

@@ -1,5 +1,4 @@
 using System;
-using System.Runtime.InteropServices;
 
 namespace Oscilloscope
 {
@@ -11,15 +10,17 @@ namespace Oscilloscope
         /// <summary>
         /// Kernel32.dll的外部宣告
         /// </summary>
-        [DllImport("Kernel32", CharSet = CharSet.Unicode)]
-        public static extern bool GetPrivateProfileString(
+        public static bool GetPrivateProfileString(
             String lpApplicationName, //應用程式的區段名稱
             String lpKeyName,		  //欲設定值的項目名稱
             String lpDefault,         //當指定的名稱找不到，所指定的預設值
             System.Text.StringBuilder lpReturnedString,  //指定的項目名稱所讀到的值
             int nSize,		  //指定的緩衝區大小
             String lpFileName  //INI檔的檔名與路徑
-            );
+            )
+        {
+            return GalvoNor.IniFile.GetString(lpApplicationName, lpKeyName, lpDefault, lpReturnedString, nSize, lpFileName);
+        }
 
         #region Members
         /// <summary>

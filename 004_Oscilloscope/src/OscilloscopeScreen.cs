@@ -67,14 +67,12 @@ namespace Oscilloscope
 		}
 		private delegate void InvokeCall(params object[] args);
 
-		private int height;
 		private double x;
 		private double y;
 		private double dataSpacing;
 		private int zeroPosition;
 		private ChartCursor chartCursor;
 
-		private int minWidth = 48;
 		private bool bShowXY = false;
 
 		private object syncRoot = new object();
@@ -142,21 +140,6 @@ namespace Oscilloscope
 
 		#region Property
 		public event PropertyChangedEventHandler PropertyChanged;
-		public int MinWidth
-		{
-			get
-			{
-				return minWidth;
-			}
-			set
-			{
-				if(minWidth != value)
-				{
-					minWidth = value;
-					this.CalculateSize();
-				}
-			}
-		}
 
 		[Category("Appearance")]
 		[DefaultValue(typeof(Border3DStyle), "Sunken")]
@@ -1170,64 +1153,7 @@ namespace Oscilloscope
 			}
 		}
 
-		public void SetContext(string aCursor, string bCursor, string delta)
-		{
-			// Resizes and repaints only when a text actually changed.
-			if(this.strCursor_a != aCursor || this.strCursor_b != bCursor || this.strDelta != delta)
-			{
-				this.strCursor_a = aCursor;
-				this.strCursor_b = bCursor;
-				this.strDelta = delta;
-
-				this.CalculateSize();
-				this.Invalidate();
-			}
-		}
-
 		#region private method
-		private void CalculateSize()
-		{
-			//Calcualte Width
-			using(Graphics graphics = this.CreateGraphics())
-			{
-				using(Font font = new Font("Arial", 10.0F, FontStyle.Bold))
-				{
-					int maxLength;
-					int width = (int)Math.Ceiling(graphics.MeasureString(this.strCursor_a, font).Width);
-					maxLength = (int)Math.Ceiling(graphics.MeasureString(this.strCursor_b, font).Width);
-					if(maxLength > width)
-					{
-						width = maxLength;
-					}
-					// The delta gets a "Δ " prefix only when it is not empty.
-					if(this.strDelta == "")
-					{
-						maxLength = (int)Math.Ceiling(graphics.MeasureString(this.strDelta, font).Width);
-					}
-					else
-					{
-						maxLength = (int)Math.Ceiling(graphics.MeasureString("Δ " + this.strDelta, font).Width);
-					}
-					if(maxLength > width)
-					{
-						width = maxLength;
-					}
-					if(width < 2) width = 2;
-
-					// 32 px are added to the widest of the three texts, never going below
-					// MinWidth. For example, a widest text of 60 gives 92.
-					int drawAreaWidth = 32 + width;
-
-					if(drawAreaWidth < this.MinWidth)
-					{
-						drawAreaWidth = this.MinWidth;
-					}
-
-					this.Size = new Size(drawAreaWidth, this.height);
-				}
-			}
-		}
-
 		/// <summary>
 		/// Does nothing while recording.
 		/// </summary>
@@ -1553,6 +1479,7 @@ namespace Oscilloscope
 											}
 										}
 									}
+									bSuccessed = true;
 								}
 								catch(Exception except)
 								{
@@ -1603,6 +1530,7 @@ namespace Oscilloscope
 												bitmap.Save(saveFileDialog.FileName, ImageFormat.Png);
 												break;
 										}
+										bSuccessed = true;
 									}
 									catch(Exception except)
 									{
@@ -2120,9 +2048,6 @@ namespace Oscilloscope
 			}
 		}
 
-		System.String strCursor_a = "";
-		System.String strCursor_b = "";
-		System.String strDelta = "";
 		#endregion
 		#endregion
 		#region Privat Method

@@ -49,6 +49,7 @@ namespace GalvoNor
             AddFunction("FFTForm", "Monitor", "FFT分析", () => new FunctionDlg.FFTForm());
             AddFunction("MotorResponseSingleForm", "Monitor", "馬達響應圖", () => new FunctionDlg.MotorResponseSingleForm());
             AddFunction("ErrorMapForm", "Tuning", "誤差補償表", () => new FunctionDlg.ErrorMapForm());
+            AddFunction("OscilloscopeForm", "Monitor", "示波器", () => new FunctionDlg.OscilloscopeForm());
             cbDevice.Items.AddRange(Enum.GetNames(typeof(Communication.Device)));
             cbDevice.SelectedItem = GlobalVariable.CurrentCommunicationDevice.ToString();
             cbMode.Items.AddRange(Enum.GetNames(typeof(Communication.ModbusMode)));
