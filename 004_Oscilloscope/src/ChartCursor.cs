@@ -98,6 +98,23 @@ namespace Oscilloscope
 			this.Size = new Size(this.minWidth, this.height);
 		}
 
+		/// <summary>
+		/// Measuring the texts makes the handle before the box has a parent, and Mono does not
+		/// move such a handle into the parent's window once that is made: the box makes its
+		/// handle anew then.
+		/// </summary>
+		protected override void OnParentChanged(EventArgs e)
+		{
+			base.OnParentChanged(e);
+			if(this.Parent != null)
+			{
+				this.Parent.HandleCreated += delegate(object sender, EventArgs args)
+				{
+					if(this.IsHandleCreated) this.RecreateHandle();
+				};
+			}
+		}
+
 		protected override void OnPaint(PaintEventArgs e)
 		{
 			base.OnPaint(e);

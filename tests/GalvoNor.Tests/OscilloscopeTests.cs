@@ -116,5 +116,280 @@ namespace GalvoNor.Tests
                 Assert.Equal(0, channel2.RealCount);
             }
         }
+
+        /// <summary>
+        /// Adds n samples to the channels as a run of sampling does, then stops.
+        /// </summary>
+        static void Fill(Scope scope, int n, Func<int, double> value1, Func<int, double> value2)
+        {
+            scope.StopSampling = false;
+            for (int i = 0; i < n; i++)
+            {
+                scope.AddValue_CH1(value1(i));
+                scope.AddValue_CH2(value2(i));
+            }
+            scope.StopSampling = true;
+            Application.DoEvents();
+        }
+
+        static OscilloscopeScreen ScreenOf(Scope scope)
+        {
+            return Get<OscilloscopeScreen>(scope, "oscilloscopeScreen1");
+        }
+
+        static string[] Readout(OscilloscopeScreen screen)
+        {
+            ChartCursor box = Get<ChartCursor>(screen, "chartCursor");
+            return new[] { Get<string>(box, "strCursor_a"), Get<string>(box, "strCursor_b"), Get<string>(box, "strDelta") };
+        }
+
+        static void Mouse(OscilloscopeScreen screen, string handler, int x, int y)
+        {
+            Call(screen, handler, screen, new MouseEventArgs(MouseButtons.Left, 1, x, y, 0));
+        }
+
+        [Fact]
+        public void TheTimeAxisScrollsByButtonsAndDragIntoPointsReadBackFromTheTempFile()
+        {
+            using (Window window = new Window("OscilloscopeForm"))
+            {
+                Scope scope = ScopeOf(window);
+                Fill(scope, 10340, i => i, i => -i);
+                Channel channel1 = Get<Channel>(scope, "channel1");
+                // The newest 10240 points are held, all 10340 counted; max, min and average are the
+                // held ones'.
+                Assert.Equal(10240, channel1.Count);
+                Assert.Equal(10340, channel1.RealCount);
+                Assert.Equal(10339, channel1.MaximumValue);
+                Assert.Equal(100, channel1.MinimumValue);
+                Assert.Equal((100 + 10339) / 2.0, channel1.AverageValue);
+                Assert.Equal(10339, channel1[0]);
+
+                Call(scope, "btnRightMoveTime_Click", scope, EventArgs.Empty);
+                Assert.Equal(10338, channel1[0]);
+                OscilloscopeScreen screen = ScreenOf(scope);
+                // A drag of 30 px to the right goes 10 samples further back, to points only the
+                // temp file holds at the far end.
+                Mouse(screen, "OscilloscopeScreen_MouseDown", 400, 30);
+                Mouse(screen, "OscilloscopeScreen_MouseMove", 430, 30);
+                Call(screen, "OscilloscopeScreen_MouseCaptureChanged", screen, EventArgs.Empty);
+                Assert.Equal(10328, channel1[0]);
+                Assert.Equal(10328 - 10239, channel1[10239]);
+                Call(scope, "btnLeftMoveTime_Click", scope, EventArgs.Empty);
+                Assert.Equal(10329, channel1[0]);
+            }
+        }
+
+        [Fact]
+        public void CursorsReadValuesOrTimesAndMoveByButtonsAndDragAloneOrLinked()
+        {
+            using (Window window = new Window("OscilloscopeForm"))
+            {
+                Scope scope = ScopeOf(window);
+                OscilloscopeScreen screen = ScreenOf(scope);
+                Fill(scope, 101, i => i, i => 0);
+                Get<CheckBox>(scope, "ckShowCursor").Checked = true;
+                Assert.True(Get<ChartCursor>(screen, "chartCursor").Visible);
+                // Horizontal: a at a quarter of the height, b at three quarters, 50 px a division
+                // of 10.
+                int zero = Get<int>(screen, "zeroPosition"), height = screen.ClientSize.Height;
+                double a = (zero - height / 4) * 10 / 50.0, b = (zero - height * 3 / 4) * 10 / 50.0;
+                Assert.Equal(new[] { a.ToString("N4"), b.ToString("N4"), Math.Abs(a - b).ToString("N4") }, Readout(screen));
+                Call(scope, "btnRightMoveCursorA_Click", scope, EventArgs.Empty);
+                Assert.Equal((a + 0.2).ToString("N4"), Readout(screen)[0]);
+                // Dragging b up by 5 px.
+                Mouse(screen, "OscilloscopeScreen_MouseDown", 300, height * 3 / 4);
+                Mouse(screen, "OscilloscopeScreen_MouseMove", 300, height * 3 / 4 - 5);
+                Call(screen, "OscilloscopeScreen_MouseCaptureChanged", screen, EventArgs.Empty);
+                Assert.Equal((b + 1).ToString("N4"), Readout(screen)[1]);
+
+                // Vertical: times since the first sample, 10 ms a pixel at 500 ms a division.
+                Get<ComboBox>(scope, "cbCursorType").SelectedIndex = 1;
+                string[] times = Readout(screen);
+                Assert.EndsWith(OscilloscopeScreen.strSec, times[0]);
+                Call(scope, "btnRightMoveCursorA_Click", scope, EventArgs.Empty);
+                Assert.NotEqual(times[0], Readout(screen)[0]);
+                Assert.Equal(times[1], Readout(screen)[1]);
+                Get<CheckBox>(scope, "ckCursorLink").Checked = true;
+                times = Readout(screen);
+                Call(scope, "btnLeftMoveCursorA_Click", scope, EventArgs.Empty);
+                Assert.NotEqual(times[1], Readout(screen)[1]);
+                Assert.Equal(times[2], Readout(screen)[2]);
+            }
+        }
+
+        [Fact]
+        public void AClickNearATracePicksItsSampleAndElsewhereNothing()
+        {
+            using (Window window = new Window("OscilloscopeForm"))
+            {
+                Scope scope = ScopeOf(window);
+                OscilloscopeScreen screen = ScreenOf(scope);
+                scope.SetScaleY(50);
+                Fill(scope, 101, i => 100, i => -10);
+                int zero = Get<int>(screen, "zeroPosition");
+                Mouse(screen, "OscilloscopeScreen_MouseDown", screen.Width - 1, zero - 100 + 3);
+                Call(screen, "OscilloscopeScreen_MouseCaptureChanged", screen, EventArgs.Empty);
+                Assert.True(Get<ChartCursor>(screen, "chartCursor").Visible);
+                Assert.Equal((100.0).ToString("N4"), Readout(screen)[0]);
+                Mouse(screen, "OscilloscopeScreen_MouseDown", screen.Width - 1, zero + 2);
+                Assert.Equal((-10.0).ToString("N4"), Readout(screen)[0]);
+                Mouse(screen, "OscilloscopeScreen_MouseDown", screen.Width - 1, zero - 50);
+                Assert.False(Get<ChartCursor>(screen, "chartCursor").Visible);
+            }
+        }
+
+        [Fact]
+        public void ScreenAndChannelSettingsReachTheScreenAndTheChannelsStyleAndBack()
+        {
+            using (Window window = new Window("OscilloscopeForm"))
+            {
+                Scope scope = ScopeOf(window);
+                OscilloscopeScreen screen = ScreenOf(scope);
+                Get<NumericUpDown>(scope, "nudYScale").Value = 20;
+                Get<NumericUpDown>(scope, "nudOriginOffset").Value = 5;
+                Get<NumericUpDown>(scope, "nudTimeScale").Value = 1000;
+                Assert.Equal(20, screen.YScale);
+                Assert.Equal(5, screen.ZeroOffset);
+                Assert.Equal(1000, screen.TimeScale);
+
+                Channel channel1 = Get<Channel>(scope, "channel1");
+                Get<EUControl.ColorComboBox>(scope, "ccbDataLineColor1").BackColor = System.Drawing.Color.Red;
+                Get<NumericUpDown>(scope, "nudAveLineWidth1").Value = 4;
+                Get<CheckBox>(scope, "ckShowPeakValue1").Checked = false;
+                Assert.Equal(System.Drawing.Color.Red, channel1.SeriesStyle.SeriesLinePenProperty.PenColor);
+                Assert.Equal(4, channel1.SeriesStyle.AverageLinePenProperty.PenWidth);
+                Assert.False(channel1.SeriesStyle.IsShowPeakValue);
+                // A change made in the style (as the property grid makes it) shows in the controls.
+                channel1.SeriesStyle.IsDrawAverageLine = false;
+                channel1.SeriesStyle.SeriesLinePenProperty.PenWidth = 2;
+                Assert.False(Get<CheckBox>(scope, "ckShowAveLine1").Checked);
+                Assert.Equal(2, Get<NumericUpDown>(scope, "nudDataLineWidth1").Value);
+                screen.ScreenStyle.ScaleSpacing = 80;
+                Assert.Contains("ScreenStyle.ScaleSpacing", changed(screen, () => screen.ScreenStyle.ScaleSpacing = 90));
+            }
+        }
+
+        static string changed(OscilloscopeScreen screen, Action action)
+        {
+            string names = "";
+            System.ComponentModel.PropertyChangedEventHandler handler = (s, e) => names += e.PropertyName + ";";
+            screen.PropertyChanged += handler;
+            action();
+            screen.PropertyChanged -= handler;
+            return names;
+        }
+
+        /// <summary>
+        /// Runs an action that shows a file dialog, and chooses path in it.
+        /// </summary>
+        static void ChooseFile(string path, Action action)
+        {
+            System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 100 };
+            timer.Tick += (s, e) =>
+            {
+                Form form = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "DialogForm" && f.Visible);
+                if (form == null)
+                    return;
+                // Tried again on each tick while the dialog stays open: Mono's dialog may not take
+                // its first click while it is still being shown.
+                FileDialog dialog = (FileDialog)form.GetType().GetField("owner", All).GetValue(form);
+                // The file type whose filter names the file's extension, as a user would pick it.
+                string[] patterns = dialog.Filter.Split('|').Where((part, i) => i % 2 == 1).ToArray();
+                int type = Array.FindIndex(patterns, pattern => pattern == "*" + Path.GetExtension(path));
+                if (type >= 0)
+                    ((ComboBox)typeof(FileDialog).GetField("fileTypeComboBox", All).GetValue(dialog)).SelectedIndex = type;
+                ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", All).GetValue(dialog)).Text = Path.GetFileName(path);
+                typeof(FileDialog).GetMethod("OnClickOpenSaveButton", All).Invoke(dialog, new object[] { null, EventArgs.Empty });
+            };
+            timer.Start();
+            try
+            {
+                action();
+            }
+            finally
+            {
+                timer.Dispose();
+            }
+        }
+
+        static string SaveOrOpen(Scope scope, string handler, string path)
+        {
+            return Dialogs.CloseMessageBox(() => ChooseFile(path, () => Call(scope, handler, scope, EventArgs.Empty)), DialogResult.OK);
+        }
+
+        [Fact]
+        public void OscAndTxtFilesOpenBackEveryPointAndTheSamplingAndImagesSave()
+        {
+            string dir = Path.Combine(Path.GetTempPath(), "scope-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(dir);
+            try
+            {
+                using (Window window = new Window("OscilloscopeForm"))
+                {
+                    Scope scope = ScopeOf(window);
+                    // The dialogs open in the folder, as after a first save there.
+                    ScreenOf(scope).GetType().GetField("saveDirectory", All).SetValue(ScreenOf(scope), dir);
+                    scope.Sampling = 20;
+                    Fill(scope, 12000, i => i % 500, i => -(i % 70) * 0.25);
+                    foreach (string name in new[] { "a.osc", "a.txt", "a.png", "a.bmp", "a.jpg" })
+                    {
+                        Assert.Contains(OscilloscopeScreen.strSaveFinished, SaveOrOpen(scope, "btnSave_Click", Path.Combine(dir, name)));
+                        Assert.True(new FileInfo(Path.Combine(dir, name)).Length > 0);
+                    }
+                }
+                using (Window window = new Window("OscilloscopeForm"))
+                {
+                    Scope scope = ScopeOf(window);
+                    Channel channel1 = Get<Channel>(scope, "channel1"), channel2 = Get<Channel>(scope, "channel2");
+                    ScreenOf(scope).GetType().GetField("openDirectory", All).SetValue(ScreenOf(scope), dir);
+                    foreach (string name in new[] { "a.osc", "a.txt" })
+                    {
+                        Assert.Contains(OscilloscopeScreen.strOpenFinished, SaveOrOpen(scope, "btnOpen_Click", Path.Combine(dir, name)));
+                        Assert.Equal(20, scope.Sampling);
+                        // Past 10240 points the newest are held and the statistics are theirs.
+                        Assert.Equal(12000, channel1.RealCount);
+                        Assert.Equal(10240, channel1.Count);
+                        Assert.Equal(11999 % 500, channel1[0]);
+                        Assert.Equal((11999 - 10239) % 500, channel1[10239]);
+                        Assert.Equal(Enumerable.Range(12000 - 10240, 10240).Average(i => i % 500), channel1.AverageValue, 9);
+                        Assert.Equal(-69 * 0.25, channel2.MinimumValue);
+                        Assert.Equal(-(11999 % 70) * 0.25, channel2[0]);
+                    }
+                }
+            }
+            finally
+            {
+                Directory.Delete(dir, true);
+            }
+        }
+
+        [Fact]
+        public void TheLanguageSwitchRelabelsTheWindowTheScopeAndItsPropertyNames()
+        {
+            using (Window window = new Window("OscilloscopeForm"))
+            {
+                Scope scope = ScopeOf(window);
+                Channel channel1 = Get<Channel>(scope, "channel1");
+                try
+                {
+                    GlobalVariable.CurrentLanguage = "en-US";
+                    ((IFunctionForm)window.Form).LanguageChanged(PublicMethod.GetLanguageFilePath());
+                    Assert.Equal("Oscilloscope", window.Form.Text);
+                    Assert.Equal("Start sampling", Get<Button>(scope, "btnStartSampling").Text);
+                    Assert.Equal("Channel 1", Get<TabPage>(scope, "tabPage2").Text);
+                    Assert.Equal("Maximum", Channel.strMaximumValue);
+                    System.ComponentModel.PropertyDescriptorCollection style = System.ComponentModel.TypeDescriptor.GetConverter(channel1.SeriesStyle).GetProperties(channel1.SeriesStyle);
+                    Assert.Equal("Show peaks", style["IsShowPeakValue"].DisplayName);
+                }
+                finally
+                {
+                    GlobalVariable.CurrentLanguage = "zh-TW";
+                    ((IFunctionForm)window.Form).LanguageChanged(PublicMethod.GetLanguageFilePath());
+                }
+                Assert.Equal("示波器", window.Form.Text);
+                Assert.Equal("資料最大值", Channel.strMaximumValue);
+            }
+        }
     }
 }
