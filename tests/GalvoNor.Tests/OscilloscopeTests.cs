@@ -95,10 +95,14 @@ namespace GalvoNor.Tests
                 Scope scope = ScopeOf(window);
                 Choose(scope, 1, 2);
                 Assert.StartsWith("PA-02", Get<ComboBox>(scope, "cbRetrieveItem1").Text);
-                Call(scope, "btnStartSampling_Click", scope, EventArgs.Empty);
-                Assert.True(window.Main.ContinuingCommunicationFlag);
-                Pump(800);
-                Call(scope, "btnStartSampling_Click", scope, EventArgs.Empty);
+                // A failed read would stop sampling with a message.
+                Assert.Null(Dialogs.CloseMessageBox(() =>
+                {
+                    Call(scope, "btnStartSampling_Click", scope, EventArgs.Empty);
+                    Assert.True(window.Main.ContinuingCommunicationFlag);
+                    Pump(800);
+                    Call(scope, "btnStartSampling_Click", scope, EventArgs.Empty);
+                }));
                 Assert.False(window.Main.ContinuingCommunicationFlag);
                 Channel channel1 = Get<Channel>(scope, "channel1"), channel2 = Get<Channel>(scope, "channel2");
                 Assert.StartsWith("PA-02", channel1.Description);
@@ -114,6 +118,26 @@ namespace GalvoNor.Tests
                 Call(scope, "btnClearScreen_Click", scope, EventArgs.Empty);
                 Assert.Equal(0, channel1.RealCount);
                 Assert.Equal(0, channel2.RealCount);
+            }
+        }
+
+        [Fact]
+        public void AFailedReadStopsSamplingAndSaysWhy()
+        {
+            using (Window window = new Window("OscilloscopeForm"))
+            {
+                Scope scope = ScopeOf(window);
+                Choose(scope, 1, 2);
+                Drive.Disconnect();
+                string shown = Dialogs.CloseMessageBox(() =>
+                {
+                    Call(scope, "btnStartSampling_Click", scope, EventArgs.Empty);
+                    Pump(500);
+                }, DialogResult.OK);
+                Assert.False(string.IsNullOrWhiteSpace(shown));
+                Assert.True(scope.StopSampling);
+                Assert.False(window.Main.ContinuingCommunicationFlag);
+                Assert.Equal(0, Get<Channel>(scope, "channel1").RealCount);
             }
         }
 
