@@ -54,6 +54,7 @@ namespace GalvoNor
             AddFunction("LinearMotor", "Wizard", "線性馬達精靈", CreateLinearMotorWindow);
             AddFunction("MotorWizard", "Wizard", "馬達設定精靈", () => new ObMotorWiz.MotorWizard());
             AddFunction("ECam", "Parameter", "E-CAM", OpenECam);
+            AddFunction("OscilloscopeForm", "Monitor", "示波器", () => new FunctionDlg.OscilloscopeForm());
             cbDevice.Items.AddRange(Enum.GetNames(typeof(Communication.Device)));
             cbDevice.SelectedItem = GlobalVariable.CurrentCommunicationDevice.ToString();
             cbMode.Items.AddRange(Enum.GetNames(typeof(Communication.ModbusMode)));
