@@ -870,7 +870,7 @@ namespace GalvoNor.FunctionDlg
             // 
             this.btnForwardJog.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(60)))), ((int)(((byte)(50)))), ((int)(((byte)(80)))));
             this.btnForwardJog.Enabled = false;
-            this.btnForwardJog.Image = new System.Drawing.Bitmap(32, 32);
+            this.btnForwardJog.Image = ((System.Drawing.Image)(resources.GetObject("btnForwardJog.Image")));
             this.btnForwardJog.Location = new System.Drawing.Point(127, 21);
             this.btnForwardJog.Name = "btnForwardJog";
             this.btnForwardJog.Size = new System.Drawing.Size(105, 23);
@@ -886,7 +886,7 @@ namespace GalvoNor.FunctionDlg
             // 
             this.btnReverseJog.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(60)))), ((int)(((byte)(50)))), ((int)(((byte)(80)))));
             this.btnReverseJog.Enabled = false;
-            this.btnReverseJog.Image = new System.Drawing.Bitmap(32, 32);
+            this.btnReverseJog.Image = ((System.Drawing.Image)(resources.GetObject("btnReverseJog.Image")));
             this.btnReverseJog.Location = new System.Drawing.Point(12, 21);
             this.btnReverseJog.Name = "btnReverseJog";
             this.btnReverseJog.Size = new System.Drawing.Size(105, 23);
@@ -1134,7 +1134,7 @@ namespace GalvoNor.FunctionDlg
             // 
             this.btnDownload.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
             this.btnDownload.BackColor = System.Drawing.Color.RosyBrown;
-            this.btnDownload.Image = new System.Drawing.Bitmap(32, 32);
+            this.btnDownload.Image = ((System.Drawing.Image)(resources.GetObject("btnDownload.Image")));
             this.btnDownload.Location = new System.Drawing.Point(12, 145);
             this.btnDownload.Name = "btnDownload";
             this.btnDownload.Size = new System.Drawing.Size(78, 23);
@@ -1344,7 +1344,7 @@ namespace GalvoNor.FunctionDlg
             // 
             this.btnCompute.BackColor = System.Drawing.Color.RosyBrown;
             this.btnCompute.ForeColor = System.Drawing.Color.Black;
-            this.btnCompute.Image = new System.Drawing.Bitmap(32, 32);
+            this.btnCompute.Image = ((System.Drawing.Image)(resources.GetObject("btnCompute.Image")));
             this.btnCompute.Location = new System.Drawing.Point(6, 108);
             this.btnCompute.Name = "btnCompute";
             this.btnCompute.Size = new System.Drawing.Size(124, 27);
@@ -1360,7 +1360,7 @@ namespace GalvoNor.FunctionDlg
             // 
             this.btnUpload.BackColor = System.Drawing.Color.RosyBrown;
             this.btnUpload.ForeColor = System.Drawing.Color.Black;
-            this.btnUpload.Image = new System.Drawing.Bitmap(32, 32);
+            this.btnUpload.Image = ((System.Drawing.Image)(resources.GetObject("btnUpload.Image")));
             this.btnUpload.Location = new System.Drawing.Point(565, 109);
             this.btnUpload.Name = "btnUpload";
             this.btnUpload.Size = new System.Drawing.Size(102, 26);

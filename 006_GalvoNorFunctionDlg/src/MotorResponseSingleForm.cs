@@ -504,7 +504,7 @@ namespace GalvoNor.FunctionDlg
             // btnDecreaseSampling
             // 
             this.btnDecreaseSampling.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(80)))), ((int)(((byte)(60)))), ((int)(((byte)(100)))));
-            this.btnDecreaseSampling.BackgroundImage = new System.Drawing.Bitmap(16, 16);
+            this.btnDecreaseSampling.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("btnDecreaseSampling.BackgroundImage")));
             this.btnDecreaseSampling.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
             this.btnDecreaseSampling.Location = new System.Drawing.Point(73, 39);
             this.btnDecreaseSampling.Name = "btnDecreaseSampling";
@@ -517,7 +517,7 @@ namespace GalvoNor.FunctionDlg
             // btnIncreaseSampling
             // 
             this.btnIncreaseSampling.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(80)))), ((int)(((byte)(60)))), ((int)(((byte)(100)))));
-            this.btnIncreaseSampling.BackgroundImage = new System.Drawing.Bitmap(16, 16);
+            this.btnIncreaseSampling.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("btnIncreaseSampling.BackgroundImage")));
             this.btnIncreaseSampling.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
             this.btnIncreaseSampling.Location = new System.Drawing.Point(275, 39);
             this.btnIncreaseSampling.Name = "btnIncreaseSampling";
