@@ -27,6 +27,7 @@ namespace GalvoNor.FunctionDlg
         const int JogGroup = 9, JogMode = 1, JogAccDec = 2, JogSpeed = 3, JogRun = 4, Position1 = 5, PositionRun = 0x0A;
 
         bool positioning;
+        string errMsg = "";
 
         public AutoGainTuningForm()
         {
@@ -66,8 +67,6 @@ namespace GalvoNor.FunctionDlg
         {
             return CommunicationUtility.GetConfigurationItemValue(GlobalVariable.LanguageFilePath, Name, key);
         }
-
-        string errMsg = "";
 
         bool ReadRegisters(int group, int command, int count, out int[] values)
         {
