@@ -1994,7 +1994,7 @@ namespace GalvoNor.FunctionDlg
             this.ntbPB07.Name = "ntbPB07";
             this.ntbPB07.Size = new System.Drawing.Size(79, 23);
             this.ntbPB07.TabIndex = 7;
-            this.ntbPB07.Text = "0";
+            this.ntbPB07.Text = "4";
             this.ntbPB07.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             this.toolTip1.SetToolTip(this.ntbPB07, "如果數字顏色為紅色，表示計算的結果超出參數的範圍，將自動用參數的上下限值取代。");
             this.ntbPB07.Validating += new System.ComponentModel.CancelEventHandler(this.ntbGainParameter_Validating);
@@ -2030,7 +2030,7 @@ namespace GalvoNor.FunctionDlg
             this.ntbPB08.Name = "ntbPB08";
             this.ntbPB08.Size = new System.Drawing.Size(79, 23);
             this.ntbPB08.TabIndex = 9;
-            this.ntbPB08.Text = "0";
+            this.ntbPB08.Text = "40";
             this.ntbPB08.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             this.toolTip1.SetToolTip(this.ntbPB08, "如果數字顏色為紅色，表示計算的結果超出參數的範圍，將自動用參數的上下限值取代。");
             this.ntbPB08.Validating += new System.ComponentModel.CancelEventHandler(this.ntbGainParameter_Validating);
@@ -2048,7 +2048,7 @@ namespace GalvoNor.FunctionDlg
             this.ntbPB09.Name = "ntbPB09";
             this.ntbPB09.Size = new System.Drawing.Size(79, 23);
             this.ntbPB09.TabIndex = 10;
-            this.ntbPB09.Text = "0";
+            this.ntbPB09.Text = "1";
             this.ntbPB09.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             this.toolTip1.SetToolTip(this.ntbPB09, "如果數字顏色為紅色，表示計算的結果超出參數的範圍，將自動用參數的上下限值取代。");
             this.ntbPB09.Validating += new System.ComponentModel.CancelEventHandler(this.ntbGainParameter_Validating);
@@ -2579,7 +2579,7 @@ namespace GalvoNor.FunctionDlg
             this.texPb07Input.Name = "texPb07Input";
             this.texPb07Input.Size = new System.Drawing.Size(120, 29);
             this.texPb07Input.TabIndex = 8;
-            this.texPb07Input.Text = "0";
+            this.texPb07Input.Text = "4";
             this.texPb07Input.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             this.toolTip1.SetToolTip(this.texPb07Input, "如果數字顏色為紅色，表示計算的結果超出參數的範圍，將自動用參數的上下限值取代。");
             this.texPb07Input.Validating += new System.ComponentModel.CancelEventHandler(this.Input_Validating);
@@ -2649,7 +2649,7 @@ namespace GalvoNor.FunctionDlg
             this.texPb08Input.Name = "texPb08Input";
             this.texPb08Input.Size = new System.Drawing.Size(120, 29);
             this.texPb08Input.TabIndex = 10;
-            this.texPb08Input.Text = "0";
+            this.texPb08Input.Text = "40";
             this.texPb08Input.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             this.toolTip1.SetToolTip(this.texPb08Input, "如果數字顏色為紅色，表示計算的結果超出參數的範圍，將自動用參數的上下限值取代。");
             this.texPb08Input.Validating += new System.ComponentModel.CancelEventHandler(this.Input_Validating);
@@ -2719,7 +2719,7 @@ namespace GalvoNor.FunctionDlg
             this.texPb09Input.Name = "texPb09Input";
             this.texPb09Input.Size = new System.Drawing.Size(120, 29);
             this.texPb09Input.TabIndex = 12;
-            this.texPb09Input.Text = "0";
+            this.texPb09Input.Text = "1";
             this.texPb09Input.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             this.toolTip1.SetToolTip(this.texPb09Input, "如果數字顏色為紅色，表示計算的結果超出參數的範圍，將自動用參數的上下限值取代。");
             this.texPb09Input.Validating += new System.ComponentModel.CancelEventHandler(this.Input_Validating);

@@ -58,8 +58,10 @@ namespace GalvoNor.FunctionDlg
 
         protected override void OnFormClosing(FormClosingEventArgs e)
         {
-            // Leaving the window ends the auto-detect session: timers stopped, servo off.
+            // Leaving the window ends the auto-detect session: timers stopped, servo off. Mono
+            // validates every box on close; one out of range was refused, and the window closes.
             ckAutoDetect.Checked = false;
+            e.Cancel = false;
             base.OnFormClosing(e);
         }
 

@@ -84,6 +84,28 @@ namespace GalvoNor.Tests
             window.Call(handler, Get<Button>(button), new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0));
         }
 
+        /// <summary>
+        /// Closes the window by its close box as Mono does, validating every box, and answers
+        /// any message; returns the messages shown.
+        /// </summary>
+        string Close()
+        {
+            string text = Dialogs.CloseMessageBox(() => window.Form.Close(), DialogResult.OK);
+            Assert.True(window.Form.IsDisposed, text);
+            return text;
+        }
+
+        [Fact]
+        public void TheWindowClosesFreshAndAfterUseOfEachLayout()
+        {
+            Assert.Null(Close());
+            OpenForGainSwitchModel();
+            // PB-07 below its range, as a drive holding no values yet has it.
+            SetRegister(0x040C, 0);
+            Get<CheckBox>("chkActivate").Checked = true;
+            Assert.Contains("數值超過範圍!", Close());
+        }
+
         [Fact]
         public void TheAutoDetectPanelRunsTheServoJogsAndShowsTheLiveReadingsUntilItIsTurnedOff()
         {
