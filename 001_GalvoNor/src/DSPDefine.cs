@@ -18,16 +18,17 @@ namespace GalvoNor
             "類比轉矩命令 (V)", "負載慣量比(0.1倍)", "編碼器單圈位置 (pulse)", "數位輸入狀態", "數位輸出狀態", "再生負載率 (%)",
             "溫度 (°C)", "電角度 (度)", "U相電流 (%)", "V相電流 (%)", "d軸電流 (%)", "q軸電流 (%)", "速度前饋 (rpm)",
             "轉矩前饋 (%)", "PR路徑編號", "PR位置命令 (pulse)", "原點偏移 (pulse)", "全閉環位置 (pulse)", "全閉環誤差 (pulse)",
-            "龍門位置差 (pulse)", "振動頻率 (Hz)", "共振頻率 (Hz)", "使用者變數"
+            "龍門位置差 (pulse)", "振動頻率 (Hz)", "共振頻率 (Hz)"
         };
 
         /// <summary>
-        /// Row 0: the items of the older drives (SDA, SDB); row 1: the items of the others.
+        /// Row 0: the items of the older drives (SDA, SDB); row 1: the 38 items of the others
+        /// (the L type's two more, the last two, are no model's here).
         /// </summary>
-        public static readonly string[][] ChannelRetrieveItems = { Items.Take(21).ToArray(), Items };
+        public static readonly string[][] ChannelRetrieveItems = { Items.Take(21).ToArray(), Items.Take(38).ToArray() };
 
         /// <summary>
-        /// The SDE's items: without the electrical angle and the V-phase current.
+        /// The SDE's 38 items: all but the electrical angle and the V-phase current.
         /// </summary>
         public static readonly string[] ChannelItems_SDE = Items.Where((item, i) => i != 25 && i != 27).ToArray();
 

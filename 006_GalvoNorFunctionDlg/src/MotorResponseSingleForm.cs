@@ -991,9 +991,9 @@ namespace GalvoNor.FunctionDlg
                             chart.XAxisFontProperty = new FontProperty(chart.ScaleFontProperty.Name, 8, chart.ScaleFontProperty.Style);
                             chart.YAxisFontProperty = new FontProperty(chart.ScaleFontProperty.Name, 8, chart.ScaleFontProperty.Style);
 
-                            // Combo index 0 means "none", so the scale tables start at index 1 -
-                            // 1.
-                            int Index = cbChannelItem[i].SelectedIndex - 1;
+                            // Item code 0 means "none", so the scale tables start at code 1 - 1;
+                            // the code is the one sent (SDE's list index maps to another).
+                            int Index = Convert.ToInt32(ChannelItem.Substring(i * 2, 2), 16) - 1;
                             // Raw counts are turned into user units by 2^-Q times the channel
                             // scale. For example, Q = 15 with scale 1 maps 32768 to 1.0.
                             double divider = Math.Pow(2, -DSPDefine.ChannelQFormats[1][Index]) * DSPDefine.ChannelUserScales[indexDriverType, Index];

@@ -162,6 +162,32 @@ namespace GalvoNor.Tests
             }
         }
 
+        [Fact]
+        public void ChannelListsKeepEveryItemAndAnSdeCaptionNamesTheItemCapturedInItsUnit()
+        {
+            foreach (ServoTypes model in new[] { ServoTypes.SDP_E, ServoTypes.SDE })
+            {
+                GlobalVariable.ServoType = model;
+                using (Window response = new Window("MotorResponseSingleForm"))
+                {
+                    ComboBox channel = response.Get<ComboBox>("cbRetrieveItem1");
+                    int count = channel.Items.Count;
+                    response.Call("cbRetrieveItem_DropDown", channel, EventArgs.Empty);
+                    Assert.Equal(count, channel.Items.Count);
+                    Assert.Equal(model == ServoTypes.SDE ? "共振頻率 (Hz)" : "龍門位置差 (pulse)", channel.Items[count - 1]);
+                    if (model != ServoTypes.SDE)
+                        continue;
+                    channel.SelectedIndex = 25;
+                    Assert.Equal("U相電流 (%)", channel.Text);
+                    response.Click("btnStart_Click");
+                    WaitUntil(() => !response.Get<bool>("bBtnStartPush"));
+                    // The U-phase current is item 0x1A, Q13 of 100 %: the peak of 2048 is 25 %.
+                    Assert.Contains(":010609001A00", capture.Drive.Log);
+                    Assert.Equal(25, Values(LastFigure(response).Charts[0]).Max());
+                }
+            }
+        }
+
         static Figure LastFigure(Window window)
         {
             TabControl tabs = (TabControl)typeof(PlotForm).GetField("tabStrip1", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(window.Form);
