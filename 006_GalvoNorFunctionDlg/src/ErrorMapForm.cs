@@ -391,6 +391,56 @@ namespace GalvoNor.FunctionDlg
             }
         }
 
+        /// <summary>
+        /// Saves the table as plain text: the start point, the interval and the point count, one
+        /// a line, then each row's error.
+        /// </summary>
+        private void saveToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            using (SaveFileDialog dlg = new SaveFileDialog())
+            {
+                dlg.Filter = "Text File (*.txt)|*.txt";
+                if (dlg.ShowDialog(this) != DialogResult.OK)
+                {
+                    return;
+                }
+                List<string> lines = new List<string> { textBox1.Text, tB_interval.Text, dataGridView1.RowCount.ToString() };
+                foreach (DataGridViewRow row in dataGridView1.Rows)
+                {
+                    lines.Add(row.Cells[1].Value.ToString());
+                }
+                File.WriteAllLines(dlg.FileName, lines.ToArray());
+            }
+        }
+
+        /// <summary>
+        /// Opens a saved table: the boxes take its start, interval and count as if each were
+        /// entered, and the rows its errors.
+        /// </summary>
+        private void openToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            using (OpenFileDialog dlg = new OpenFileDialog())
+            {
+                dlg.Filter = "Text File (*.txt)|*.txt";
+                if (dlg.ShowDialog(this) != DialogResult.OK)
+                {
+                    return;
+                }
+                string[] lines = File.ReadAllLines(dlg.FileName);
+                textBox1.Text = lines[0];
+                tB_interval.Text = lines[1];
+                tB_tolpoints.Text = lines[2];
+                KeyEventArgs enter = new KeyEventArgs(Keys.Return);
+                tB_tolpoints_KeyDown(sender, enter);
+                tB_interval_KeyDown(sender, enter);
+                textBox1_KeyDown(sender, enter);
+                for (int i = 0; i < dataGridView1.RowCount; i++)
+                {
+                    dataGridView1.Rows[i].Cells[1].Value = lines[3 + i];
+                }
+            }
+        }
+
         private void tB_interval_KeyPress(object sender, KeyPressEventArgs e)
         {
             // Allows digits, backspace (8), '.' (46) and '-' (45), and drops every other
@@ -957,12 +1007,14 @@ namespace GalvoNor.FunctionDlg
             this.openToolStripMenuItem.Name = "openToolStripMenuItem";
             this.openToolStripMenuItem.Size = new Size(106, 22);
             this.openToolStripMenuItem.Text = "Open";
+            this.openToolStripMenuItem.Click += new EventHandler(this.openToolStripMenuItem_Click);
             // 
             // saveToolStripMenuItem
             // 
             this.saveToolStripMenuItem.Name = "saveToolStripMenuItem";
             this.saveToolStripMenuItem.Size = new Size(106, 22);
             this.saveToolStripMenuItem.Text = "Save";
+            this.saveToolStripMenuItem.Click += new EventHandler(this.saveToolStripMenuItem_Click);
             // 
             // flashToolStripMenuItem
             // 

@@ -1,5 +1,6 @@
 using System;
 using System.Diagnostics;
+using System.IO;
 using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
@@ -122,6 +123,43 @@ namespace GalvoNor.Tests
             {
                 drive.Connect("ascii");
             }
+        }
+
+        /// <summary>
+        /// Chooses path in the file dialog of a File menu item; Mono's dialog first reports that
+        /// its default folder, the desktop, is missing on a machine without one.
+        /// </summary>
+        static void FileMenu(Window map, string handler, string path)
+        {
+            Dialogs.CloseMessageBox(() => OscilloscopeTests.ChooseFile(path, () => map.Click(handler)), DialogResult.OK);
+        }
+
+        [Fact]
+        public void ATableSavedToAFileClearedAndOpenedBackIsTheSame()
+        {
+            string path = Path.Combine(Path.GetTempPath(), "map-" + Guid.NewGuid().ToString("N") + ".txt");
+            using (Window map = new Window("ErrorMapForm"))
+            {
+                Enter(map, "tB_interval", "0.5");
+                Enter(map, "tB_tolpoints", "15");
+                Enter(map, "textBox1", "10");
+                DataGridView grid = map.Get<DataGridView>("dataGridView1");
+                for (int i = 0; i < 15; i++)
+                    grid.Rows[i].Cells[1].Value = (7.5 * i - 40).ToString();
+                double[] positions = Column(map, 0), errors = Column(map, 1);
+                FileMenu(map, "saveToolStripMenuItem_Click", path);
+
+                Enter(map, "tB_interval", "100");
+                Enter(map, "tB_tolpoints", "40");
+                Enter(map, "textBox1", "0");
+                foreach (DataGridViewRow row in grid.Rows)
+                    row.Cells[1].Value = "0";
+                FileMenu(map, "openToolStripMenuItem_Click", path);
+                Assert.Equal(positions, Column(map, 0));
+                Assert.Equal(errors, Column(map, 1));
+                Assert.Equal(new[] { "10", "0.5", "15" }, new[] { "textBox1", "tB_interval", "tB_tolpoints" }.Select(b => map.Get<TextBox>(b).Text));
+            }
+            File.Delete(path);
         }
 
         [Fact]

@@ -307,7 +307,7 @@ namespace GalvoNor.Tests
         /// <summary>
         /// Runs an action that shows a file dialog, and chooses path in it.
         /// </summary>
-        static void ChooseFile(string path, Action action)
+        internal static void ChooseFile(string path, Action action)
         {
             System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 100 };
             timer.Tick += (s, e) =>
@@ -323,7 +323,7 @@ namespace GalvoNor.Tests
                 int type = Array.FindIndex(patterns, pattern => pattern == "*" + Path.GetExtension(path));
                 if (type >= 0)
                     ((ComboBox)typeof(FileDialog).GetField("fileTypeComboBox", All).GetValue(dialog)).SelectedIndex = type;
-                ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", All).GetValue(dialog)).Text = Path.GetFileName(path);
+                ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", All).GetValue(dialog)).Text = path;
                 typeof(FileDialog).GetMethod("OnClickOpenSaveButton", All).Invoke(dialog, new object[] { null, EventArgs.Empty });
             };
             timer.Start();
