@@ -393,10 +393,11 @@ namespace GalvoNor.FunctionDlg
 
         /// <summary>
         /// Saves the table as plain text: the start point, the interval and the point count, one
-        /// a line, then each row's error.
+        /// a line, then each row's error, a value still being typed included.
         /// </summary>
         private void saveToolStripMenuItem_Click(object sender, EventArgs e)
         {
+            dataGridView1.EndEdit();
             using (SaveFileDialog dlg = new SaveFileDialog())
             {
                 dlg.Filter = "Text File (*.txt)|*.txt";
@@ -419,6 +420,7 @@ namespace GalvoNor.FunctionDlg
         /// </summary>
         private void openToolStripMenuItem_Click(object sender, EventArgs e)
         {
+            dataGridView1.EndEdit();
             using (OpenFileDialog dlg = new OpenFileDialog())
             {
                 dlg.Filter = "Text File (*.txt)|*.txt";

@@ -147,6 +147,11 @@ namespace GalvoNor.Tests
                 for (int i = 0; i < 15; i++)
                     grid.Rows[i].Cells[1].Value = (7.5 * i - 40).ToString();
                 double[] positions = Column(map, 0), errors = Column(map, 1);
+                // A value still being typed in a cell is saved too.
+                grid.CurrentCell = grid.Rows[3].Cells[1];
+                grid.BeginEdit(true);
+                grid.EditingControl.Text = "99";
+                errors[3] = 99;
                 FileMenu(map, "saveToolStripMenuItem_Click", path);
 
                 Enter(map, "tB_interval", "100");
