@@ -4,4 +4,7 @@
 set -euo pipefail
 cd "$(dirname "$0")"
 dotnet build tests/GalvoNor.Tests -v quiet -nologo
+# The settings MainForm saves go to a folder of this run, not the user's.
+export XDG_CONFIG_HOME=$(mktemp -d)
+trap 'rm -rf "$XDG_CONFIG_HOME"' EXIT
 LD_PRELOAD=$PWD/bin/libserial-line.so xvfb-run -a dotnet test tests/GalvoNor.Tests --no-build

@@ -268,7 +268,9 @@ namespace GalvoNor.FunctionDlg
 
         private void ParameterListForm_ServoSeriesChanged(object sender, ServoSeriesChangedEventArgs e)
         {
-            Settings.Default.CurrentServoSeries = e.ServoSeries;
+            // Offline the load reads no series and reports the list's first; the chosen model stays.
+            if (Settings.Default.Online)
+                Settings.Default.CurrentServoSeries = e.ServoSeries;
         }
     }
 }

@@ -7,8 +7,8 @@ using GalvoNor;
 namespace GalvoNor.Tests
 {
     /// <summary>
-    /// A function window opened as MainForm opens it, with its private handlers and fields
-    /// reached by name.
+    /// A function window opened from MainForm's function menu, with its private handlers and
+    /// fields reached by name.
     /// </summary>
     sealed class Window : IDisposable
     {
@@ -20,16 +20,16 @@ namespace GalvoNor.Tests
         public Window(string typeName)
         {
             type = typeof(MainForm).Assembly.GetType("GalvoNor.FunctionDlg." + typeName);
-            // The window opens as it would after going online: MainForm starts offline.
+            // MainForm starts offline, in the saved language; with Settings.Online set, the test
+            // has opened the link, and MainForm goes online as it does once it has read the model.
             bool online = Properties.Settings.Default.Online;
+            Properties.Settings.Default.CurrentLanguage = GlobalVariable.CurrentLanguage;
             Main = new MainForm();
-            Properties.Settings.Default.Online = online;
             Main.Show();
-            Form = (Form)Activator.CreateInstance(type);
-            Form.MdiParent = Main;
-            Form.Show();
-            ((IFunctionForm)Form).LanguageChanged(PublicMethod.GetLanguageFilePath());
-            ((IFunctionForm)Form).OnlineModeChanged(Properties.Settings.Default.Online);
+            if (online)
+                typeof(MainForm).GetMethod("SetOnline", All).Invoke(Main, new object[] { true });
+            Dialogs.Get<ToolStripMenuItem>(Main, "menuFunction").DropDownItems["menu" + typeName].PerformClick();
+            Form = Main.MdiChildren.First(f => f.GetType() == type);
             Application.DoEvents();
         }
 

@@ -1,6 +1,8 @@
 using System;
 using System.Collections.Generic;
+using System.Collections.Specialized;
 using System.Drawing;
+using System.Globalization;
 using System.Linq;
 using System.Text;
 using System.Windows.Forms;
@@ -65,8 +67,10 @@ namespace GalvoNor
             cbStation.Text = GlobalVariable.CurrentStation.ToString();
             cbModel.Items.AddRange(GlobalVariable.GetServoTypeDescs());
             cbModel.SelectedItem = GlobalVariable.GetServoTypeDesc(GlobalVariable.ServoType);
-            Font = GlobalVariable.CurrentFont;
-            LanguageMenuItem_Click(GlobalVariable.CurrentLanguage == "en-US" ? menuEnUS : menuZhTW, EventArgs.Empty);
+            // The font size and language the user chose last time.
+            string font = Properties.Settings.Default.CurrentFont;
+            FontMenuItem_Click(font == "Small" ? menuSmallFont : font == "Big" ? menuBigFont : menuRegularFont, EventArgs.Empty);
+            LanguageMenuItem_Click(Properties.Settings.Default.CurrentLanguage == "en-US" ? menuEnUS : menuZhTW, EventArgs.Empty);
         }
 
         /// <summary>
@@ -245,6 +249,13 @@ namespace GalvoNor
             }
             GlobalVariable.UpdateServoType(Encoding.ASCII.GetString(data));
             Communication.ServoType = GlobalVariable.ServoType.ToString();
+            // Parameter files carry the series the drive reports at 0x0251, its 1-based number
+            // in ServoSeries; a drive that reports none is taken as its model.
+            int series;
+            StringCollection seriesList = Properties.Settings.Default.ServoSeries;
+            Properties.Settings.Default.CurrentServoSeries = Communication.DSPtoPC(0x02, 0x51, ref data, 0, data.Length, ref errMsg)
+                && int.TryParse(Encoding.ASCII.GetString(data), NumberStyles.HexNumber, null, out series) && series > 0
+                && series <= seriesList.Count ? seriesList[series - 1] : GlobalVariable.ServoType.ToString();
             SetOnline(true);
         }
 
@@ -285,6 +296,7 @@ namespace GalvoNor
                 return;
             string name = GlobalVariable.GetServoTypeName(cbModel.SelectedItem.ToString());
             GlobalVariable.ServoType = (ServoTypes)Enum.Parse(typeof(ServoTypes), name);
+            Properties.Settings.Default.CurrentServoSeries = name;
             UpdateFunctions();
             ApplyLanguage();
         }
@@ -304,6 +316,7 @@ namespace GalvoNor
             GlobalVariable.CurrentLanguage = menuEnUS.Checked ? "en-US" : "zh-TW";
             Communication.CurrentLanguage = GlobalVariable.CurrentLanguage;
             Properties.Settings.Default.CurrentLanguage = GlobalVariable.CurrentLanguage;
+            Properties.Settings.Default.Save();
             string errorMessage;
             if (MdiChildren.OfType<BELRIVIO.Form1>().Any())
                 eCam.SetlanguageCode(GlobalVariable.CurrentLanguage, out errorMessage);
@@ -375,6 +388,7 @@ namespace GalvoNor
                 : menuBigFont.Checked ? GlobalVariable.BigFont : GlobalVariable.RegularFont;
             Font = GlobalVariable.CurrentFont;
             Properties.Settings.Default.CurrentFont = menuSmallFont.Checked ? "Small" : menuBigFont.Checked ? "Big" : "Regular";
+            Properties.Settings.Default.Save();
             menuStrip1.Font = Font;
             toolStrip1.Font = Font;
             if (MdiChildren.Length > 0)
