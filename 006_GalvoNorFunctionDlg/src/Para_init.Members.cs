@@ -67,12 +67,15 @@ namespace GalvoNor.FunctionDlg
         }
 
         /// <summary>
-        /// The DI/DO rows of the control mode: position, PR, speed, position and speed, position
-        /// and torque (torque alone and speed/torque take the speed row).
+        /// The DI/DO row of each control mode: position, PR, speed, position and speed, position
+        /// and torque (torque alone and speed/torque take the speed row). ForSeriesDelete drops a
+        /// mode's row with the mode.
         /// </summary>
+        private int[] DIDORows = { 0, 1, 2, 2, 3, 4, 1, 1, 2 };
+
         private int DIDORow()
         {
-            return new int[] { 0, 1, 2, 2, 3, 4, 1, 1, 2 }[Math.Max(cb_ControlMode.SelectedIndex, 0)];
+            return DIDORows[Math.Max(cb_ControlMode.SelectedIndex, 0)];
         }
 
         /// <summary>
@@ -128,6 +131,7 @@ namespace GalvoNor.FunctionDlg
                     SubBtnText_T = SubBtnText_T.Where((t, i) => i != mode).ToArray();
                     SubBtnText_C = SubBtnText_C.Where((t, i) => i != mode).ToArray();
                     SubBtnText_U = SubBtnText_U.Where((t, i) => i != mode).ToArray();
+                    DIDORows = DIDORows.Where((t, i) => i != mode).ToArray();
                     cb_ControlMode.Items.RemoveAt(mode);
                 }
                 cb_ControlMode.SelectedIndex = 0;

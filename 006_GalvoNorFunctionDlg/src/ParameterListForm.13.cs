@@ -188,6 +188,16 @@ namespace GalvoNor.FunctionDlg
         }
 
         /// <summary>
+        /// 取得指定符號的參數群組
+        /// </summary>
+        /// <param name="symbol">參數群組的符號 (PA, PB, ...)</param>
+        /// <returns>參數群組; -1 when the configuration has no such group</returns>
+        internal int GetParameterGroup(string symbol)
+        {
+            return Array.IndexOf(ParameterGroupSymbols, symbol);
+        }
+
+        /// <summary>
         /// 取得指定參數的解說
         /// </summary>
         /// <param name="group">參數群組</param>

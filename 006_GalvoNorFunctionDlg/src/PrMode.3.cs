@@ -23,8 +23,6 @@ namespace GalvoNor.FunctionDlg
             string datahighbit, spdata, accdata, decdata, switchdata, mixdata;
             string smallwritedata = "00000000", bigwritedata = "00000000", jumppath = "0", switchbit = "0";
 
-            // int判断
-            int compareID, subID;
             switch (strMode_ID)
             {
                 // 00000000
@@ -140,11 +138,9 @@ namespace GalvoNor.FunctionDlg
                     switchbit = (2 * Convert.ToInt16(Radbtn8_opt2YES.Checked) + Convert.ToInt16(Radbtn8_opt1YES.Checked)).ToString();
                     if (cb8_bigdata.SelectedIndex == 0)
                     {
-                        compareID = cb_type8_group.SelectedIndex;
-                        subID = cb_type8_number.SelectedIndex;
                         // A hexadecimal parameter takes its text as hex. Every other case takes it
                         // as decimal.
-                        if (cb_type8_dest.SelectedIndex == 0 && this.paraForm.GetParameterType(compareID, subID) == ParameterListForm.NumericalType.Hexadecimal)
+                        if (cb_type8_dest.SelectedIndex == 0 && this.paraForm.GetParameterType(type8Parameter()) == ParameterListForm.NumericalType.Hexadecimal)
                             bigwritedata = Convert.ToString(int.Parse(tb8_bigdata_panelADD.Text, System.Globalization.NumberStyles.HexNumber), 16);
                         else
                             bigwritedata = Convert.ToString(int.Parse(tb8_bigdata_panelADD.Text), 16);

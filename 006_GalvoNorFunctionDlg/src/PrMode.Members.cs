@@ -290,7 +290,7 @@ namespace GalvoNor.FunctionDlg
                         cb_type8_number_panelADD.SelectedItem = parameter.Substring(parameter.Length - 2);
                     }
                     else if (cb8_bigdata.SelectedIndex == 0 && cb_type8_dest.SelectedIndex == 0
-                        && paraForm.GetParameterType(cb_type8_group.SelectedIndex, cb_type8_number.SelectedIndex) == ParameterListForm.NumericalType.Hexadecimal)
+                        && paraForm.GetParameterType(type8Parameter()) == ParameterListForm.NumericalType.Hexadecimal)
                         tb8_bigdata_panelADD.Text = data.ToString("X");
                     else
                         tb8_bigdata_panelADD.Text = data.ToString();

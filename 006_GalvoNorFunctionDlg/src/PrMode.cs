@@ -525,15 +525,22 @@ namespace GalvoNor.FunctionDlg
         }
 
         /// <summary>
-        /// Builds the range text for the parameter chosen by the group and number boxes. Both
-        /// indexes are passed as they are, so when nothing is selected a SelectedIndex of -1 is
-        /// passed on. The result is whatever GetParameterRange returns, wrapped in parentheses.
+        /// The parameter that the type-8 group and number boxes name: the group by its symbol in
+        /// the configuration, the number as its item reads (-1 when there is none).
+        /// </summary>
+        private ParameterListForm.Parameter type8Parameter()
+        {
+            int number = cb_type8_number.SelectedIndex < 0 ? -1 : int.Parse((string)cb_type8_number.SelectedItem) - 1;
+            return new ParameterListForm.Parameter(paraForm.GetParameterGroup((string)cb_type8_group.SelectedItem), number);
+        }
+
+        /// <summary>
+        /// Builds the range text for the parameter chosen by the group and number boxes: whatever
+        /// GetParameterRange returns, wrapped in parentheses.
         /// </summary>
         private string getParamRange()
         {
-            int group = cb_type8_group.SelectedIndex;
-            int number = cb_type8_number.SelectedIndex;
-            return string.Format("({0})", paraForm.GetParameterRange(group, number));
+            return string.Format("({0})", paraForm.GetParameterRange(type8Parameter()));
         }
     }
 }

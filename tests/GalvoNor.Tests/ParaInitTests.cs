@@ -143,6 +143,31 @@ namespace GalvoNor.Tests
         }
 
         /// <summary>
+        /// A model without PR mode (SDA) has no modes 1, 6 and 7: each mode left keeps its own DI
+        /// and DO lists, with their defaults (speed mode's DI1 does nothing).
+        /// </summary>
+        [Fact]
+        public void WithoutPrModeEachModeShowsItsOwnDIAndDOLists()
+        {
+            Properties.Settings.Default.Online = false;
+            GlobalVariable.ServoType = ServoTypes.SDA;
+            using (Window other = new Window("Para_init"))
+            {
+                string[][] inputs = other.Get<string[][]>("DI_Matrix_T"), outputs = other.Get<string[][]>("DO_Matrix_T");
+                int[] rows = { 0, 2, 2, 3, 4, 2 };
+                for (int mode = 0; mode < rows.Length; mode++)
+                {
+                    other.Get<ComboBox>("cb_ControlMode").SelectedIndex = mode;
+                    Assert.Equal(inputs[rows[mode]], other.Get<ComboBox>("cb0_0").Items.Cast<string>());
+                    Assert.Equal(outputs[rows[mode]], other.Get<ComboBox>("cb0_12").Items.Cast<string>());
+                }
+                other.Get<ComboBox>("cb_ControlMode").SelectedIndex = 1;
+                Assert.Equal("[0x00]不作用", other.Get<ComboBox>("cb0_0").SelectedItem);
+            }
+            GlobalVariable.ServoType = ServoTypes.SDP_E2;
+        }
+
+        /// <summary>
         /// Every model opens the wizard, in both languages; models without PR mode do not offer
         /// the control modes that use it.
         /// </summary>
@@ -160,6 +185,7 @@ namespace GalvoNor.Tests
                 {
                     int modes = GlobalVariable.IsFunctionSupport(model, "PrMode") ? 9 : 6;
                     Assert.Equal(modes, other.Get<ComboBox>("cb_ControlMode").Items.Count);
+                    Assert.Equal(modes == 9 ? "PR mode" : "Speed mode", other.Get<ComboBox>("cb_ControlMode").Items[1]);
                     Assert.True(other.Get<ComboBox>("cb0_11").Items.Count > 0);
                 }
             }

@@ -158,6 +158,42 @@ namespace GalvoNor.Tests
             }
         }
 
+        /// <summary>
+        /// Type 8 names the parameter by the number its item shows (PB's list skips 23, PA's ends
+        /// with 39, 40, 42, 43), and every number it offers has a range.
+        /// </summary>
+        [Fact]
+        public void TypeEightTakesTheParameterItsItemShows()
+        {
+            ComboBox group = Get<ComboBox>("cb_type8_group"), number = Get<ComboBox>("cb_type8_number");
+            Label range = Get<Label>("labRange");
+            group.SelectedIndex = 1;
+            number.SelectedItem = "28";
+            Assert.Equal("(1-300)", range.Text);
+            for (int g = 0; g < group.Items.Count; g++)
+            {
+                group.SelectedIndex = g;
+                for (int i = 0; i < number.Items.Count; i++)
+                {
+                    number.SelectedIndex = i;
+                    Assert.NotEqual("()", range.Text);
+                }
+            }
+
+            // PA42 is hexadecimal: its value is taken and shown as hex.
+            Call("btnPRi_showTabPR64_Click", Get<Panel>("panel4").Controls[4], EventArgs.Empty);
+            Get<ComboBox>("cb_typechoose").SelectedIndex = 5;
+            group.SelectedIndex = 0;
+            number.SelectedItem = "42";
+            Get<TextBox>("tb8_bigdata_panelADD").Text = "E8";
+            Click("btn_WRITE4_writedata_Click");
+            Assert.Equal("000000E8", Read(0x07, 0x16));
+            Get<TextBox>("tb8_bigdata_panelADD").Text = "0";
+            Click("btn_READ4_Click");
+            Assert.Equal("42", number.SelectedItem);
+            Assert.Equal("E8", Get<TextBox>("tb8_bigdata_panelADD").Text);
+        }
+
         [Fact]
         public void RunningAndStoppingAPathWritePF82AndThePollShowsIt()
         {
