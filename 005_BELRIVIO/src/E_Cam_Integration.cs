@@ -44,11 +44,13 @@ namespace BELRIVIO
         }
         public bool SetCommunicationMode(bool online, out string errorMessage)
         {
-            // Each call builds fresh form instances and replaces the static references, so earlier
-            // instances are no longer reachable through these fields.
-            ECAMForm = new E_CAM();
-            ECamParamForm = new E_CAM_Param();
-            CCAForm = new CCA();
+            // The open windows take the new mode; closed ones are built anew.
+            if (ECAMForm == null || ECAMForm.IsDisposed)
+                ECAMForm = new E_CAM();
+            if (ECamParamForm == null || ECamParamForm.IsDisposed)
+                ECamParamForm = new E_CAM_Param();
+            if (CCAForm == null || CCAForm.IsDisposed)
+                CCAForm = new CCA();
 
             ECAMForm.EnableParam(online);
             ECamParamForm.EnableParam(online);
@@ -64,7 +66,8 @@ namespace BELRIVIO
         public bool SetlanguageCode(string languageCode, out string errorMessage)
         {
 
-            Form1Form = new Form1();
+            if (Form1Form == null || Form1Form.IsDisposed)
+                Form1Form = new Form1();
 
             string[] LanguageCodes = { "en-US", "zh-CN", "zh-TW" };
 

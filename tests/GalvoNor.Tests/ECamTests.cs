@@ -49,7 +49,7 @@ namespace GalvoNor.Tests
         readonly Drive drive;
         readonly MainForm main;
         readonly Form1 tool;
-        readonly CCA cca;
+        CCA cca;
 
         public ECamTests(ECamDrive fixture)
         {
@@ -330,12 +330,39 @@ namespace GalvoNor.Tests
         {
             Dialogs.Get<ToolStripMenuItem>(main, "menuZhTW").PerformClick();
             Assert.Equal("開始", Form1.LangCode.getLangData(320));
+            Assert.True(((ToolStripMenuItem)((ToolStripDropDownItem)Item(tool, "menuLanguage")).DropDownItems[2]).Checked);
             ((ToolStripDropDownItem)Item(tool, "menuLanguage")).DropDownItems[1].PerformClick();
             Click("button15_Click");
             Assert.Equal("表格 100-199", Text("label24"));
             Assert.Contains("已从伺服读取参数", Click("button3_Click"));
             Dialogs.Get<ToolStripMenuItem>(main, "menuEnUS").PerformClick();
             Assert.Equal("Start", Form1.LangCode.getLangData(320));
+        }
+
+        [Fact]
+        public void TheOpenWindowsFollowGoingOfflineAndOnlineAndOpenOnce()
+        {
+            Item(tool, "menuECam").PerformClick();
+            Dialogs.Get<ToolStripButton>(main, "btnOnline").PerformClick();
+            cca.Close();
+            Item(tool, "menuCCA").PerformClick();
+            Item(tool, "menuECam").PerformClick();
+            Dialogs.Get<ToolStripMenuItem>(main, "menuFunction").DropDownItems.Find("menuECam", false)[0].PerformClick();
+            Assert.Same(tool, main.MdiChildren.OfType<Form1>().Single());
+            Assert.Single(main.MdiChildren.OfType<E_CAM>());
+            cca = main.MdiChildren.OfType<CCA>().Single();
+            Dialogs.Get<ToolStripButton>(main, "btnOnline").PerformClick();
+            Click("button3_Click");
+            Click("button1_Click");
+            Paused(() =>
+            {
+                SetOnDrive(43, "9");
+                SetOnDrive(44, "10");
+            });
+            WaitUntil(() => Text("button1") == "Start" && Text("label25") == "9");
+            Assert.Equal("Start", Text("button1"));
+            Assert.Equal("9", Text("label25"));
+            SetOnDrive(43, "5");
         }
 
         [Fact]

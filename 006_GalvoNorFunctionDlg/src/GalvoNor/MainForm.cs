@@ -167,6 +167,7 @@ namespace GalvoNor
             string errorMessage;
             eCam.SetlanguageCode(GlobalVariable.CurrentLanguage, out errorMessage);
             eCam.SetCommunicationMode(online, out errorMessage);
+            BELRIVIO.E_Cam_Integration.Form1Form.Name = "ECam";
             return BELRIVIO.E_Cam_Integration.Form1Form;
         }
 
