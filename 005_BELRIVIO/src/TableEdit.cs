@@ -26,8 +26,19 @@ namespace BELRIVIO
             }
             dataGridView1.CellValueChanged += (s, e) =>
             {
+                // The capture/compare window copies the page it shows over the table: its own
+                // edits go in first, and it then shows the editor's.
+                CCA cca = E_Cam_Integration.CCAForm;
+                bool shown = cca != null && !cca.IsDisposed;
+                if (shown)
+                    cca.SetTableData();
                 table.setTableData(e.RowIndex, System.Convert.ToString(dataGridView1[0, e.RowIndex].Value));
                 table.setTableFlag(e.RowIndex);
+                if (shown)
+                {
+                    cca.GetTableData();
+                    cca.ChangeGridColorTypeFlag();
+                }
             };
             Controls.Add(dataGridView1);
         }

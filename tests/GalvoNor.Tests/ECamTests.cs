@@ -278,8 +278,9 @@ namespace GalvoNor.Tests
         }
 
         [Fact]
-        public void TheTableEditorOpensBesideTheWindowAndEditsTheTable()
+        public void TheTableEditorOpensBesideTheWindowAndItsEditsReachTheDrive()
         {
+            Click("button12_Click");
             Click("button16_Click");
             TableEdit editor = Form1.TEditForm;
             Assert.True(editor.Visible);
@@ -290,6 +291,13 @@ namespace GalvoNor.Tests
             Assert.True(new ParamTable().getTableFlag(5));
             Click("button16_Click");
             Assert.Same(editor, Form1.TEditForm);
+            // Entry 5 is on the page the capture/compare window shows.
+            Assert.Equal("55", Get<DataGridView>("dataGridView3")[5, 0].Value);
+            Assert.Contains("Table written", Click("button13_Click"));
+            Click("button12_Click");
+            Assert.Equal("55", new ParamTable().getTableData(5));
+            SetOnDrive(93, "5");
+            SetOnDrive(94, "F");
         }
 
         [Fact]
