@@ -6,7 +6,7 @@ namespace BELRIVIO
     /// <summary>
     /// The tool's copy of the drive's parameters (PC and PA, by number) and of its 800-entry
     /// table, with the table's edit flags and colours. Callers make a new instance for each use,
-    /// so every instance shares one storage.
+    /// so every instance shares one storage. The cam curve is drawn anew when the table changes.
     /// </summary>
     public class ParamTable
     {
@@ -35,6 +35,8 @@ namespace BELRIVIO
         public void setTableData(int num, string data)
         {
             tableData[num] = data;
+            if (E_Cam_Integration.ECAMForm != null)
+                E_Cam_Integration.ECAMForm.Invalidate();
         }
 
         public string getTableData(int num)

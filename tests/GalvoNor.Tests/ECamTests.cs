@@ -396,6 +396,26 @@ namespace GalvoNor.Tests
         }
 
         [Fact]
+        public void TheCamCurveIsDrawnFromTheTableAndFollowsItsEdits()
+        {
+            Type type = typeof(MainForm).Assembly.GetType("BELRIVIO.camProfile");
+            object profile = Activator.CreateInstance(type, true);
+            Func<double, double> at = x => (double)type.GetMethod("getCamProfile").Invoke(profile, new object[] { x });
+            Item(tool, "menuECam").PerformClick();
+            Click("button16_Click");
+            DataGridView list = (DataGridView)Form1.TEditForm.Controls[0];
+            int[] hump = { 0, 100, 400, 900, 1600, 2500, 1600, 900, 400, 100, 0 };
+            for (int i = 0; i <= 10; i++)
+                list[0, i].Value = hump[i].ToString();
+            WaitUntil(() => at(0.3) == 900.0);
+            Assert.Equal(2500.0, at(0.5), 6);
+            Assert.InRange(at(0.45), 1600.0, 2500.0);
+            list[0, 5].Value = "2000";
+            WaitUntil(() => at(0.5) == 2000.0);
+            Assert.Equal(2000.0, at(0.5), 6);
+        }
+
+        [Fact]
         public void TheCamCurvePassesThroughItsPointsAndIsStraightOnAStraightLine()
         {
             Type type = typeof(MainForm).Assembly.GetType("BELRIVIO.camProfile");
