@@ -49,7 +49,7 @@ namespace GalvoNor.Tests
         readonly Drive drive;
         readonly MainForm main;
         readonly Form1 tool;
-        readonly CCA cca;
+        CCA cca;
 
         public ECamTests(ECamDrive fixture)
         {
@@ -278,8 +278,9 @@ namespace GalvoNor.Tests
         }
 
         [Fact]
-        public void TheTableEditorOpensBesideTheWindowAndEditsTheTable()
+        public void TheTableEditorOpensBesideTheWindowAndItsEditsReachTheDrive()
         {
+            Click("button12_Click");
             Click("button16_Click");
             TableEdit editor = Form1.TEditForm;
             Assert.True(editor.Visible);
@@ -290,6 +291,13 @@ namespace GalvoNor.Tests
             Assert.True(new ParamTable().getTableFlag(5));
             Click("button16_Click");
             Assert.Same(editor, Form1.TEditForm);
+            // Entry 5 is on the page the capture/compare window shows.
+            Assert.Equal("55", Get<DataGridView>("dataGridView3")[5, 0].Value);
+            Assert.Contains("Table written", Click("button13_Click"));
+            Click("button12_Click");
+            Assert.Equal("55", new ParamTable().getTableData(5));
+            SetOnDrive(93, "5");
+            SetOnDrive(94, "F");
         }
 
         [Fact]
@@ -330,12 +338,39 @@ namespace GalvoNor.Tests
         {
             Dialogs.Get<ToolStripMenuItem>(main, "menuZhTW").PerformClick();
             Assert.Equal("開始", Form1.LangCode.getLangData(320));
+            Assert.True(((ToolStripMenuItem)((ToolStripDropDownItem)Item(tool, "menuLanguage")).DropDownItems[2]).Checked);
             ((ToolStripDropDownItem)Item(tool, "menuLanguage")).DropDownItems[1].PerformClick();
             Click("button15_Click");
             Assert.Equal("表格 100-199", Text("label24"));
             Assert.Contains("已从伺服读取参数", Click("button3_Click"));
             Dialogs.Get<ToolStripMenuItem>(main, "menuEnUS").PerformClick();
             Assert.Equal("Start", Form1.LangCode.getLangData(320));
+        }
+
+        [Fact]
+        public void TheOpenWindowsFollowGoingOfflineAndOnlineAndOpenOnce()
+        {
+            Item(tool, "menuECam").PerformClick();
+            Dialogs.Get<ToolStripButton>(main, "btnOnline").PerformClick();
+            cca.Close();
+            Item(tool, "menuCCA").PerformClick();
+            Item(tool, "menuECam").PerformClick();
+            Dialogs.Get<ToolStripMenuItem>(main, "menuFunction").DropDownItems.Find("menuECam", false)[0].PerformClick();
+            Assert.Same(tool, main.MdiChildren.OfType<Form1>().Single());
+            Assert.Single(main.MdiChildren.OfType<E_CAM>());
+            cca = main.MdiChildren.OfType<CCA>().Single();
+            Dialogs.Get<ToolStripButton>(main, "btnOnline").PerformClick();
+            Click("button3_Click");
+            Click("button1_Click");
+            Paused(() =>
+            {
+                SetOnDrive(43, "9");
+                SetOnDrive(44, "10");
+            });
+            WaitUntil(() => Text("button1") == "Start" && Text("label25") == "9");
+            Assert.Equal("Start", Text("button1"));
+            Assert.Equal("9", Text("label25"));
+            SetOnDrive(43, "5");
         }
 
         [Fact]
@@ -358,6 +393,26 @@ namespace GalvoNor.Tests
             Assert.Contains("trc << :000305500002", drive.Log);
             Drive.Disconnect();
             GlobalVariable.CurrentCommunicationDevice = Communication.Device.RS232;
+        }
+
+        [Fact]
+        public void TheCamCurveIsDrawnFromTheTableAndFollowsItsEdits()
+        {
+            Type type = typeof(MainForm).Assembly.GetType("BELRIVIO.camProfile");
+            object profile = Activator.CreateInstance(type, true);
+            Func<double, double> at = x => (double)type.GetMethod("getCamProfile").Invoke(profile, new object[] { x });
+            Item(tool, "menuECam").PerformClick();
+            Click("button16_Click");
+            DataGridView list = (DataGridView)Form1.TEditForm.Controls[0];
+            int[] hump = { 0, 100, 400, 900, 1600, 2500, 1600, 900, 400, 100, 0 };
+            for (int i = 0; i <= 10; i++)
+                list[0, i].Value = hump[i].ToString();
+            WaitUntil(() => at(0.3) == 900.0);
+            Assert.Equal(2500.0, at(0.5), 6);
+            Assert.InRange(at(0.45), 1600.0, 2500.0);
+            list[0, 5].Value = "2000";
+            WaitUntil(() => at(0.5) == 2000.0);
+            Assert.Equal(2000.0, at(0.5), 6);
         }
 
         [Fact]
