@@ -30,7 +30,7 @@ namespace GalvoNor.Tests
             Assert.True(GlobalVariable.IsFunctionSupport(ServoTypes.SDE, "PrMode"));
             Assert.False(GlobalVariable.IsFunctionSupport(ServoTypes.SDA, "PrMode"));
             Assert.True(GlobalVariable.IsLinearMotorSupport(ServoTypes.SDC_A));
-            Assert.False(GlobalVariable.IsLinearMotorSupport(ServoTypes.SDC_E));
+            Assert.False(GlobalVariable.IsLinearMotorSupport(ServoTypes.SDH));
             Assert.False(GlobalVariable.IsLRAPUSBSupport(ServoTypes.SDC_E));
             foreach (ServoTypes model in System.Enum.GetValues(typeof(ServoTypes)).Cast<ServoTypes>().Where(m => m <= ServoTypes.SDC_F))
                 Assert.True(GlobalVariable.IsFunctionSupport(model, "ParameterListForm"), model.ToString());

@@ -9,9 +9,8 @@ using Xunit;
 namespace GalvoNor.Tests
 {
     /// <summary>
-    /// The linear-motor wizard on the stand-in drive's TRC USB line, opened from MainForm's menu
-    /// as the user opens it, or for a model that the configuration does not offer it to, in a
-    /// window of its own.
+    /// The linear-motor wizard on the stand-in drive's TRC USB line, opened from MainForm's
+    /// function tree as the user opens it.
     /// </summary>
     sealed class Wizard : IDisposable
     {
@@ -27,18 +26,9 @@ namespace GalvoNor.Tests
             GlobalVariable.CurrentLanguage = "zh-TW";
             Main = new MainForm();
             Main.Show();
-            ToolStripItem item = Dialogs.Get<ToolStripMenuItem>(Main, "menuFunction").DropDownItems["menuLinearMotor"];
-            if (GlobalVariable.IsLinearMotorSupport(model))
-            {
-                item.PerformClick();
-                Control = Main.MdiChildren.SelectMany(f => f.Controls.OfType<LinearMotor>()).Single();
-            }
-            else
-            {
-                Assert.False(item.Visible);
-                Control = new LinearMotor();
-                new Form { MdiParent = Main, Controls = { Control } }.Show();
-            }
+            // The function tree holds the wizard's node only where the configuration offers it.
+            ((ToolStripItem)GlobalVariable.GetTreeNodeByName(Dialogs.Get<TreeView>(Main, "treeFunction"), "nodeLinearMotor").Tag).PerformClick();
+            Control = Main.MdiChildren.SelectMany(f => f.Controls.OfType<LinearMotor>()).Single();
             Application.DoEvents();
         }
 
@@ -104,8 +94,11 @@ namespace GalvoNor.Tests
         [Fact]
         public void TheWizardWalksAllElevenPagesForwardAndBackAndSwitchesPoleDetectionOnAndOff()
         {
-            using (Wizard wizard = new Wizard(ServoTypes.SDH))
+            using (Wizard wizard = new Wizard(ServoTypes.SDC_C))
             {
+                // At the main window's default size the wizard's buttons are in view.
+                MdiClient client = wizard.Main.Controls.OfType<MdiClient>().Single();
+                Assert.True(client.RectangleToScreen(client.ClientRectangle).Contains(wizard.Control.bt_NextPage.RectangleToScreen(wizard.Control.bt_NextPage.ClientRectangle)));
                 Assert.Equal("0 InitPara >", wizard.State);
                 Assert.Equal("1 PositionFb_1 <>", wizard.Step(true));
                 Assert.Equal("2 PositionFb_2 <>", wizard.Step(true));
@@ -141,7 +134,7 @@ namespace GalvoNor.Tests
         [Fact]
         public void PoleDetectionIsSkippedBothWaysWhenPL04Byte2IsOne()
         {
-            using (Wizard wizard = new Wizard(ServoTypes.SDH, "0x0E06=0010"))
+            using (Wizard wizard = new Wizard(ServoTypes.SDC_C, "0x0E06=0010"))
             {
                 for (int page = 0; page < 7; page++)
                     wizard.Step(true);

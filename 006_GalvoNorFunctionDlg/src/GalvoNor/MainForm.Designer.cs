@@ -142,7 +142,7 @@ namespace GalvoNor
             this.timerAsync.Interval = 200;
             this.timerAsync.Tick += new System.EventHandler(this.timerAsync_Tick);
             // MainForm
-            this.ClientSize = new System.Drawing.Size(1024, 700);
+            this.ClientSize = new System.Drawing.Size(1140, 700);
             this.Controls.Add(this.treeFunction);
             this.Controls.Add(this.toolStrip1);
             this.Controls.Add(this.menuStrip1);
