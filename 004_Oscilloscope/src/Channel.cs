@@ -777,13 +777,13 @@ namespace Oscilloscope
                                 {
                                     // Seeks to the start of the oldest wanted record (index
                                     // newStart + newCount - 1) and reads forward toward newer
-                                    // data. Inserting each one at the front leaves values[0]
-                                    // holding index newStart.
+                                    // data. Each one goes in just after the newShift..newStart - 1
+                                    // points taken from buffer above, leaving index newStart there.
                                     long pos = (newStart + newCount - 1 + 1) * Channel.DoubleSize;
                                     stream.Seek(-pos, SeekOrigin.End);
                                     for (int i = 0; i < newCount; i++)
                                     {
-                                        this.values.Insert(0, this.binaryReader.ReadDouble());
+                                        this.values.Insert(newStart - newShift, this.binaryReader.ReadDouble());
                                     }
                                 }
                             }

@@ -205,6 +205,29 @@ namespace GalvoNor.Tests
         }
 
         [Fact]
+        public void AQuickDragBackAndForthAcrossThe10240thPointKeepsEveryPointAtItsOwnTime()
+        {
+            using (Window window = new Window("OscilloscopeForm"))
+            {
+                Scope scope = ScopeOf(window);
+                Fill(scope, 10340, i => i, i => -i);
+                Channel channel1 = Get<Channel>(scope, "channel1");
+                OscilloscopeScreen screen = ScreenOf(scope);
+                // 10300 samples back, then 200 forward: the 200 come partly from memory and partly
+                // from the temp file. Then back to the newest.
+                Mouse(screen, "OscilloscopeScreen_MouseDown", 0, 30);
+                foreach (int x in new[] { 3 * 10300, 3 * 10100, 0 })
+                {
+                    Mouse(screen, "OscilloscopeScreen_MouseMove", x, 30);
+                    int shift = x / 3;
+                    Assert.Equal(Math.Min(10240, 10340 - shift), channel1.Count);
+                    Assert.All(Enumerable.Range(0, channel1.Count), i => Assert.Equal(10339 - shift - i, channel1[i]));
+                }
+                Call(screen, "OscilloscopeScreen_MouseCaptureChanged", screen, EventArgs.Empty);
+            }
+        }
+
+        [Fact]
         public void CursorsReadValuesOrTimesAndMoveByButtonsAndDragAloneOrLinked()
         {
             using (Window window = new Window("OscilloscopeForm"))
