@@ -1721,7 +1721,7 @@ namespace Oscilloscope
 									{
 										tempString = streamReader.ReadLine();
 										if(tempString == null) bError = true;
-										if(tempString != "")
+										else if(tempString != "")
 										{
 											//尋找':'索引
 											index = tempString.IndexOf(':');
@@ -1759,7 +1759,7 @@ namespace Oscilloscope
 									{
 										tempString = streamReader.ReadLine();
 										if(tempString == null) bError = true;
-										if(tempString != "")
+										else if(tempString != "")
 										{
 											//尋找':'索引
 											index = tempString.IndexOf(':');
@@ -1794,7 +1794,7 @@ namespace Oscilloscope
 									{
 										tempString = streamReader.ReadLine();
 										if(tempString == null) bError = true;
-										if(tempString != "")
+										else if(tempString != "")
 										{
 											//尋找':'索引
 											index = tempString.IndexOf(':');
@@ -1835,8 +1835,7 @@ namespace Oscilloscope
 										{
 											tempString = streamReader.ReadLine();
 											if(tempString == null) bError = true;
-											tempString = tempString.Trim();
-											if(tempString != "")
+											else if((tempString = tempString.Trim()) != "")
 											{
 												//尋找(channelCounter+1)索引
 												index = tempString.IndexOf("CH" + (i + 1).ToString());

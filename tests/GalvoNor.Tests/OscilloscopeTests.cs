@@ -412,6 +412,26 @@ namespace GalvoNor.Tests
         }
 
         [Fact]
+        public void AnEmptyTxtFileFailsToOpenWithTheCodesOwnMessage()
+        {
+            string path = Path.Combine(Path.GetTempPath(), "scope-" + Guid.NewGuid().ToString("N") + ".txt");
+            File.WriteAllText(path, "");
+            try
+            {
+                using (Window window = new Window("OscilloscopeForm"))
+                {
+                    Scope scope = ScopeOf(window);
+                    ScreenOf(scope).GetType().GetField("openDirectory", All).SetValue(ScreenOf(scope), Path.GetDirectoryName(path));
+                    Assert.Contains(OscilloscopeScreen.strOpenFailedForSamplingError, SaveOrOpen(scope, "btnOpen_Click", path));
+                }
+            }
+            finally
+            {
+                File.Delete(path);
+            }
+        }
+
+        [Fact]
         public void TheLanguageSwitchRelabelsTheWindowTheScopeAndItsPropertyNames()
         {
             using (Window window = new Window("OscilloscopeForm"))
