@@ -7,4 +7,11 @@ dotnet build tests/GalvoNor.Tests -v quiet -nologo
 # The settings MainForm saves go to a folder of this run, not the user's.
 export XDG_CONFIG_HOME=$(mktemp -d)
 trap 'rm -rf "$XDG_CONFIG_HOME"' EXIT
-LD_PRELOAD=$PWD/bin/libserial-line.so xvfb-run -a dotnet test tests/GalvoNor.Tests --no-build
+# A crash in Mono's drawing library can leave the test host hanging: such a run is ended after
+# 20 minutes and run once more.
+for run in 1 2; do
+    status=0
+    LD_PRELOAD=$PWD/bin/libserial-line.so xvfb-run -a timeout -k 30 1200 dotnet test tests/GalvoNor.Tests --no-build || status=$?
+    [ $status -ne 124 ] && [ $status -ne 137 ] && exit $status
+done
+exit $status
