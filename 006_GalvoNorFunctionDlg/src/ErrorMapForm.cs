@@ -25,7 +25,7 @@ namespace GalvoNor.FunctionDlg
             // boxes.
             for (int i = 0; i < 11; i++)
             {
-                dataGridView1.Rows.Add(100 * i, 0);
+                dataGridView1.Rows.Add(100 * i, 0.0);
                 dataGridView1.Rows[i].HeaderCell.Value = i.ToString() + ".";
             }
             dataGridView1.Columns[1].DefaultCellStyle.BackColor = Color.FromArgb(192, 255, 192);
@@ -73,7 +73,7 @@ namespace GalvoNor.FunctionDlg
                 {
                     for (int i = oldPoints; i < tolPoints; i++)
                     {
-                        dataGridView1.Rows.Add(start + interval * i, 0);
+                        dataGridView1.Rows.Add(start + interval * i, 0.0);
                         dataGridView1.Rows[i].HeaderCell.Value = i.ToString() + ".";
                     }
                 }
@@ -315,7 +315,7 @@ namespace GalvoNor.FunctionDlg
             {
                 for (int i = dataGridView1.RowCount; i < Points; i++)
                 {
-                    dataGridView1.Rows.Add(startpoint + (interval * i), 0);
+                    dataGridView1.Rows.Add(startpoint + (interval * i), 0.0);
                     dataGridView1.Rows[i].HeaderCell.Value = i.ToString() + ".";
                 }
             }

@@ -1357,6 +1357,7 @@ namespace GalvoNor.FunctionDlg
         {
             base.OnLoad(e);
             this.Location = Point.Empty;
+            GlobalVariable.ShiftKeyDownChanged += GlobalVariable_ShiftKeyDownChanged;
             if (GlobalVariable.CurrentLanguage != "zh-TW")
             {
                 LanguageChanged(GlobalVariable.LanguageFilePath);
@@ -1393,6 +1394,7 @@ namespace GalvoNor.FunctionDlg
         protected override void OnFormClosed(FormClosedEventArgs e)
         {
             base.OnFormClosed(e);
+            GlobalVariable.ShiftKeyDownChanged -= GlobalVariable_ShiftKeyDownChanged;
             // A step still running when the window closes is waited for, so the communication flag
             // is cleared.
             if (asyncResult != null)

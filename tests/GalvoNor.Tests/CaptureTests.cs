@@ -188,6 +188,24 @@ namespace GalvoNor.Tests
             }
         }
 
+        [Fact]
+        public void HoldingShiftOffersTheFullChannelListAndLettingGoOffers28()
+        {
+            using (Window response = new Window("MotorResponseSingleForm"))
+            {
+                ComboBox channel = response.Get<ComboBox>("cbRetrieveItem1");
+                channel.Focus();
+                foreach (int key in new[] { 0x0100, 0x0101 })
+                {
+                    // The key as the program's message loop hands it on, to the box with the focus.
+                    Message message = Message.Create(channel.Handle, key, (IntPtr)Keys.ShiftKey, IntPtr.Zero);
+                    Application.FilterMessage(ref message);
+                    response.Call("cbRetrieveItem_DropDown", channel, EventArgs.Empty);
+                    Assert.Equal(key == 0x0100 ? DSPDefine.ChannelRetrieveItems[1].Length : 28, channel.Items.Count);
+                }
+            }
+        }
+
         static Figure LastFigure(Window window)
         {
             TabControl tabs = (TabControl)typeof(PlotForm).GetField("tabStrip1", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(window.Form);

@@ -168,6 +168,27 @@ namespace GalvoNor.Tests
         }
 
         [Fact]
+        public void DecimalsTypedIntoRowsTheWindowMadeStay()
+        {
+            using (Window map = new Window("ErrorMapForm"))
+            {
+                DataGridView grid = map.Get<DataGridView>("dataGridView1");
+                grid.DataError += (s, e) => { throw e.Exception; };
+                // Row 1 is made at opening, row 11 by Total points + Enter.
+                Enter(map, "tB_tolpoints", "12");
+                foreach (int row in new[] { 1, 11 })
+                {
+                    grid.CurrentCell = grid.Rows[row].Cells[1];
+                    grid.BeginEdit(true);
+                    grid.EditingControl.Text = row == 1 ? "1.5" : "-12.5";
+                    Assert.True(grid.EndEdit());
+                }
+                Assert.Equal(1.5, Column(map, 1)[1]);
+                Assert.Equal(-12.5, Column(map, 1)[11]);
+            }
+        }
+
+        [Fact]
         public void WritingRomWaitsForTheDriveAndReportsSuccess()
         {
             using (Window map = new Window("ErrorMapForm"))

@@ -14,7 +14,7 @@ namespace GalvoNor
     /// model, going online, the function windows as MDI children opened from the menu and the
     /// tree, language, font size, help and the debug console.
     /// </summary>
-    public partial class MainForm : Form
+    public partial class MainForm : Form, IMessageFilter
     {
         public delegate byte[] StartCommunicationDelegate();
         public delegate void EndCommunicationDelegate(byte[] data);
@@ -45,6 +45,7 @@ namespace GalvoNor
         {
             InitializeComponent();
             GlobalVariable.MainForm = this;
+            Application.AddMessageFilter(this);
             Properties.Settings.Default.Online = false;
             AddFunction("ParameterListForm", "Parameter", "參數列表", () => new FunctionDlg.ParameterListForm());
             AddFunction("PrMode", "Parameter", "PR模式", () => new FunctionDlg.PrMode());
@@ -91,6 +92,16 @@ namespace GalvoNor
                         form.ContinuingCommunicationFlagIsCleared();
                 }
             }
+        }
+
+        /// <summary>
+        /// Keeps GlobalVariable.IsShiftKeyDown as the Shift key is, whichever window has the focus.
+        /// </summary>
+        public bool PreFilterMessage(ref Message m)
+        {
+            if ((m.Msg == 0x0100 || m.Msg == 0x0101) && (Keys)(int)m.WParam == Keys.ShiftKey)
+                GlobalVariable.IsShiftKeyDown = m.Msg == 0x0100;
+            return false;
         }
 
         /// <summary>
