@@ -95,7 +95,8 @@ namespace GalvoNor
         }
 
         /// <summary>
-        /// Keeps GlobalVariable.IsShiftKeyDown as the Shift key is, whichever window has the focus.
+        /// Keeps GlobalVariable.IsShiftKeyDown as the Shift key is (WM_KEYDOWN 0x0100, WM_KEYUP
+        /// 0x0101), whichever window has the focus.
         /// </summary>
         public bool PreFilterMessage(ref Message m)
         {
