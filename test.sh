@@ -7,6 +7,8 @@ dotnet build tests/GalvoNor.Tests -v quiet -nologo
 # The settings MainForm saves go to a folder of this run, not the user's.
 export XDG_CONFIG_HOME=$(mktemp -d)
 trap 'rm -rf "$XDG_CONFIG_HOME"' EXIT
+# Mono's file dialogs fall back to the desktop folder, and stop at a message box where it is missing.
+export XDG_DESKTOP_DIR=$XDG_CONFIG_HOME
 # A crash in Mono's drawing library can leave the test host hanging: such a run is ended after
 # 20 minutes and run once more.
 for run in 1 2; do
