@@ -113,9 +113,9 @@ namespace GalvoNor
         {
             bool ret;
             errMsg = string.Empty;
-            // Unlike the single-transport variants, this overload rebuilds the handler only when
-            // it is null, not when ServoType has changed.
-            if (communication == null) communication = createNewComminucation();
+            // Like the single-transport variants, this overload rebuilds the handler when it is
+            // null or when ServoType has changed.
+            if (communication == null || servoType != communication.ServoType) communication = createNewComminucation();
             if (GlobalVariable.CurrentCommunicationDevice == Device.RS232)
             {
                 if (GlobalVariable.CurrentModbusMode == ModbusMode.ASCII)
