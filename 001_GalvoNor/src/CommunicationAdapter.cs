@@ -100,7 +100,8 @@ namespace GalvoNor
                         if (splitItemValueString != null && splitItemValueString.Length > 0 && splitItemValueString[0].StartsWith("0x"))
                         {
                             Int16 addressValue = NULL_ADDRESS;
-                            Int16.TryParse(splitItemValueString[0].Replace("0x", ""), System.Globalization.NumberStyles.HexNumber, System.Globalization.CultureInfo.InvariantCulture, out addressValue);
+                            if (!Int16.TryParse(splitItemValueString[0].Replace("0x", ""), System.Globalization.NumberStyles.HexNumber, System.Globalization.CultureInfo.InvariantCulture, out addressValue))
+                                addressValue = NULL_ADDRESS;
 
                             // When a name repeats, the first line wins and later duplicates are
                             // ignored.
@@ -408,6 +409,11 @@ namespace GalvoNor
         public bool ASCII_PCtoDSP(int group, int command, ref Byte[] write_data, int offset, int count, out String errMsg)
         {
             Int16 addressValue = getAddressValue(group, command);
+            if (addressValue <= NULL_ADDRESS)
+            {
+                errMsg = String.Empty;
+                return false;
+            }
             // count is scaled to bytes per value before ToModbus uses it for sizing and the swap
             // point.
             count = count * getWordValue(addressValue);
@@ -431,6 +437,11 @@ namespace GalvoNor
         public bool RTU_PCtoDSP(int group, int command, ref Byte[] write_data, int offset, int count, out String errMsg)
         {
             Int16 addressValue = getAddressValue(group, command);
+            if (addressValue <= NULL_ADDRESS)
+            {
+                errMsg = String.Empty;
+                return false;
+            }
             count = count * getWordValue(addressValue);
             write_data = ToModbus(addressValue, write_data, offset, count);
             return communication.RTU_PCtoDSP(getGroup(addressValue), getCommand(addressValue), ref write_data, offset, count, out errMsg);
@@ -448,6 +459,11 @@ namespace GalvoNor
         public bool USB_PCToDSP(int group, int command, ref Byte[] write_data, int offset, int count, out String errMsg)
         {
             Int16 addressValue = getAddressValue(group, command);
+            if (addressValue <= NULL_ADDRESS)
+            {
+                errMsg = String.Empty;
+                return false;
+            }
             count = count * getWordValue(addressValue);
             write_data = ToModbus(addressValue, write_data, offset, count);
             return communication.USB_PCToDSP(getGroup(addressValue), getCommand(addressValue), ref write_data, offset, count, out errMsg);
