@@ -303,14 +303,22 @@ namespace GalvoNor
 
             if (communicator != null)
             {
+                communicator.Requested -= new EventHandler<RequestEventArgs>(communicator_Requested);
+                communicator.Responsed -= new EventHandler<ResponseEventArgs>(communicator_Responsed);
                 communicator.Requested += new EventHandler<RequestEventArgs>(communicator_Requested);
                 communicator.Responsed += new EventHandler<ResponseEventArgs>(communicator_Responsed);
                 communicator.Connect();
             }
-            // If connecting failed, a fresh communicator is built and tried once more; its
-            // handlers are attached anew.
+            // If connecting failed, the communicator is released and a fresh one is built and
+            // tried once more; its handlers are attached anew.
             if (communicator == null || !communicator.IsConnected)
             {
+                if (communicator != null)
+                {
+                    communicator.Requested -= new EventHandler<RequestEventArgs>(communicator_Requested);
+                    communicator.Responsed -= new EventHandler<ResponseEventArgs>(communicator_Responsed);
+                    communicator.Disposed();
+                }
                 communicator = new LRAPUsbCommunicator();
                 communicator.Requested += new EventHandler<RequestEventArgs>(communicator_Requested);
                 communicator.Responsed += new EventHandler<ResponseEventArgs>(communicator_Responsed);
@@ -323,6 +331,8 @@ namespace GalvoNor
             if (communicator != null)
             {
                 communicator.Disconnect();
+                communicator.Requested -= new EventHandler<RequestEventArgs>(communicator_Requested);
+                communicator.Responsed -= new EventHandler<ResponseEventArgs>(communicator_Responsed);
             }
         }
 
@@ -382,7 +392,7 @@ namespace GalvoNor
                             isSuccess = parseErrorCode(data) == ERR_OK;
                             if (!isSuccess) { break; }
 
-                            makeReadData(writeData, parseToData(data), ref readData);
+                            isSuccess = makeReadData(writeData, parseToData(data), ref readData);
 
                             break;
 
@@ -394,7 +404,7 @@ namespace GalvoNor
                             isSuccess = parseErrorCode(data) == ERR_OK;
                             if (!isSuccess) { break; }
 
-                            makeReadData(writeData, parseToData(data), ref readData);
+                            isSuccess = makeReadData(writeData, parseToData(data), ref readData);
                             
                             break;
 
