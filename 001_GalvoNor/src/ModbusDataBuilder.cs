@@ -73,7 +73,7 @@ namespace GalvoNor
                 byte b = 0;
                 string str;
 
-                for (int i = withStx ? LENGTH_STX : 0; i < length; i += 2)
+                for (int i = (statrIndex == 0 && withStx) ? LENGTH_STX : statrIndex; i < length; i += 2)
                 {
                     if (byte.TryParse(
                         Encoding.ASCII.GetString(package, i, 2),
