@@ -61,6 +61,7 @@ namespace GalvoNor
             finally
             {
                 TrcServoUsbDriverFactory.DestoryTrcServoUsbDriver(iTrcServoUsbDriver);
+                iTrcServoUsbDriver = null;
             }
         }
 
@@ -286,6 +287,7 @@ namespace GalvoNor
 
                 int length = writeData.Length;
                 // Number of 512-byte blocks, rounded up. For example, a 600-byte frame gives 2.
+                // Each read pass sends the whole writeData; a write is sent only once.
                 int m = length / 512 + (length % 512 > 0 ? 1 : 0);
 
                 for (int i = 0; i < m; i++)
@@ -299,6 +301,7 @@ namespace GalvoNor
                         case "06":
                         case "10":
                             result = TrcUsb_WriteFrame(writeData, responseData);
+                            i = m;
                             break;
                         default:
                             break;

@@ -1,3 +1,4 @@
+using System.Linq;
 using System.Text;
 using GalvoNor;
 using Xunit;
@@ -41,6 +42,12 @@ namespace GalvoNor.Tests
             Assert.Equal("12345678", Communication.ReadParameter(0x03, 0x20, 2, 8, false, false, out errMsg));
             Assert.True(Communication.WriteParameter(0x03, 0x22, 2, "ABCD0001", true, false, out errMsg), errMsg);
             Assert.Equal("ABCD0001", Communication.ReadParameter(0x03, 0x22, 2, 8, true, false, out errMsg));
+            // A write longer than 512 characters goes out once.
+            byte[] table = Encoding.ASCII.GetBytes("000204" + string.Concat(Enumerable.Repeat("0001", 150)));
+            errMsg = string.Empty;
+            int sent = drive.Log.Split('\n').Count(line => line.Contains(" << ") && line.Replace(" ", "").Contains("2006"));
+            Assert.True(Communication.PCtoDSP(0x20, 0x06, ref table, 0, table.Length - 6, ref errMsg, false), errMsg);
+            Assert.Equal(sent + 1, drive.Log.Split('\n').Count(line => line.Contains(" << ") && line.Replace(" ", "").Contains("2006")));
         }
 
         [Fact]
