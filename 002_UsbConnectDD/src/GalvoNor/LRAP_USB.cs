@@ -371,6 +371,8 @@ namespace GalvoNor
 
             if (communicator != null)
             {
+                communicator.Requested -= new EventHandler<RequestEventArgs>(communicator_Requested);
+                communicator.Responsed -= new EventHandler<ResponseEventArgs>(communicator_Responsed);
                 communicator.Requested += new EventHandler<RequestEventArgs>(communicator_Requested);
                 communicator.Responsed += new EventHandler<ResponseEventArgs>(communicator_Responsed);
                 communicator.Connect();
@@ -380,6 +382,13 @@ namespace GalvoNor
             // instance.
             if (communicator == null || !communicator.IsConnected)
             {
+                if (communicator != null)
+                {
+                    communicator.Requested -= new EventHandler<RequestEventArgs>(communicator_Requested);
+                    communicator.Responsed -= new EventHandler<ResponseEventArgs>(communicator_Responsed);
+                    communicator.Disposed();
+                }
+
                 communicator = new LRAPUsbCommunicator();
 
                 communicator.Requested += new EventHandler<RequestEventArgs>(communicator_Requested);
@@ -435,8 +444,7 @@ namespace GalvoNor
                         case "04":
                             data = communicator.Read(AXIS, dataBytes, new Parameter[] { new Parameter((byte)station, (byte)address) });
 
-                            result = (parseErrorCode(data) == ERR_OK);
-                            if (result) makeReadData(writeData, parseToData(data), ref readData);
+                            result = (parseErrorCode(data) == ERR_OK) && makeReadData(writeData, parseToData(data), ref readData);
 
                             break;
                         case "03":
@@ -444,8 +452,7 @@ namespace GalvoNor
 
                             data = communicator.Read(AXIS, dataBytes, dataLen03, new Parameter[] { new Parameter((byte)station, (byte)address) });
 
-                            result = (parseErrorCode(data) == ERR_OK);
-                            if (result) makeReadData(writeData, parseToData(data), ref readData);
+                            result = (parseErrorCode(data) == ERR_OK) && makeReadData(writeData, parseToData(data), ref readData);
 
                             break;
                         case "06": // 02.0x06 Write DSP Register
