@@ -75,7 +75,7 @@ namespace GalvoNor
         internal bool TrcUsb_Disposed()
         {
             // The finally block destroys the driver through the factory even when TrcUsb_Disposed
-            // throws. The field keeps its reference afterwards.
+            // throws. The field is cleared afterwards.
             if (iTrcServoUsbDriver == null) return false;
 
             try
@@ -85,6 +85,7 @@ namespace GalvoNor
             finally
             {
                 TrcServoUsbDriverFactory.DestoryTrcServoUsbDriver(iTrcServoUsbDriver);
+                iTrcServoUsbDriver = null;
             }
         }
 
@@ -311,8 +312,8 @@ namespace GalvoNor
                 int cnt = writeData.Length;
 
                 // One pass per started 512 bytes of request. Example: a 600-byte frame gives 2
-                // passes. Each pass sends the whole writeData, and result holds only the length
-                // from the last pass.
+                // passes. Each read pass sends the whole writeData, a write is sent only once, and
+                // result holds only the length from the last pass.
                 int totalCount = (int)Math.Ceiling(((double)cnt) / 512.0);
 
                 for (int index = 0; index < totalCount; index++)
@@ -326,6 +327,7 @@ namespace GalvoNor
                         case "06":
                         case "10":
                             result = TrcUsb_WriteFrame(writeData, data);
+                            index = totalCount;
                             break;
                         // An unknown function code sends nothing, leaving result 0, which takes
                         // the failure path.
