@@ -89,9 +89,9 @@ namespace UsbConnect_DD
             wrtieBuffer[3] = (byte)(useTransaction ? '1' : '0');
             wrtieBuffer[4] = (byte)(useTransaction ? '0' : '6');
 
-            // Above 0x100, group and command take four hex chars each, which is more than the base
+            // From 0x100 up, group and command take four hex chars each, which is more than the base
             // size allows for. The resize below makes room.
-            bool useWVal = (group > 0x100 || command > 0x100);
+            bool useWVal = (group > 0xFF || command > 0xFF);
 
             int index = 5;
 
@@ -217,6 +217,8 @@ namespace UsbConnect_DD
                         }
                     }
                     catch (System.TimeoutException) { }
+                    catch (System.FormatException) { }
+                    catch (System.ArgumentOutOfRangeException) { }
                 }
 
                 // 嘗試失敗
@@ -272,7 +274,8 @@ namespace UsbConnect_DD
 
             string strTemp;
 
-            byte[] writeBuf = new byte[17];
+            bool useWVal = (group > 0xFF || command > 0xFF);
+            byte[] writeBuf = new byte[useWVal ? 21 : 17];
             byte[] readBuf = new byte[11 + (count)];
 
             writeBuf[0] = STX;
@@ -282,26 +285,26 @@ namespace UsbConnect_DD
             writeBuf[3] = (byte)0x30; // "0"
             writeBuf[4] = (byte)0x33; // "3"
 
+            int index = 5;
+
             // 群組位址 (H)
-            strTemp = group.ToString("X2");
-            writeBuf[5] = (byte)strTemp[0];
-            writeBuf[6] = (byte)strTemp[1];
+            strTemp = useWVal ? group.ToString("X4") : group.ToString("X2");
+            for (int i = 0; i < strTemp.Length; i++)
+                writeBuf[index++] = (byte)strTemp[i];
 
             // 指令位址 (H)
-            strTemp = command.ToString("X2");
-            writeBuf[7] = (byte)strTemp[0];
-            writeBuf[8] = (byte)strTemp[1];
+            strTemp = useWVal ? command.ToString("X4") : command.ToString("X2");
+            for (int i = 0; i < strTemp.Length; i++)
+                writeBuf[index++] = (byte)strTemp[i];
 
             // 指令筆數 (H)
             strTemp = datacount.ToString("X4");
-            writeBuf[9] = (byte)strTemp[0];
-            writeBuf[10] = (byte)strTemp[1];
-            writeBuf[11] = (byte)strTemp[2];
-            writeBuf[12] = (byte)strTemp[3];
+            for (int i = 0; i < strTemp.Length; i++)
+                writeBuf[index++] = (byte)strTemp[i];
             
-            LRC(writeBuf, 13);
-            writeBuf[15] = CR;
-            writeBuf[16] = LF;
+            LRC(writeBuf, index);
+            writeBuf[index + 2] = CR;
+            writeBuf[index + 3] = LF;
 
             try
             {
