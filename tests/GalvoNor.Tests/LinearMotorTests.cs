@@ -118,8 +118,7 @@ namespace GalvoNor.Tests
                 Assert.Equal("10 End <", wizard.Step(true));
                 Assert.Equal("10 End <", wizard.Step(true));
                 Assert.Equal("9 JogTest <>", wizard.Step(false));
-                // Page 8 leaves the jog page shown behind it.
-                Assert.Equal("8 JogTest PoleCheck <>", wizard.Step(false));
+                Assert.Equal("8 PoleCheck <>", wizard.Step(false));
                 // Back from the jog test, the parameter page keeps Next.
                 Assert.Equal("7 ParaCheck <>", wizard.Step(false));
                 Assert.Equal("6 ManualTune <>", wizard.Step(false));

@@ -280,6 +280,10 @@ namespace UsbConnect_DD
                         PL04[2] = 0x30;
                         PL04[3] = buff_PL04[3];
                         Communication.USB_PCToDSP(0x0E, 0x06, ref PL04, 0, 4, out ErrorMessage);
+                        if (ErrorMessage != "")
+                        {
+                            MessageBox.Show(GlobalVariable.MessageString[4] + "==>" + ErrorMessage, "錯誤", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                        }
                     }
                     #region SDC_A
                     (linearMotor_ParaCheck1 as IParacheck).Paracheck();
@@ -345,16 +349,20 @@ namespace UsbConnect_DD
                         // A fresh read is used so that the write keeps the drive's current bytes
                         // 0, 1 and 3. The cache picks up 0x35 only on the next PageChange read.
                         // Leaving for page 7 or 9 then writes 0x30 back.
+                        linearMotor_JogTest1.Hide();
                         linearMotor_PoleCheck1.Show();
                         Communication.USB_DSPtoPC(0x0E, 0x06, ref buff_PL04_temp, 0x00, 4, out ErrorMessage);
-                        byte[] PL04 = new byte[4];
-                        PL04[0] = buff_PL04_temp[0];
-                        PL04[1] = buff_PL04_temp[1];
-                        PL04[2] = 0x35;
-                        PL04[3] = buff_PL04_temp[3];
-                        Communication.USB_PCToDSP(0x0E, 0x06, ref PL04, 0, 4, out ErrorMessage);
-                        // Only the error from the write is reported. The read's message is
-                        // overwritten by it.
+                        if (ErrorMessage == "")
+                        {
+                            byte[] PL04 = new byte[4];
+                            PL04[0] = buff_PL04_temp[0];
+                            PL04[1] = buff_PL04_temp[1];
+                            PL04[2] = 0x35;
+                            PL04[3] = buff_PL04_temp[3];
+                            Communication.USB_PCToDSP(0x0E, 0x06, ref PL04, 0, 4, out ErrorMessage);
+                        }
+                        // An error from the read skips the write; either error is reported
+                        // here.
                         if (ErrorMessage != "")
                         {
                             MessageBox.Show(GlobalVariable.MessageString[4] + "==>" + ErrorMessage, "錯誤", MessageBoxButtons.OK, MessageBoxIcon.Warning);
@@ -395,6 +403,10 @@ namespace UsbConnect_DD
                         PL04[2] = 0x30;
                         PL04[3] = buff_PL04[3];
                         Communication.USB_PCToDSP(0x0E, 0x06, ref PL04, 0, 4, out ErrorMessage);
+                        if (ErrorMessage != "")
+                        {
+                            MessageBox.Show(GlobalVariable.MessageString[4] + "==>" + ErrorMessage, "錯誤", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                        }
                     }
                     break;
 
