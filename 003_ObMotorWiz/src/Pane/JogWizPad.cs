@@ -285,8 +285,8 @@ namespace ObMotorWiz.Pane
 
         private void btnJog_Click(object sender, EventArgs e)
         {
-            // The flag is toggled before the command is sent. If the command fails, the flag and
-            // the panel still show the toggled state, but the timer stays off.
+            // The flag is toggled before the command is sent. If the command fails, the flag is
+            // toggled back so the panel keeps the previous state, and the timer stays off.
             this.isJogging = !this.isJogging;
 
             bool result = false;
@@ -303,6 +303,7 @@ namespace ObMotorWiz.Pane
             if (!result)
             {
                 this.timer.Stop();
+                this.isJogging = !this.isJogging;
                 this.SetLastError(this.errMsg);
             }
 
