@@ -763,8 +763,8 @@ namespace Oscilloscope
             if (combo == null
                 || this.ch1Items == null || this.ch1DisplaySize <= 0) return;
             // Example: with 10 stored items and a display size of 4, the list shows items 0 to 3.
-            object[] items = new object[this.ch1DisplaySize];
-            Array.Copy(this.ch1Items, 0, items, 0, this.ch1DisplaySize);
+            object[] items = new object[Math.Min(this.ch1DisplaySize, this.ch1Items.Length)];
+            Array.Copy(this.ch1Items, 0, items, 0, items.Length);
             int index =combo.SelectedIndex;
             combo.Items.Clear();
             combo.Items.AddRange(items);
@@ -779,8 +779,8 @@ namespace Oscilloscope
             ComboBox combo = sender as ComboBox;
             if (combo == null
                 || this.ch2Items == null || this.ch2DisplaySize <= 0) return;
-            object[] items = new object[this.ch2DisplaySize];
-            Array.Copy(this.ch2Items, 0, items, 0, this.ch2DisplaySize);
+            object[] items = new object[Math.Min(this.ch2DisplaySize, this.ch2Items.Length)];
+            Array.Copy(this.ch2Items, 0, items, 0, items.Length);
             int index = combo.SelectedIndex;
             combo.Items.Clear();
             combo.Items.AddRange(items);
