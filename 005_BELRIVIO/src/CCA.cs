@@ -205,6 +205,10 @@ namespace BELRIVIO
                     //1234567890
                     return;
                 }
+                if (WriteData[i].Length == 0)
+                {
+                    continue;
+                }
                 value = long.Parse(WriteData[i]);
 
                 // SDHの16進数表現を生成
@@ -460,6 +464,10 @@ namespace BELRIVIO
             {
                 ccflag = 1; return;
             }
+            if (ReadData_Amount == "")
+            {
+                return;
+            }
             ReadDataInt_Amount = int.Parse(ReadData_Amount, System.Globalization.NumberStyles.HexNumber);
             ReadData_Amount = ReadDataInt_Amount.ToString();
             label25.Text = ReadData_Amount;
@@ -474,6 +482,10 @@ namespace BELRIVIO
             if (errstr_Amount != "")
             {
                 ccflag = 1; return;
+            }
+            if (ReadData_Amount == "")
+            {
+                return;
             }
             ReadDataInt_Amount = int.Parse(ReadData_Amount, System.Globalization.NumberStyles.HexNumber);
             ReadData_Amount = ReadDataInt_Amount.ToString();
@@ -1287,17 +1299,17 @@ namespace BELRIVIO
             PTable.clearTableColor();
             for (int i = 0; i < 800; i++)
             {
-                // The ranges are exclusive at both ends. For example, start 10 with count 5 marks
-                // 11 to 14, not 10 to 14.
-                if (tbox[0] < i && i < tbox[0] + tbox[1])
+                // The ranges include the start and exclude the end. For example, start 10 with
+                // count 5 marks 10 to 14.
+                if (tbox[0] <= i && i < tbox[0] + tbox[1])
                 {
                     PTable.setTableColor(i, 1);
                 }
-                if (tbox[2] < i && i < tbox[2] + tbox[3])
+                if (tbox[2] <= i && i < tbox[2] + tbox[3])
                 {
                     PTable.setTableColor(i, 2);
                 }
-                if (tbox[4] < i && i < tbox[4] + tbox[5])
+                if (tbox[4] <= i && i < tbox[4] + tbox[5])
                 {
                     PTable.setTableColor(i, 3);
                 }
