@@ -288,10 +288,10 @@ namespace GalvoNor.FunctionDlg
                 PL05 = System.Convert.ToInt32(value, 16);
             }
             data = new byte[24];
-            int totalPoint = 4;
             int Points = dataGridView1.RowCount;
-            double startpoint = 0;
-            double interval = 0;
+            int totalPoint = Points;
+            double startpoint = double.Parse(textBox1.Text.ToString());
+            double interval = double.Parse(tB_interval.Text.ToString());
             string str;
             if (Communication.DSPtoPC(0x20, 0x00, ref data, 0, 24, ref err, false))
             {
@@ -331,8 +331,7 @@ namespace GalvoNor.FunctionDlg
                 dataGridView1.Rows[i].Cells[0].Value = startpoint + (interval * i);
             }
             // Whether the read is split into blocks depends on the row count after resizing. In
-            // the single-read branch, rows are filled using totalPoint, which equals that count
-            // only when the header read succeeded.
+            // the single-read branch, rows are filled using totalPoint, which equals that count.
             int r = dataGridView1.RowCount;
             if(r<1000)
             {
@@ -467,6 +466,7 @@ namespace GalvoNor.FunctionDlg
 
         private void dataGridView1_KeyPress(object sender, KeyPressEventArgs e)
         {
+            if (tB_testAddress.Focused) return;
             if (((e.KeyChar < '0') | (e.KeyChar > '9')) & (e.KeyChar != 8) & (e.KeyChar != 45) & (e.KeyChar != 46))
             {
                 e.Handled = true;
@@ -624,6 +624,13 @@ namespace GalvoNor.FunctionDlg
             {
                 return;
             }
+        }
+
+        private void dataGridView1_CellEndEdit(object sender, DataGridViewCellEventArgs e)
+        {
+            // A cleared error is taken as 0, so the table can still be sent.
+            if (string.IsNullOrEmpty(Convert.ToString(dataGridView1.Rows[e.RowIndex].Cells[e.ColumnIndex].Value)))
+                dataGridView1.Rows[e.RowIndex].Cells[e.ColumnIndex].Value = "0";
         }
 
         private void dataGridView1_CellBeginEdit(object sender, DataGridViewCellCancelEventArgs e)
@@ -878,6 +885,7 @@ namespace GalvoNor.FunctionDlg
             this.dataGridView1.TabIndex = 136;
             this.dataGridView1.CellBeginEdit += new DataGridViewCellCancelEventHandler(this.dataGridView1_CellBeginEdit);
             this.dataGridView1.CellValidating += new DataGridViewCellValidatingEventHandler(this.dataGridView1_CellValidating);
+            this.dataGridView1.CellEndEdit += new DataGridViewCellEventHandler(this.dataGridView1_CellEndEdit);
             this.dataGridView1.EditingControlShowing += new DataGridViewEditingControlShowingEventHandler(this.dataGridView1_EditingControlShowing);
             this.dataGridView1.KeyPress += new KeyPressEventHandler(this.dataGridView1_KeyPress);
             // 

@@ -189,6 +189,22 @@ namespace GalvoNor.Tests
         }
 
         [Fact]
+        public void AnErrorClearedInTheGridIsSentAsZero()
+        {
+            using (Window map = new Window("ErrorMapForm"))
+            {
+                DataGridView grid = map.Get<DataGridView>("dataGridView1");
+                grid.Rows[0].Cells[1].Value = "40";
+                grid.CurrentCell = grid.Rows[0].Cells[1];
+                grid.BeginEdit(true);
+                grid.EditingControl.Text = "";
+                grid.EndEdit();
+                map.Click("sendTabelToFlashMenuItem_Click");
+            }
+            Assert.Contains("serial << :01102006000B160000", drive.Log);
+        }
+
+        [Fact]
         public void WritingRomWaitsForTheDriveAndReportsSuccess()
         {
             using (Window map = new Window("ErrorMapForm"))
