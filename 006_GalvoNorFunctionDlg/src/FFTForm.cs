@@ -284,7 +284,7 @@ namespace GalvoNor.FunctionDlg
             bBtnStartPush = false;
             btnStart.Image = bmpStartPop;
             bBtnStopPush = true;
-            btnStop.Image = bmpStartPush;
+            btnStop.Image = bmpStopPush;
             if (asyncResult != null)
             {
                 retrieveDataDelegate.EndInvoke(asyncResult);
