@@ -973,13 +973,14 @@ namespace GalvoNor.FunctionDlg
                         }
 
                         int N = points.Length;
+                        bool mergedChartAdded = false;
                         for (int i = 0; i < ChannelItem.Length / 2; i++)
                         {
                             if (cbChannelItem[i].SelectedIndex == 0) { continue; }
-                            // In merged mode, one chart is added on the first channel index and
+                            // In merged mode, one chart is added on the first used channel and
                             // all series go into it. Otherwise each used channel gets its own
                             // chart.
-                            if (ckMergeChannel.Checked && i == 0) { fig.Charts.Add(chart); }
+                            if (ckMergeChannel.Checked && !mergedChartAdded) { fig.Charts.Add(chart); mergedChartAdded = true; }
                             else if (!ckMergeChannel.Checked)
                             {
                                 chart = new Chart();
@@ -1153,9 +1154,10 @@ namespace GalvoNor.FunctionDlg
                     buf2[3] = (byte)str[7];
 
                     // process advances before sending. If the transfer fails, the next run starts
-                    // at step 2, not step 1. Only the CH_DEF_B result is returned.
+                    // at step 2, not step 1. A failed CH_DEF_A transfer returns false before
+                    // CH_DEF_B is sent.
                     process = 2;
-                    Communication.PCtoDSP(9, (int)UsbLrap.ProtocolDSPVariableAddr.CH_DEF_A, ref buf, 0, 4, ref errMsg, false);
+                    if (!Communication.PCtoDSP(9, (int)UsbLrap.ProtocolDSPVariableAddr.CH_DEF_A, ref buf, 0, 4, ref errMsg, false)) { return false; }
                     return Communication.PCtoDSP(9, (int)UsbLrap.ProtocolDSPVariableAddr.CH_DEF_B, ref buf2, 0, 4, ref errMsg, false);
 
                 case 2:
