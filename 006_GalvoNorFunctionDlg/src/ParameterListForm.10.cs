@@ -49,7 +49,7 @@ namespace GalvoNor.FunctionDlg
                         BinaryReader reader = null;
                         try
                         {
-                            input = new FileStream(filename, FileMode.Open);
+                            input = new FileStream(filename, FileMode.Open, FileAccess.Read, FileShare.ReadWrite);
                             reader = new BinaryReader(input);
                             // The first BinaryReader string is the header line; its wording
                             // decides whether the file came from the drive tool ("Synorel
@@ -104,9 +104,8 @@ namespace GalvoNor.FunctionDlg
                             // is not used.
                             string str3 = reader.ReadString();
                             // Files whose version compares at or above this string store a
-                            // per-group count before the values. The comparison is
-                            // ordinal-by-culture string comparison, so "10.0.0" sorts below
-                            // "4.0.1".
+                            // per-group count before the values. Versions are compared by their
+                            // numeric parts when both parse, so "10.0.0" sorts above "4.0.1".
                             string fmtUpdateVer = "4.0.1";
                             string[] oldParNames = null;
                             string softOrig = string.Empty;
@@ -142,12 +141,12 @@ namespace GalvoNor.FunctionDlg
                             // Runs across all groups so that each value read lines up with the
                             // next name in oldParNames, in table order.
                             int itemIndex = 0;
+                            Exception groupError = null;
 
                             for (int group = 0; group < NormalParameterGroupNumber; group++)
                             {
-                                // An exception inside a group is swallowed, so a short or damaged
-                                // group leaves later groups to be tried from wherever the stream
-                                // now stands.
+                                // An exception inside a group stops reading; it is raised again
+                                // once the tables are restored, so the load fails.
                                 try
                                 {
                                     // SDH files hold no groups past the SDEH group count, so
@@ -161,7 +160,7 @@ namespace GalvoNor.FunctionDlg
                                     int num4 = num3;
                                     // Older files have no count prefix, so the table size from
                                     // ParameterNumbers is used as the number to read.
-                                    if (bshow || string.Compare(soft, fmtUpdateVer) >= 0)
+                                    if (bshow || CompareSoftVersion(soft, fmtUpdateVer) >= 0)
                                     {
                                         if (pcSoft)
                                         {
@@ -232,7 +231,8 @@ namespace GalvoNor.FunctionDlg
                                 }
                                 catch (Exception ex)
                                 {
-                                    ex.ToString();
+                                    groupError = ex;
+                                    break;
                                 }
                             }
                             //restore resource
@@ -248,6 +248,11 @@ namespace GalvoNor.FunctionDlg
                                     break;
                                 }
                                 Array.Resize(ref tempSettingValues[restore], tempForcheck_m_arraysettingValues[restore].Length);
+                            }
+
+                            if (groupError != null)
+                            {
+                                throw groupError;
                             }
 
                             string previousCfgPath = getCfgFilepath(oldcfgs, soft, GlobalVariable.driverVersion);
@@ -306,7 +311,7 @@ namespace GalvoNor.FunctionDlg
                         StreamReader reader2 = null;
                         try
                         {
-                            stream2 = new FileStream(filename, FileMode.Open);
+                            stream2 = new FileStream(filename, FileMode.Open, FileAccess.Read, FileShare.ReadWrite);
                             reader2 = new StreamReader(stream2);
                             int headerIndex = 0;
                             string input;
@@ -636,6 +641,8 @@ namespace GalvoNor.FunctionDlg
                             obj7 = obj8.GetType().InvokeMember("Item", BindingFlags.GetProperty, null, obj8, parameters);
                             object obj12 = obj7.GetType().InvokeMember("Value2", BindingFlags.GetProperty, null, obj7, null);
                             string str4 = obj12.ToString();
+                            Marshal.ReleaseComObject(obj7);
+                            obj7 = null;
                             parameters[0] = 5;
                             parameters[1] = 6;
                             obj7 = obj8.GetType().InvokeMember("Item", BindingFlags.GetProperty, null, obj8, parameters);
@@ -647,7 +654,7 @@ namespace GalvoNor.FunctionDlg
                             }
                             if (str4.Contains("SDH") || str4.Contains("SDE") || str4.Contains("SDP") || str4.Contains("SDE_P") || str4.Contains("Synorel Driver 1."))
                             {
-                                if (str4.Substring(0, 5) == "SDP-A")
+                                if (str4.StartsWith("SDP-A", StringComparison.Ordinal))
                                 {
                                     str4 = "SDP_A";
                                 }
@@ -1168,6 +1175,18 @@ namespace GalvoNor.FunctionDlg
                 this.Text = this.titleName + "-" + this.parameterFileName;
             }
             return flag;
+        }
+
+        private static int CompareSoftVersion(string soft, string reference)
+        {
+            try
+            {
+                return new Version(soft).CompareTo(new Version(reference));
+            }
+            catch (Exception)
+            {
+                return string.Compare(soft, reference);
+            }
         }
     }
 }
