@@ -108,7 +108,7 @@ namespace GalvoNor.FunctionDlg
                     {
                         // Only the message reaches the caller. Because ret stays false, a file cut
                         // short by a write failure is reported as a failure.
-                        errorMessage = string.Format(e.Message);
+                        errorMessage = e.Message;
                     }
                     finally
                     {
@@ -237,7 +237,7 @@ namespace GalvoNor.FunctionDlg
                     }
                     catch (Exception e)
                     {
-                        errorMessage = string.Format(e.Message);
+                        errorMessage = e.Message;
                     }
                     finally
                     {
@@ -554,7 +554,7 @@ namespace GalvoNor.FunctionDlg
                             ret = true;
                         } catch (Exception e) {
                             bRetry = true;
-                            errorMessage = string.Format(e.Message);
+                            errorMessage = e.Message;
                         } finally {
                             // Each object is released in reverse order of the object tree, from
                             // leaf cells up to the application, so that no COM reference keeps
@@ -1044,7 +1044,7 @@ namespace GalvoNor.FunctionDlg
                             ret = true;
                         } catch (Exception e) {
                             bRetry = true;
-                            errorMessage = string.Format(e.Message);
+                            errorMessage = e.Message;
                         } finally {
                             // Child objects are released before the application, so Word is not
                             // kept alive by stale references.
