@@ -130,9 +130,8 @@ namespace GalvoNor.FunctionDlg
                     }
                     catch (Exception ex)
                     {
-                        // string.Format with the message as the format string throws a
-                        // FormatException if the message contains '{' or '}'.
-                        errorMessage = string.Format(ex.Message);
+                        // The exception message is reported as it is.
+                        errorMessage = ex.Message;
                     }
                     finally
                     {
@@ -254,7 +253,7 @@ namespace GalvoNor.FunctionDlg
                     }
                     catch (Exception ex)
                     {
-                        errorMessage = string.Format(ex.Message);
+                        errorMessage = ex.Message;
                     }
                     finally
                     {
@@ -472,6 +471,8 @@ namespace GalvoNor.FunctionDlg
                                     objBold.GetType().InvokeMember("Bold", BindingFlags.SetProperty, null, objBold, Parameters);
                                     Parameters[0] = ColorTranslator.ToOle(Color.Red);
                                     objBold.GetType().InvokeMember("Color", BindingFlags.SetProperty, null, objBold, Parameters);
+                                    System.Runtime.InteropServices.Marshal.ReleaseComObject(objBold);
+                                    objBold = null;
                                 }
                                 System.Runtime.InteropServices.Marshal.ReleaseComObject(objFont);
                                 objFont = null;
@@ -659,7 +660,7 @@ namespace GalvoNor.FunctionDlg
                     catch (Exception ex)
                     {
                         ifFillFlag = true;
-                        errorMessage = string.Format(ex.Message);
+                        errorMessage = ex.Message;
                     }
                     finally
                     {
@@ -788,8 +789,8 @@ namespace GalvoNor.FunctionDlg
                         objAttachedTemplateDoc.GetType().InvokeMember("Saved", BindingFlags.SetProperty, null, objAttachedTemplateDoc, new object[1] { true });
 
                         // SaveAs onto an existing path can fail, for example if the file is open.
-                        // Falling back to Save then keeps the document under its temporary name
-                        // rather than the requested file.
+                        // Falling back to Save then keeps the document under its temporary name,
+                        // and the failure is passed on to the caller.
                         if (File.Exists(filename))
                         {
                             try
@@ -800,6 +801,7 @@ namespace GalvoNor.FunctionDlg
                             catch
                             {
                                 objDoc.GetType().InvokeMember("Save", BindingFlags.InvokeMethod, null, objDoc, null);
+                                throw;
                             }
                         }
                         else
@@ -1266,7 +1268,7 @@ namespace GalvoNor.FunctionDlg
                     catch (Exception ex)
                     {
                         bFillFlag_1 = true;
-                        errorMessage = string.Format(ex.Message);
+                        errorMessage = ex.Message;
                     }
                     finally
                     {
