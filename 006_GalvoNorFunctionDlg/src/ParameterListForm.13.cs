@@ -441,6 +441,8 @@ namespace GalvoNor.FunctionDlg
                     index--;
                     if (index < 0) index = 0;
                 }
+                else
+                    index = 0;
                 // An empty ServoSeries list is the only case that shows the unsupported-series
                 // warning.
                 if (index < Settings.Default.ServoSeries.Count)
@@ -675,7 +677,9 @@ namespace GalvoNor.FunctionDlg
                                 string max = range.Substring(index + 1, range.Length - (index + 1 + 1)).PadLeft(digit, '0');
                                 // Copies only max.Length characters into the 8-slot arrays, so a
                                 // limit longer than 8 digits would overflow them, and slots past a
-                                // short limit keep earlier values.
+                                // short limit are cleared first.
+                                Array.Clear(chMinValues, 0, chMinValues.Length);
+                                Array.Clear(chMaxValues, 0, chMaxValues.Length);
                                 for (int i = 0; i < max.Length; i++)
                                 {
                                     chMinValues[i] = min[i];
@@ -847,6 +851,12 @@ namespace GalvoNor.FunctionDlg
                         if (Text.Length != 8 && owner.Word[Parameter.Group][Parameter.Number] == "2")
                         {
                             errorMsg = GlobalVariable.MessageString[93];
+                            return false;
+                        }
+                        uint hexValue;
+                        if (!uint.TryParse(Text, NumberStyles.HexNumber, null, out hexValue))
+                        {
+                            errorMsg = GlobalVariable.MessageString[46];
                             return false;
                         }
                         // This branch and the one below do the same range check as the final else;
