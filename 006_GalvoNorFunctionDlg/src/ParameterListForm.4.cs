@@ -170,7 +170,7 @@ namespace GalvoNor.FunctionDlg
 				while (currentPrintParameterIndex < printParameters.Count)
 				{
 					//If there is no enough space to print the full row,the printing stop,set the HasMorePages true
-					if (currentY >= e.MarginBounds.Height)
+					if (currentY + fontContent.Height > e.MarginBounds.Height)
 					{
 						e.HasMorePages = true;
 						break;
