@@ -499,8 +499,9 @@ namespace GalvoNor.FunctionDlg
                         case (int)CodeCompare.CompareFailedDifferent:
                             {
                                 GlobalVariable.GetPrivateProfileString("ParameterListForm", "CompareFinished", "", stringBuilder, stringBuilder.Capacity, GlobalVariable.LanguageFilePath);
-                                char[] enter = new char[1 + stringBuilder.Length];
-                                string tempEnter=new string(enter);
+                                // The not-read count line starts with its own label, as the
+                                // compare writes it.
+                                string tempEnter = string.Empty;
                                 stringBuilder.Remove(0, stringBuilder.Length);
                                 GlobalVariable.GetPrivateProfileString("ParameterListForm", "CompareFailedNumber", "", stringBuilder, stringBuilder.Capacity, GlobalVariable.LanguageFilePath);
                                 tbCompareMessage.AppendText(tempEnter + stringBuilder.ToString());
