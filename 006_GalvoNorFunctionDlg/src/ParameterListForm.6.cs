@@ -893,6 +893,7 @@ namespace GalvoNor.FunctionDlg
                     {
                         comp.Text = pameForm.PameValue;
                     }
+                    pameForm.Dispose();
                 }
             }
             catch (Exception ex)
