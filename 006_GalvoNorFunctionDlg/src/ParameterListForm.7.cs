@@ -648,9 +648,9 @@ namespace GalvoNor.FunctionDlg
 
                                 if (fcount != 0)
                                 {
-                                    // builder was cleared above, so this is a single '\0'
-                                    // character placed before the text.
-                                    string s = new string(new char[builder.Length + 1]);
+                                    // builder was cleared above, so this is an empty
+                                    // string placed before the text.
+                                    string s = new string(new char[builder.Length]);
                                     GlobalVariable.GetPrivateProfileString("ParameterListForm", "CompareFailedNumber", "", (StringBuilder)builder, builder.Capacity, GlobalVariable.LanguageFilePath);
                                     tbCompareMessage.AppendText(s + builder.ToString() + " " + fcount + Environment.NewLine);
                                     builder.Remove(0, builder.Length);
