@@ -83,9 +83,9 @@ namespace GalvoNor.FunctionDlg
                 // back by the clipped amount so the whole editor becomes visible.
                 if (settingValuePanel.Height < settingValueTextBox.Height)
                 {
+                    int a = settingValueTextBox.Height - settingValuePanel.Height;
                     settingValuePanel.Height = settingValueTextBox.Height;
                     settingValueTextBox.Location = Point.Empty;
-                    int a = settingValueTextBox.Height - settingValuePanel.Height;
                     // ScrollPosition is set with negated coordinates, because the stored offsets
                     // are negative while the setter takes positive ones.
                     excelTable1.ScrollPosition = new Point(-scrollPos.X, -scrollPos.Y - a);
@@ -280,15 +280,17 @@ namespace GalvoNor.FunctionDlg
                 {
                     if (groupIndex == 2 && number == 20)
                     {
-                        strVal = strVal.Replace("0x", "");
-                        int value = Convert.ToInt32(int.Parse(strVal));
-                        value.ToString();
+                        uint value;
+                        if (uint.TryParse(strVal.Replace("0x", "").Replace("0X", ""), System.Globalization.NumberStyles.HexNumber, System.Globalization.CultureInfo.InvariantCulture, out value))
+                            strVal = "0x" + value.ToString("X8");
                     }
                 }
                 else if (GlobalVariable.ServoType == ServoTypes.SDH_Communication_LS1 && strServoType == "SDE_P"
                     && groupIndex == 2 && number == 20)
                 {
-                    strVal = "0x" + string.Format("{0:X}", strVal).PadLeft(8, '0');
+                    uint value;
+                    if (!strVal.StartsWith("0x", StringComparison.OrdinalIgnoreCase) && uint.TryParse(strVal, out value))
+                        strVal = "0x" + string.Format("{0:X}", value).PadLeft(8, '0');
                 }
             }
 
