@@ -19,7 +19,7 @@ namespace GalvoNor.FunctionDlg
             if (string.IsNullOrEmpty(filename) || !File.Exists(filename)) return false;
             bool bRet = false;
 
-            switch (Path.GetExtension(filename))
+            switch (Path.GetExtension(filename).ToLowerInvariant())
             {
                 case ".pr":
                 case ".par":
@@ -109,7 +109,7 @@ namespace GalvoNor.FunctionDlg
                             }
                             // 讀取參數設定
                             int grNum = ParameterNumbers[groupIdx];
-                            if (string.Compare(fileversion, datainherit) >= 0)
+                            if (compareVer(fileversion, datainherit) >= 0)
                             {
                                 grNum = er.ReadInt32();
                             }
@@ -117,10 +117,11 @@ namespace GalvoNor.FunctionDlg
                             {
                                 if (flag)
                                 {
+                                    var prevServoType = GlobalVariable.ServoType;
                                     GlobalVariable.ServoType = ServoTypes.SDH1;
                                     initializeParameterSettings();
                                     grNum = ParameterNumbers[groupIdx];
-                                    GlobalVariable.ServoType = ServoTypes.SDH2;
+                                    GlobalVariable.ServoType = prevServoType;
                                     initializeParameterSettings();
                                 }
                             }
@@ -134,14 +135,6 @@ namespace GalvoNor.FunctionDlg
                                         {
                                             groupIdx++;
                                             valIdx = -1;
-                                            continue;
-                                        }
-                                        if (modelChecker == "SDE" && string.Compare(fileversion, "3.3.1") == 0 && groupIdx == 2 && grNum < 99 && valIdx >= grNum)
-                                        {
-                                            for (int tempIdx = 0; tempIdx < 99 - grNum; tempIdx++)
-                                            {
-                                                er.ReadString();
-                                            }
                                             continue;
                                         }
                                     }
@@ -177,6 +170,13 @@ namespace GalvoNor.FunctionDlg
                                 if (valIdx == ParameterNumbers[groupIdx] - 1 && grNum > ParameterNumbers[groupIdx])
                                 {//檔案參數數大於  目前參數數
                                     for (int ii = 0; ii < grNum - ParameterNumbers[groupIdx]; ii++)
+                                    {
+                                        er.ReadString();
+                                    }
+                                }
+                                if (GlobalVariable.ServoType == ServoTypes.SDE && modelChecker == "SDE" && string.Compare(fileversion, "3.3.1") == 0 && groupIdx == 2 && grNum < 99 && valIdx == grNum - 1)
+                                {
+                                    for (int tempIdx = 0; tempIdx < 99 - grNum; tempIdx++)
                                     {
                                         er.ReadString();
                                     }

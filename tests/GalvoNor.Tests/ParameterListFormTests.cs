@@ -228,6 +228,18 @@ namespace GalvoNor.Tests
                 Assert.Equal(new[] { "-123456", "00AB", "42" }, new[] { list.Values[0][5], list.Values[0][0], list.Values[6][0] });
             }
 
+            // An SDH file older than 3.3.2 holds no counts; reading it leaves the model as it was.
+            using (BinaryWriter old = new BinaryWriter(File.Create(Path.Combine(folder, "sdh-old.par"))))
+            {
+                old.Write("Synorel Driver SDH 3.3.0");
+                old.Write("");
+                foreach (string value in list.Values.SelectMany(group => group))
+                    old.Write(value);
+            }
+            ServoTypes model = GlobalVariable.ServoType;
+            list.Call("OpenParameterFile", new object[] { Path.Combine(folder, "sdh-old.par"), null });
+            Assert.Equal(model, GlobalVariable.ServoType);
+
             // Excel files go through Excel's COM server, which Mono lacks: the reader reports it.
             File.WriteAllText(Path.Combine(folder, "sheet.xls"), "");
             args = new object[] { Path.Combine(folder, "sheet.xls"), null };
