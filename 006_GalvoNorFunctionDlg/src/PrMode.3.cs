@@ -467,6 +467,13 @@ namespace GalvoNor.FunctionDlg
                     this.lab_PE04.Text = this.lab_PE04.Text.Substring(0, 5) + int.Parse(strread, System.Globalization.NumberStyles.HexNumber).ToString();
                     RiceSign = true;
                 }
+                else
+                {
+                    GlobalVariable.IsStopTickEvent = true;
+                    System.Windows.Forms.MessageBox.Show(GlobalVariable.MessageString[105] + rmsn.ToString() + RecMessage, GlobalVariable.MessageBoxTitle, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                    GlobalVariable.IsStopTickEvent = false;
+                    return;
+                }
 
                 string str = btn_typemode.Text.ToString().Substring(3, 2);
                 PR64_Matrix2Control(str);
@@ -544,6 +551,7 @@ namespace GalvoNor.FunctionDlg
             else
             {
                 GlobalVariable.IsStopTickEvent = true;
+                System.Windows.Forms.MessageBox.Show(GlobalVariable.MessageString[105] + rmsn.ToString() + RecMessage, GlobalVariable.MessageBoxTitle, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 GlobalVariable.IsStopTickEvent = false;
             }
         }
