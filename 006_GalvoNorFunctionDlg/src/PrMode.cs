@@ -385,7 +385,7 @@ namespace GalvoNor.FunctionDlg
                 // Only items that have a tooltip get one looked up, keyed by the item name.
                 if (item.ToolTipText != null)
                 {
-                    GlobalVariable.GetPrivateProfileString("PrMode", item.Name, "", sb, sb.Capacity, GlobalVariable.LanguageFilePath);
+                    GlobalVariable.GetPrivateProfileString("PrMode", item.Name, "", sb, sb.Capacity, filePath);
                     item.ToolTipText = sb.ToString();
                     sb.Remove(0, sb.Length);
                 }
