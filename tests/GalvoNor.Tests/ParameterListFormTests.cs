@@ -1,4 +1,5 @@
 using System;
+using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -281,7 +282,14 @@ namespace GalvoNor.Tests
             list.Click("tbNewParameterFile_Click");
             foreach (string handler in new[] { "tbPreviewPrintAllParameter_Click", "tbPreviewPrintDifferentParameter_Click" })
             {
-                Dialogs.Answer<PrintPreviewDialog>(() => list.Click(handler), d => d.Close());
+                // The preview draws its pages once it is shown; it is closed after that.
+                Dialogs.Answer<PrintPreviewDialog>(() => list.Click(handler), d =>
+                {
+                    Stopwatch watch = Stopwatch.StartNew();
+                    while (list.Get<int>("currentPrintPageNumber") < 2 && watch.ElapsedMilliseconds < 5000)
+                        Application.DoEvents();
+                    d.Close();
+                });
                 Assert.True(list.Get<int>("currentPrintPageNumber") > 1, handler);
             }
         }
