@@ -13,7 +13,7 @@ namespace BELRIVIO
         /// </summary>
         private delegate void delegate_GetAxisData();
         private delegate void delegate_GetAmountData();
-        private delegate void gelegate_CaptureEnd();
-        private delegate void gelegate_CompareEnd();
+        private delegate void delegate_CaptureEnd();
+        private delegate void delegate_CompareEnd();
     }
 }

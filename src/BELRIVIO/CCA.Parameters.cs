@@ -97,7 +97,7 @@ namespace BELRIVIO
         {
             COMClass = new communication();
             int number = 41 + comboBox1.SelectedIndex;
-            WritteCCAParamData(1, new[] { COMClass.MakeAddress(number) }, new[] { textBox4.Text });
+            WriteCCAParamData(1, new[] { COMClass.MakeAddress(number) }, new[] { textBox4.Text });
             Form1.PTable.setParamData(number, textBox4.Text);
         }
 

@@ -186,7 +186,7 @@ namespace BELRIVIO
             MessageBox.Show(Form1.LangCode.getLangData(416));
             return true;
         }
-        public void WritteCCAParamData(int num,string[] WriteAdd,string[] WriteData)
+        public void WriteCCAParamData(int num,string[] WriteAdd,string[] WriteData)
         {
             SetParamData(); //書き込み前にパラメータを取得する
             //32bitのパラメータを書き込みルーチンです。
@@ -696,7 +696,7 @@ namespace BELRIVIO
 
                     if (result == DialogResult.OK)
                 {
-                    WritteCCAParamData(4, AddArray, DataArray);
+                    WriteCCAParamData(4, AddArray, DataArray);
                     
                 }
                 else
@@ -706,7 +706,7 @@ namespace BELRIVIO
             }
             else
             {
-                WritteCCAParamData(4, AddArray, DataArray);
+                WriteCCAParamData(4, AddArray, DataArray);
             }
         }
         
@@ -899,7 +899,7 @@ namespace BELRIVIO
                                          SetBitData(2,0)
                                      };
             
-            WritteCCAParamData(4, AddArray, DataArray);
+            WriteCCAParamData(4, AddArray, DataArray);
         }
 
         //テーブルのデータを書き込む
@@ -1052,7 +1052,7 @@ namespace BELRIVIO
                                      };
             //アドレスもリンクさせる
             CCAAddress();
-            WritteCCAParamData(6, AddArray, DataArray);
+            WriteCCAParamData(6, AddArray, DataArray);
         }
 
         //アレイのEEPROM書き込み

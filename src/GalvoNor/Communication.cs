@@ -73,13 +73,13 @@ namespace GalvoNor
 
         #region Method
 
-        private static ICommunication createNewComminucation()
+        private static ICommunication createNewCommunication()
         {
             // Uses GlobalVariable.ServoType, not the servoType field. If the two differ, callers
             // that compare against the field rebuild the handler on every call.
-            return createNewComminucation(String.Format("{0}", GlobalVariable.ServoType));
+            return createNewCommunication(String.Format("{0}", GlobalVariable.ServoType));
         }
-        private static ICommunication createNewComminucation(string servoType)
+        private static ICommunication createNewCommunication(string servoType)
         {
             return CommunicationManager.CreateNewCommunication(servoType, dataType);
         }
@@ -115,7 +115,7 @@ namespace GalvoNor
             errMsg = string.Empty;
             // Like the single-transport variants, this overload rebuilds the handler when it is
             // null or when ServoType has changed.
-            if (communication == null || servoType != communication.ServoType) communication = createNewComminucation();
+            if (communication == null || servoType != communication.ServoType) communication = createNewCommunication();
             if (GlobalVariable.CurrentCommunicationDevice == Device.RS232)
             {
                 if (GlobalVariable.CurrentModbusMode == ModbusMode.ASCII)
@@ -157,21 +157,21 @@ namespace GalvoNor
         public static bool ASCII_PCtoDSP(int group, int command, ref byte[] write_data, int offset, int count, out string errMsg)
         {
             errMsg = string.Empty;
-            if (communication == null || servoType != communication.ServoType) communication = createNewComminucation();
+            if (communication == null || servoType != communication.ServoType) communication = createNewCommunication();
             return communication.ASCII_PCtoDSP(group, command, ref write_data, offset, count, out errMsg);
         }
 
         public static bool RTU_PCtoDSP(int group, int command, ref byte[] write_data, int offset, int count, out string errMsg)
         {
             errMsg = string.Empty;
-            if (communication == null || servoType != communication.ServoType) communication = createNewComminucation();
+            if (communication == null || servoType != communication.ServoType) communication = createNewCommunication();
             return communication.RTU_PCtoDSP(group, command, ref write_data, offset, count, out errMsg);
         }
 
         public static bool USB_PCToDSP(int group, int command, ref byte[] write_data, int offset, int count, out string errMsg)
         {
             errMsg = string.Empty;
-            if (communication == null || servoType != communication.ServoType) communication = createNewComminucation();
+            if (communication == null || servoType != communication.ServoType) communication = createNewCommunication();
             return communication.USB_PCToDSP(group, command, ref write_data, offset, count, out errMsg);
         }
         #endregion
@@ -253,7 +253,7 @@ namespace GalvoNor
         public static bool DSPtoPC(int group, int command, ref byte[] saveBuf, int offset, int count, ref string errMsg)
         {
             errMsg = string.Empty;
-            if (communication == null || servoType != communication.ServoType) communication = createNewComminucation();
+            if (communication == null || servoType != communication.ServoType) communication = createNewCommunication();
 
             // Sets the calling thread's culture from CurrentLanguage before the read. An unknown
             // culture name throws here.
@@ -302,21 +302,21 @@ namespace GalvoNor
         public static bool ASCII_DSPtoPC(int group, int command, ref byte[] saveBuf, int offset, int count, out string errMsg)
         {
             errMsg = string.Empty;
-            if (communication == null || servoType != communication.ServoType) communication = createNewComminucation();
+            if (communication == null || servoType != communication.ServoType) communication = createNewCommunication();
             return communication.ASCII_DSPtoPC(group, command, ref saveBuf, offset, count, out errMsg);
         }
 
         public static bool RTU_DSPtoPC(int group, int command, ref byte[] saveBuf, int offset, int count, out string errMsg)
         {
             errMsg = string.Empty;
-            if (communication == null || servoType != communication.ServoType) communication = createNewComminucation();
+            if (communication == null || servoType != communication.ServoType) communication = createNewCommunication();
             return communication.RTU_DSPtoPC(group, command, ref saveBuf, offset, count, out errMsg);
         }
 
         public static bool USB_DSPtoPC(int group, int command, ref byte[] saveBuf, int offset, int count, out string errMsg)
         {
             errMsg = string.Empty;
-            if (communication == null || servoType != communication.ServoType) communication = createNewComminucation();
+            if (communication == null || servoType != communication.ServoType) communication = createNewCommunication();
             return communication.USB_DSPtoPC(group, command, ref saveBuf, offset, count, out errMsg);
         }
         #endregion
@@ -365,7 +365,7 @@ namespace GalvoNor
                 servoType != communication.ServoType ||
                 servoType != GlobalVariable.ServoType.ToString())
             {
-                communication = createNewComminucation();
+                communication = createNewCommunication();
                 // Keeps servoType in step with the new handler, so the next call does not rebuild
                 // it again.
                 if (communication != null) servoType = communication.ServoType;

@@ -62,7 +62,7 @@ namespace GalvoNor
         /// 10 00 02 sum to 0x16, which gives "EA". Pairs that do not parse add nothing. Frames of 2
         /// bytes or fewer give two zero bytes.
         /// </summary>
-        static byte[] getLrc(byte[] package, int statrIndex, int length)
+        static byte[] getLrc(byte[] package, int startIndex, int length)
         {
             byte[] lrc = new byte[2];
 
@@ -73,7 +73,7 @@ namespace GalvoNor
                 byte b = 0;
                 string str;
 
-                for (int i = (statrIndex == 0 && withStx) ? LENGTH_STX : statrIndex; i < length; i += 2)
+                for (int i = (startIndex == 0 && withStx) ? LENGTH_STX : startIndex; i < length; i += 2)
                 {
                     if (byte.TryParse(
                         Encoding.ASCII.GetString(package, i, 2),

@@ -80,14 +80,14 @@ namespace UsbConnect_DD
 
             // 13 = ':' + station (2) + function (2) + group (2) + command (2) + LRC (2) + CR LF.
             // 19 adds the four-char count and two-char byte size.
-            byte[] wrtieBuffer = new byte[(useTransaction ? 19 : 13) + (dataCount * dataBytes)];
+            byte[] writeBuffer = new byte[(useTransaction ? 19 : 13) + (dataCount * dataBytes)];
 
-            wrtieBuffer[0] = STX;
+            writeBuffer[0] = STX;
             tempStr = "01";
-            wrtieBuffer[1] = (byte)tempStr[0];  // 1
-            wrtieBuffer[2] = (byte)tempStr[1];  // 1
-            wrtieBuffer[3] = (byte)(useTransaction ? '1' : '0');
-            wrtieBuffer[4] = (byte)(useTransaction ? '0' : '6');
+            writeBuffer[1] = (byte)tempStr[0];  // 1
+            writeBuffer[2] = (byte)tempStr[1];  // 1
+            writeBuffer[3] = (byte)(useTransaction ? '1' : '0');
+            writeBuffer[4] = (byte)(useTransaction ? '0' : '6');
 
             // From 0x100 up, group and command take four hex chars each, which is more than the base
             // size allows for. The resize below makes room.
@@ -99,14 +99,14 @@ namespace UsbConnect_DD
             for (int i = 0; i < tempStr.Length; i++)
             {
                 // 群組位址 (H)
-                wrtieBuffer[index++] = (byte)tempStr[i];
+                writeBuffer[index++] = (byte)tempStr[i];
             }
 
             tempStr = useWVal ? command.ToString("X4") : command.ToString("X2");
             for (int i = 0; i < tempStr.Length; i++)
             {
                 // 指令位址 (H)
-                wrtieBuffer[index++] = (byte)tempStr[i];
+                writeBuffer[index++] = (byte)tempStr[i];
             }
 
             if (useTransaction)
@@ -115,7 +115,7 @@ namespace UsbConnect_DD
                 for (int i = 0; i < tempStr.Length; i++)
                 {
                     // 指令筆數 (H)
-                    wrtieBuffer[index++] = (byte)tempStr[i];
+                    writeBuffer[index++] = (byte)tempStr[i];
                 }
 
                 // Two hex chars make one byte. The X2 format prints more than two chars above
@@ -125,7 +125,7 @@ namespace UsbConnect_DD
                 for (int i = 0; i < tempStr.Length; i++)
                 {
                     // 整體資料位元組大小 (H)
-                    wrtieBuffer[index++] = (byte)tempStr[i];
+                    writeBuffer[index++] = (byte)tempStr[i];
                 }
             }
 
@@ -139,27 +139,27 @@ namespace UsbConnect_DD
 
                     for (int j = 0; j < str.Length; j++)
                     {
-                        wrtieBuffer[index++] = (byte)str[j];
+                        writeBuffer[index++] = (byte)str[j];
                     }
                 }
                 catch (Exception ex) { ex.ToString(); }
             }
 
             // Keeps four bytes after the data for the LRC and CR LF.
-            if ((wrtieBuffer.Length - index) < 4) System.Array.Resize(ref wrtieBuffer, wrtieBuffer.Length + (4 - (wrtieBuffer.Length - index)));
+            if ((writeBuffer.Length - index) < 4) System.Array.Resize(ref writeBuffer, writeBuffer.Length + (4 - (writeBuffer.Length - index)));
 
             // 在LRC檢查碼全加起來然後取後兩位是GalvoNor的CheckSum，windows計算器不行，還是得用反而+1的方法計算CheckSum
-            LRC(wrtieBuffer, index);
+            LRC(writeBuffer, index);
 
-            wrtieBuffer[wrtieBuffer.Length - 2] = CR;
-            wrtieBuffer[wrtieBuffer.Length - 1] = LF;
+            writeBuffer[writeBuffer.Length - 2] = CR;
+            writeBuffer[writeBuffer.Length - 1] = LF;
 
             byte[] readBuffer = null;
 
-            readBuffer = new byte[wrtieBuffer.Length];
+            readBuffer = new byte[writeBuffer.Length];
 
             GalvoNor.CommunicationUtility.SetDebugMode(true);
-            Console.WriteLine(GalvoNor.CommunicationUtility.BytesToHex(wrtieBuffer, true));
+            Console.WriteLine(GalvoNor.CommunicationUtility.BytesToHex(writeBuffer, true));
 
             try
             {
@@ -169,14 +169,14 @@ namespace UsbConnect_DD
                 {
                     try
                     {
-                        GlobalVariable.USB.Transaction(wrtieBuffer, readBuffer, true);
+                        GlobalVariable.USB.Transaction(writeBuffer, readBuffer, true);
 
                         // 比較傳送的與回應的Header與送出去的Header是否一致..
                         flag = false;
                         // The first 13 reply bytes must match the request.
                         for (int j = 0; j < 13; j++)
                         {
-                            if (wrtieBuffer[j] != readBuffer[j]) { flag = true; break;}
+                            if (writeBuffer[j] != readBuffer[j]) { flag = true; break;}
                         }
 
                         if (flag == false)

@@ -78,14 +78,14 @@ namespace GalvoNor.Tests
         {
             list.Click("tbNewParameterFile_Click");
             list.Edit(0, 1, "40000");
-            Assert.Contains(GlobalVariable.MessageString[18], Dialogs.CloseMessageBox(() => list.Call("ValidataSettingValue")));
+            Assert.Contains(GlobalVariable.MessageString[18], Dialogs.CloseMessageBox(() => list.Call("ValidateSettingValue")));
             list.Edit(0, 0, "12");
-            Assert.Contains(GlobalVariable.MessageString[19], Dialogs.CloseMessageBox(() => list.Call("ValidataSettingValue")));
+            Assert.Contains(GlobalVariable.MessageString[19], Dialogs.CloseMessageBox(() => list.Call("ValidateSettingValue")));
             list.Edit(0, 41, "E8");
-            Assert.Contains(GlobalVariable.MessageString[93], Dialogs.CloseMessageBox(() => list.Call("ValidataSettingValue")));
+            Assert.Contains(GlobalVariable.MessageString[93], Dialogs.CloseMessageBox(() => list.Call("ValidateSettingValue")));
 
             list.Edit(0, 1, "123");
-            Assert.True((bool)list.Call("ValidataSettingValue"));
+            Assert.True((bool)list.Call("ValidateSettingValue"));
             Assert.Equal("123", list.Values[0][1]);
             Assert.True(list.Changed(0, 1));
             Assert.Equal(System.Drawing.Color.Red, list.Get<ExcelTable>("excelTable1").Items[1].SubItems[5].ForeColor);
@@ -134,7 +134,7 @@ namespace GalvoNor.Tests
         {
             ReadAll();
             list.Edit(0, 2, "77");
-            Assert.True((bool)list.Call("ValidataSettingValue"));
+            Assert.True((bool)list.Call("ValidateSettingValue"));
             Dialogs.Answer<WriteParameterDlg>(() => list.Click("btnWriteParameters_Click"), d => d.DialogResult = DialogResult.OK);
             list.WaitForTransfer();
             Assert.Equal("004D", Read(0x03, 0x04, 1));
@@ -155,7 +155,7 @@ namespace GalvoNor.Tests
         {
             ReadAll();
             list.Edit(0, 2, "55");
-            Assert.True((bool)list.Call("ValidataSettingValue"));
+            Assert.True((bool)list.Call("ValidateSettingValue"));
             Dialogs.CloseMessageBox(() => list.Click("btnRefreshInitialValue_Click"), DialogResult.OK);
             Assert.Contains(GlobalVariable.MessageString[28], Dialogs.CloseMessageBox(() => list.WaitForTransfer()));
             Assert.Equal("0000", Read(0x03, 0x04, 1));
@@ -168,7 +168,7 @@ namespace GalvoNor.Tests
         {
             list.Click("tbNewParameterFile_Click");
             list.Edit(0, 2, "5");
-            Assert.True((bool)list.Call("ValidataSettingValue"));
+            Assert.True((bool)list.Call("ValidateSettingValue"));
             TextBox messages = list.Get<TextBox>("tbCompareMessage");
             Dialogs.Answer<CompareParameterDlg>(() => list.Click("tbCompareParameter_Click"), d => d.DialogResult = DialogResult.OK);
             Assert.Contains("PA-03:", messages.Text);

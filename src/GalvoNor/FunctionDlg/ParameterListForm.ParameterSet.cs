@@ -795,7 +795,7 @@ namespace GalvoNor.FunctionDlg
                         break;
                 }
                 // Any other key is swallowed. Pasted text does not pass through here, so
-                // ValidataSettingValue still has to reject it.
+                // ValidateSettingValue still has to reject it.
                 e.Handled = true;
             }
 
@@ -804,7 +804,7 @@ namespace GalvoNor.FunctionDlg
             /// </summary>
             /// <param name="errorMsg">錯誤時的訊息</param>
             /// <returns>指定的設定值數值是否合法</returns>
-            public bool ValidataSettingValue(out string errorMsg)
+            public bool ValidateSettingValue(out string errorMsg)
             {
                 errorMsg = "";
                 if (Parameter.Group == -1)

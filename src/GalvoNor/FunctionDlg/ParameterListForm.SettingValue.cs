@@ -139,10 +139,10 @@ namespace GalvoNor.FunctionDlg
             }
         }
 
-        private bool ValidataSettingValue()
+        private bool ValidateSettingValue()
         {
             string errormsg;
-            bool b = settingValueTextBox.ValidataSettingValue(out errormsg);
+            bool b = settingValueTextBox.ValidateSettingValue(out errormsg);
             if (b)
             {
                 // The cell is marked red and the changed flag is set only when the text really

@@ -596,7 +596,7 @@ namespace GalvoNor.FunctionDlg
                 NormalParaGroNum_m[(int)GlobalVariable.ServoType] = 7;
             }
 
-            if (settingValueTextBox.AssignParameter && !ValidataSettingValue())
+            if (settingValueTextBox.AssignParameter && !ValidateSettingValue())
             {
                 cbGroup.SelectedIndex = curParGroupIndex;
                 return;
@@ -725,7 +725,7 @@ namespace GalvoNor.FunctionDlg
 
             if (settingValueTextBox.AssignParameter)
             {
-                if (!ValidataSettingValue())	// 检验当前参数设置文本框中的值
+                if (!ValidateSettingValue())	// 检验当前参数设置文本框中的值
                 {
                     return;
                 }

@@ -82,7 +82,7 @@ namespace GalvoNor.FunctionDlg
             int rowIndex = settingValueTextBox.ParameterIndex;
 			bool bParameterDecimalism = (settingValueTextBox.ParameterType == NumericalType.Decimalism);
 			
-			if (ValidataSettingValue())
+			if (ValidateSettingValue())
 			{
                 // Wait for any pending background communication so this write does not interleave
                 // with it on the link.
@@ -203,7 +203,7 @@ namespace GalvoNor.FunctionDlg
 			popManager.Hide();
 			
 			// Validation is needed only when an edit box is currently bound to a parameter.
-			if (settingValueTextBox.AssignParameter == false || ValidataSettingValue())
+			if (settingValueTextBox.AssignParameter == false || ValidateSettingValue())
 			{
 				using (WriteParameterDlg dlg = new WriteParameterDlg())
 				{
