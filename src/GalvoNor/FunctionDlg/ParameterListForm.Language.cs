@@ -498,13 +498,10 @@ namespace GalvoNor.FunctionDlg
                             }
                         case (int)CodeCompare.CompareFailedDifferent:
                             {
-                                GlobalVariable.GetPrivateProfileString("ParameterListForm", "CompareFinished", "", stringBuilder, stringBuilder.Capacity, GlobalVariable.LanguageFilePath);
                                 // The not-read count line starts with its own label, as the
                                 // compare writes it.
-                                string tempEnter = string.Empty;
-                                stringBuilder.Remove(0, stringBuilder.Length);
                                 GlobalVariable.GetPrivateProfileString("ParameterListForm", "CompareFailedNumber", "", stringBuilder, stringBuilder.Capacity, GlobalVariable.LanguageFilePath);
-                                tbCompareMessage.AppendText(tempEnter + stringBuilder.ToString());
+                                tbCompareMessage.AppendText(stringBuilder.ToString());
                                 stringBuilder.Remove(0, stringBuilder.Length);
 
                                 string temp5 = value[i];

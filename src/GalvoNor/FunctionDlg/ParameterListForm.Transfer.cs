@@ -623,7 +623,7 @@ namespace GalvoNor.FunctionDlg
                                         }
                                         else
                                         {
-                                            GlobalVariable.GetPrivateProfileString("ParameterListForm", "CompareFailedNotRead", "", (StringBuilder)builder, builder.Capacity, GlobalVariable.LanguageFilePath);
+                                            GlobalVariable.GetPrivateProfileString("ParameterListForm", "CompareFailedNotRead", "", builder, builder.Capacity, GlobalVariable.LanguageFilePath);
                                             tbCompareMessage.AppendText(s1 + builder.ToString() + Environment.NewLine);
                                             builder.Remove(0, builder.Length);
                                             this.listCompareMsgCode.Add(5);/*failed check no read*/
@@ -638,21 +638,18 @@ namespace GalvoNor.FunctionDlg
                                     this.listCompareMsgCode.Add(-1);/*empty*/
                                 }
 
-                                GlobalVariable.GetPrivateProfileString("ParameterListForm", "CompareFinished", "", (StringBuilder)builder, builder.Capacity, GlobalVariable.LanguageFilePath);
+                                GlobalVariable.GetPrivateProfileString("ParameterListForm", "CompareFinished", "", builder, builder.Capacity, GlobalVariable.LanguageFilePath);
                                 tbCompareMessage.AppendText(builder.ToString() + " ");
                                 builder.Remove(0, builder.Length);
-                                GlobalVariable.GetPrivateProfileString("ParameterListForm", "DifferentNumber", "", (StringBuilder)builder, builder.Capacity, GlobalVariable.LanguageFilePath);
+                                GlobalVariable.GetPrivateProfileString("ParameterListForm", "DifferentNumber", "", builder, builder.Capacity, GlobalVariable.LanguageFilePath);
                                 tbCompareMessage.AppendText(builder.ToString() + " " + dcount + Environment.NewLine);
                                 builder.Remove(0, builder.Length);
                                 this.listCompareMsgCode.Add(3);/*different count*/
 
                                 if (fcount != 0)
                                 {
-                                    // builder was cleared above, so this is an empty
-                                    // string placed before the text.
-                                    string s = new string(new char[builder.Length]);
-                                    GlobalVariable.GetPrivateProfileString("ParameterListForm", "CompareFailedNumber", "", (StringBuilder)builder, builder.Capacity, GlobalVariable.LanguageFilePath);
-                                    tbCompareMessage.AppendText(s + builder.ToString() + " " + fcount + Environment.NewLine);
+                                    GlobalVariable.GetPrivateProfileString("ParameterListForm", "CompareFailedNumber", "", builder, builder.Capacity, GlobalVariable.LanguageFilePath);
+                                    tbCompareMessage.AppendText(builder.ToString() + " " + fcount + Environment.NewLine);
                                     builder.Remove(0, builder.Length);
                                     this.listCompareMsgCode.Add(6);/*not read count*/
                                 }
@@ -667,7 +664,7 @@ namespace GalvoNor.FunctionDlg
                         if (this.communicationType == CommunicationType.CompareParameter)
                         {
                             StringBuilder builder = new StringBuilder(256);
-                            GlobalVariable.GetPrivateProfileString("ParameterListForm", "CompareCommunicationFailed", "", (StringBuilder)builder, builder.Capacity, GlobalVariable.LanguageFilePath);
+                            GlobalVariable.GetPrivateProfileString("ParameterListForm", "CompareCommunicationFailed", "", builder, builder.Capacity, GlobalVariable.LanguageFilePath);
                             tbCompareMessage.AppendText(builder.ToString() + Environment.NewLine);
                             builder.Remove(0, builder.Length);
                             this.listCompareMsgCode.Add(7);/*异常结束:Check was interrupted.*/
