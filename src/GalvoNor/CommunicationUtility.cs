@@ -275,13 +275,17 @@ namespace GalvoNor
                     continue;
                 }
 
-                // Once the section header is found, this flag stays true. Lines in later sections
-                // are therefore also searched until a match is found.
+                // Once the section header is found, this flag stays true. With a section name
+                // given, the search ends at the next section header.
                 if (isMyLevel)
                 {
-                    // The match is a substring test anywhere in the line, so the first line
-                    // containing both '=' and the value wins, even inside another key or value.
-                    if (name.Contains(CommunicationUtility.SPLITTER_CONFIG_ITEM) && name.Contains(itemValue))
+                    if (!String.IsNullOrEmpty(sectionName) && name.StartsWith(CommunicationUtility.MARK_CONFIG_SECTION_LEFT))
+                    {
+                        break;
+                    }
+
+                    // The first line whose value holds itemValue as one whole field wins.
+                    if (name.Contains(CommunicationUtility.SPLITTER_CONFIG_ITEM) && name.Substring(name.IndexOf(CommunicationUtility.SPLITTER_CONFIG_ITEM) + 1).Split(new String[] { CommunicationUtility.SPLITTER_CONFIG_ITEM_VALUE }, StringSplitOptions.None).Contains(itemValue))
                     {
                         // The part before the first '=' is returned as the key name, untrimmed.
                         return name.Split(new String[] { CommunicationUtility.SPLITTER_CONFIG_ITEM }, StringSplitOptions.RemoveEmptyEntries)[0];
@@ -339,7 +343,8 @@ namespace GalvoNor
         {
             // Each entry is cut at its first '=', so "Key=a=b" yields "Key". Lines without '=' are
             // dropped.
-            return GetConfigurationItems(filePath, sectionName).Cast<String>().Where(item => item.Contains("=")).Select(item => item.Substring(0, item.IndexOf("="))).ToArray();
+            // A missing file or an empty or absent section gives an empty array.
+            return (GetConfigurationItems(filePath, sectionName) ?? new String[0]).Cast<String>().Where(item => item.Contains("=")).Select(item => item.Substring(0, item.IndexOf("="))).ToArray();
         }
 
         /// <summary>
@@ -939,8 +944,10 @@ namespace GalvoNor
                 if (words == 2)
                 {
                     // Decimal input becomes 8 uppercase hex characters for two words, e.g. 65536
-                    // gives "00010000".
+                    // gives "00010000". As for one word, a negative value keeps its last 8, the
+                    // low 32 bits: -2 gives "FFFFFFFE".
                     value = Int64.Parse(value).ToString("X8");
+                    value = value.Substring(value.Length - 8, 8);
                 }
                 else
                 {
@@ -1058,6 +1065,9 @@ namespace GalvoNor
         {
             msg = String.Empty;
             String addr = GetParAddress(parName);
+            // A name missing from the configuration file has no address, and nothing is read.
+            if (String.IsNullOrEmpty(addr))
+                return false;
             Int32 grp = GetParGroup(addr);
             Int32 num = GetParNum(addr);
             // The whole length of `buf` is requested, so the caller sizes the buffer to the
@@ -1089,10 +1099,12 @@ namespace GalvoNor
         {
             msg = String.Empty;
             String addr = GetParAddress(parName);
+            // A name missing from the configuration file has no address, and nothing is written.
+            if (String.IsNullOrEmpty(addr))
+                return false;
             Int32 grp = GetParGroup(addr);
             Int32 num = GetParNum(addr);
-            // The whole buffer is sent. An unknown parameter name reaches this call as group 0,
-            // number 0.
+            // The whole buffer is sent.
             return Communication.PCtoDSP(grp, num, ref buf, 0, buf.Length, ref msg, isAdapterOn);
         }
         #endregion

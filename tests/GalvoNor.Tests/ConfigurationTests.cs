@@ -24,6 +24,12 @@ namespace GalvoNor.Tests
             // The addresses the code uses directly: PF82 runs a PR path, PA06 is PR mode's gear.
             Assert.Equal("0x08A2", CommunicationUtility.GetParAddress("PF82"));
             Assert.Equal("0x030A", CommunicationUtility.GetParAddress("PA06"));
+            // An item is found by a whole field of its value, in its own section only; an absent
+            // section has no items.
+            Assert.Equal("PB01", CommunicationUtility.GetConfigurationItemName(path, "PB", "PB01"));
+            Assert.Equal("", CommunicationUtility.GetConfigurationItemName(path, "PA", "PB01"));
+            Assert.Equal("", CommunicationUtility.GetConfigurationItemName(path, "PA", "PA0"));
+            Assert.Empty(CommunicationUtility.GetConfigurationItemNames(path, "PZ"));
             GlobalVariable.ServoType = ServoTypes.SDC_A;
             Assert.Equal("0x0E06", CommunicationUtility.GetParAddress("PL04"));
 
@@ -55,6 +61,14 @@ namespace GalvoNor.Tests
             errMsg = string.Empty;
             Assert.True(Communication.PCtoDSP(0x03, 0x0A, ref value, 0, 4, ref errMsg, true), errMsg);
             Assert.Contains("trc << :0010030A000204123400", drive.Log);
+            // A negative two-word value keeps its low 32 bits, low word first.
+            Assert.Equal("000204FFFEFFFF", Encoding.ASCII.GetString(CommunicationUtility.ValueToBytes("-2", 2, false)));
+
+            // A name the configuration file does not hold is neither written nor read.
+            int frames = drive.Log.Length;
+            Assert.False(CommunicationUtility.SetParVal("PA99", ref value, out errMsg, true));
+            Assert.False(CommunicationUtility.GetParVal("PA99", ref data, out errMsg, true));
+            Assert.DoesNotContain("trc << ", drive.Log.Substring(frames));
         }
     }
 }
