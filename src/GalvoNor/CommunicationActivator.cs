@@ -501,9 +501,9 @@ namespace GalvoNor
                 packet[4] = (byte)'6';
             }
 
-            // Group or command values above 256 are written as 4 hex digits instead of 2, which
+            // Group or command values above 255 are written as 4 hex digits instead of 2, which
             // shifts every later field by the extra characters.
-            bool hex4 = (group > 256 || command > 256);
+            bool hex4 = (group > 255 || command > 255);
 
             int j = 5;
 
@@ -1090,6 +1090,9 @@ namespace GalvoNor
                 errMsg = pe.Message;
             }
 
+            // As for a failed write, the device is marked unavailable and the busy flag reset.
+            GlobalVariable.USB.ForceAvailable(false);
+            Interlocked.Exchange(ref GlobalVariable.ReadyCommunicationFlag, 0);
             return false;
         }
         #endregion
