@@ -327,14 +327,29 @@ namespace Oscilloscope
                     }
                     else
                     {
-                        // On close, the held points are appended after the existing ones in
-                        // extraBuffer order, newest first.
-                        foreach (double d in this.extraBuffer)
+                        // On close, the held points go in front of the existing ones, oldest
+                        // first, so that the newest is at index 0. Points past Capacity then
+                        // leave from the oldest end, as in AddValue.
+                        for (LinkedListNode<double> node = this.extraBuffer.Last; node != null; node = node.Previous)
                         {
-                            this.values.Add(d);
-                            this.buffer.Add(d);
+                            this.values.Insert(0, node.Value);
+                            this.buffer.Insert(0, node.Value);
                         }
                         this.extraBuffer = null;
+                        if (this.values.Count > Capacity)
+                        {
+                            for (int i = Capacity; i < this.values.Count; i++)
+                            {
+                                this.valueSum -= this.values[i];
+                            }
+                            this.values.RemoveRange(Capacity, this.values.Count - Capacity);
+                            this.CalculateMaximumValue();
+                            this.CalculateMinimumValue();
+                        }
+                        if (this.buffer.Count > Capacity)
+                        {
+                            this.buffer.RemoveRange(Capacity, this.buffer.Count - Capacity);
+                        }
                     }
                 }
             }
@@ -858,15 +873,16 @@ namespace Oscilloscope
                 {
                     // buffer is newest first, so the oldest-first index i sits at buffer.Count - i
                     // - 1. Example: with 5 points, index 0 reads buffer[4].
-                    value = Math.Round(this.buffer[buffer.Count - index - 1], 9).ToString();//存檔的時候，會把被丟棄資料的值也算進去
+                    value = Math.Round(this.buffer[buffer.Count - index - 1], 9).ToString(System.Globalization.CultureInfo.InvariantCulture);//存檔的時候，會把被丟棄資料的值也算進去
                 }
                 else
                 {
                     // The file is oldest first, so the record for index starts at index *
                     // DoubleSize.
                     stream.Seek(index * Channel.DoubleSize, System.IO.SeekOrigin.Begin);
-                    // Rounded to 9 decimals. ToString uses the current culture.
-                    value = Math.Round(this.binaryReader.ReadDouble(), 9).ToString();
+                    // Rounded to 9 decimals, with '.' as the decimal point whatever the culture,
+                    // since ',' separates the columns.
+                    value = Math.Round(this.binaryReader.ReadDouble(), 9).ToString(System.Globalization.CultureInfo.InvariantCulture);
                 }
             }
             if (bAddComma)

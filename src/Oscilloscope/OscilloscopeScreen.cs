@@ -1046,9 +1046,9 @@ namespace Oscilloscope
 
 					string strTime = FormatTime(time);
 
-					// Channels 0 and 1 are indexed directly, so the collection must hold at least
-					// two.
-					if( (this.ChannelCollection[0].Count == 0) && (this.ChannelCollection[1].Count == 0) )
+					// Channels 0 and 1 are indexed directly, so a collection of fewer than two picks
+					// nothing.
+					if( this.ChannelCollection.Count < 2 || (this.ChannelCollection[0].Count == 0) && (this.ChannelCollection[1].Count == 0) )
 					{
 						return;
 					}
@@ -1117,7 +1117,9 @@ namespace Oscilloscope
 					}
 					else
 					{
-						chartCursor.Visible = false;
+						// With the cursors shown, the box goes back to their readout.
+						chartCursor.Visible = bShowCursor;
+						if(bShowCursor) this.SetCursorContext();
 						this.bShowXY = false;
 					}
 					//--------------------------------------------------
@@ -1562,8 +1564,6 @@ namespace Oscilloscope
 				}
 			}
 			//------------------------------------------------
-			this.ClearScreen();
-			//------------------------------------------------
 			using(OpenFileDialog openFileDialog = new OpenFileDialog())
 			{
 				openFileDialog.Filter = "Oscilloscope File (*.osc)|*.osc|Text File (*.txt)|*.txt";
@@ -1575,6 +1575,8 @@ namespace Oscilloscope
 				openFileDialog.FilterIndex = this.openTypeIndex;
 				if(openFileDialog.ShowDialog() == DialogResult.OK)
 				{
+					// The screen is cleared only once a file is chosen.
+					this.ClearScreen();
 					//------------------
 					this.openDirectory = Path.GetDirectoryName(openFileDialog.FileName);
 					this.openTypeIndex = openFileDialog.FilterIndex;
@@ -1930,7 +1932,8 @@ namespace Oscilloscope
 														continue;
 													}
 													double valueDouble;
-													if(double.TryParse(getString[i], out valueDouble) == true)
+													// Read with '.' as the decimal point, as Save writes it.
+													if(double.TryParse(getString[i], System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out valueDouble) == true)
 													{
 														channelCollection[i - 1].AddValue(valueDouble, true);
 													}

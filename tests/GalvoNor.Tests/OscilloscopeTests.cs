@@ -283,6 +283,13 @@ namespace GalvoNor.Tests
                 Assert.Equal((-10.0).ToString("N4"), Readout(screen)[0]);
                 Mouse(screen, "OscilloscopeScreen_MouseDown", screen.Width - 1, zero - 50);
                 Assert.False(Get<ChartCursor>(screen, "chartCursor").Visible);
+                // With the cursors shown, a click on nothing puts their readout back.
+                screen.ShowCursor = true;
+                string[] cursors = Readout(screen);
+                Mouse(screen, "OscilloscopeScreen_MouseDown", screen.Width - 1, zero + 2);
+                Mouse(screen, "OscilloscopeScreen_MouseDown", screen.Width - 1, zero - 50);
+                Assert.True(Get<ChartCursor>(screen, "chartCursor").Visible);
+                Assert.Equal(cursors, Readout(screen));
             }
         }
 
@@ -341,6 +348,12 @@ namespace GalvoNor.Tests
                 // Tried again on each tick while the dialog stays open: Mono's dialog may not take
                 // its first click while it is still being shown.
                 FileDialog dialog = (FileDialog)form.GetType().GetField("owner", All).GetValue(form);
+                // No path: the dialog is cancelled.
+                if (path == null)
+                {
+                    typeof(FileDialog).GetMethod("OnClickCancelButton", All).Invoke(dialog, new object[] { null, EventArgs.Empty });
+                    return;
+                }
                 // The file type whose filter names the file's extension, as a user would pick it.
                 string[] patterns = dialog.Filter.Split('|').Where((part, i) => i % 2 == 1).ToArray();
                 int type = Array.FindIndex(patterns, pattern => pattern == "*" + Path.GetExtension(path));
@@ -370,6 +383,7 @@ namespace GalvoNor.Tests
         {
             string dir = Path.Combine(Path.GetTempPath(), "scope-" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(dir);
+            System.Globalization.CultureInfo culture = Thread.CurrentThread.CurrentCulture;
             try
             {
                 using (Window window = new Window("OscilloscopeForm"))
@@ -379,6 +393,8 @@ namespace GalvoNor.Tests
                     ScreenOf(scope).GetType().GetField("saveDirectory", All).SetValue(ScreenOf(scope), dir);
                     scope.Sampling = 20;
                     Fill(scope, 12000, i => i % 500, i => -(i % 70) * 0.25);
+                    // Offline, the culture is the system's; a comma there is the decimal point.
+                    Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("de-DE");
                     foreach (string name in new[] { "a.osc", "a.txt", "a.png", "a.bmp", "a.jpg" })
                     {
                         Assert.Contains(OscilloscopeScreen.strSaveFinished, SaveOrOpen(scope, "btnSave_Click", Path.Combine(dir, name)));
@@ -390,6 +406,7 @@ namespace GalvoNor.Tests
                     Scope scope = ScopeOf(window);
                     Channel channel1 = Get<Channel>(scope, "channel1"), channel2 = Get<Channel>(scope, "channel2");
                     ScreenOf(scope).GetType().GetField("openDirectory", All).SetValue(ScreenOf(scope), dir);
+                    Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("de-DE");
                     foreach (string name in new[] { "a.osc", "a.txt" })
                     {
                         Assert.Contains(OscilloscopeScreen.strOpenFinished, SaveOrOpen(scope, "btnOpen_Click", Path.Combine(dir, name)));
@@ -403,10 +420,14 @@ namespace GalvoNor.Tests
                         Assert.Equal(-69 * 0.25, channel2.MinimumValue);
                         Assert.Equal(-(11999 % 70) * 0.25, channel2[0]);
                     }
+                    // Agreeing to clear and then cancelling the file dialog keeps what is shown.
+                    Dialogs.CloseMessageBox(() => ChooseFile(null, () => Call(scope, "btnOpen_Click", scope, EventArgs.Empty)), DialogResult.OK);
+                    Assert.Equal(12000, channel1.RealCount);
                 }
             }
             finally
             {
+                Thread.CurrentThread.CurrentCulture = culture;
                 Directory.Delete(dir, true);
             }
         }
